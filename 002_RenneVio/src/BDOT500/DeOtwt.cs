@@ -1,0 +1,26 @@
+using BDOT500.DataModel;
+using RenneVio.services;
+using ZwSoft.ZwCAD.DatabaseServices;
+
+namespace RenneVio.BDOT500
+{
+    /// <summary>
+    /// Watercourse outline at 0.18 mm under code "OTWT".
+    /// </summary>
+    internal class DeOtwt : DeBDOT500Poligon
+    {
+        /// <summary>
+        /// With no feature, styling defaults to the natural river water kind.
+        /// </summary>
+        public DeOtwt()
+            : this(new DeDataOTWx(OT_RodzajWody.RzekaNaturalna, "OTWT")) { }
+        public DeOtwt(DeData data)
+
+            : base(width: LineWeight.LineWeight018, kod: "OTWT", data) { }
+
+        public DeOtwt(OT_Wody feature)
+            : this(new DeDataFixedOTWx(feature, "OTWT")) { }
+        public DeOtwt(PrezentacjaGraficzna pg)
+            : this(new DeDataFixed_PG(pg, "OTWT")) { }
+    }
+}

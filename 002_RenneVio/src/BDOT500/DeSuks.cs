@@ -1,0 +1,30 @@
+using BDOT500.DataModel.GESUT;
+using RenneVio.services;
+using ZwSoft.ZwCAD.DatabaseServices;
+
+namespace RenneVio.BDOT500
+{
+    /// <summary>
+    /// Outline decorator for SUKS devices, 0.18 mm, defaulting to the ogolnosplawny device kind.
+    /// </summary>
+    class DeSuks : DeGESUTPoligon
+    {
+        public DeSuks() : this(new DeDataGESSUKx(GES_RodzajUrzadzKanal.ogolnosplawny, "SUKS"))
+        {
+        }
+
+        public DeSuks(DeData data) : base(LineWeight.LineWeight018, "SUKS", data)
+        {
+            Add(new DeSUKxColor());
+        }
+
+        public DeSuks(GES_UrzadzeniaSiecKanalizacyjna feature)
+            : this(new DeDataFixedGESSUK(feature, "SUKS"))
+        {
+        }
+
+        public DeSuks(DataModel.PrezentacjaGraficzna pg) : this(new DeDataFixed_GES_PrezentacjaGraficzna(pg, "SUKS"))
+        {
+        }
+    }
+}

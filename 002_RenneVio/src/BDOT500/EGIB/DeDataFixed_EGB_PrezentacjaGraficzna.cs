@@ -1,0 +1,23 @@
+using RenneVio.services;
+using BDOT500.DataModel;
+using BDOT500.DataModel.EGIB;
+
+namespace RenneVio.BDOT500.EGIB
+{
+    /// <summary>
+    /// Fixed EGIB presentation data; the created presentation is of the OT kind, not EGB.
+    /// </summary>
+    class DeDataFixed_EGB_PrezentacjaGraficzna : DeDataFixed_PrezentacjaGraficzna
+    {
+        public DeDataFixed_EGB_PrezentacjaGraficzna(PrezentacjaGraficzna feature, string kod) :
+            base(feature, kod)
+        {
+        }
+
+        protected override PrezentacjaGraficzna
+            createPrezentacjaGraficzna(string id, Etykieta e)
+        {
+            return new OT_PrezentacjaGraficzna(id, e);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using BDOT500.DataModel;
+using BDOT500.Services;
+using RenneVio.Decorators;
+using RenneVio.services;
+using RenneVio.services.Drawers;
+using ZwSoft.ZwCAD.DatabaseServices;
+using ZwSoft.ZwCAD.GraphicsInterface;
+using ZwSoft.ZwCAD.Runtime;
+
+namespace RenneVio.BDOT500
+{
+    /// <summary>
+    /// Linear drainage drawer.
+    /// </summary>
+    class OTDK_drawer : OTDx_Linear_drawer
+    {
+        public OTDK_drawer(OT_Budowle feature, Transaction tr) : base(feature, tr)
+        {
+        }
+
+        protected override Decorator format => new DeOtdk(bn as OT_Budowle);
+    }
+}

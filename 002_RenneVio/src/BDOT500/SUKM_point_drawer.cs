@@ -1,0 +1,22 @@
+using BDOT500.DataModel.GESUT;
+using RenneVio.Decorators;
+using RenneVio.services;
+using ZwSoft.ZwCAD.DatabaseServices;
+
+namespace RenneVio.BDOT500
+{
+    /// <summary>
+    /// Draws a SUKM device as a point symbol rather than an outline.
+    /// </summary>
+    class SUKM_point_drawer : SUKx_Symbol_drawer
+    {
+        public SUKM_point_drawer(GES_UrzadzeniaSiecKanalizacyjna feature, Transaction tr) : base(feature, tr)
+        {
+        }
+
+        /// <summary>
+        /// If bn is not a sewer network device, the cast passes null.
+        /// </summary>
+        protected override Decorator format => new DeSukmPunkt((bn as GES_UrzadzeniaSiecKanalizacyjna));
+    }
+}

@@ -1,0 +1,30 @@
+using Library;
+using RenneVio.services;
+using ZWLibrary;
+using RenneVio.Decorators;
+using RenneVio.BDOT500;
+
+namespace RenneVio.Commands
+{
+    /// <summary>
+    /// Railway-track command; the OT_Torowisko record is created here but not subscribed to save.
+    /// </summary>
+    class OTKE_cmd:OTKx_cmd
+    {
+        DeOtke otke;
+        protected OTKE_cmd():base()
+        {
+            otke = new DeOtke();
+            data = new DeDataOTKom(global::BDOT500.DataModel.OT_RodzajKomunikacja.OT_Torowisko, cmdname());
+        }
+        [ZwSoft.ZwCAD.Runtime.CommandMethod("OTKE")]
+        public static void OTKE()
+        {
+            new OTKE_cmd().Evaluate();
+        }
+        protected override Decorator decorator
+        {
+            get { return otke; }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using Library;
+using RenneVio.services;
+using ZWLibrary;
+using RenneVio.Decorators;
+using RenneVio.BDOT500;
+
+namespace RenneVio.Commands
+{
+    /// <summary>
+    /// Railway command; the OT_Kolejowa record is saved when otkg completes.
+    /// </summary>
+    class OTKG_cmd:OTKx_POD_cmd
+    {
+         DeOtkg otkg;
+        protected OTKG_cmd() : base()
+        {
+            otkg = new DeOtkg(PlugInApplication.Appdata.LinetypesPath);
+            data = new DeDataOTKom(global::BDOT500.DataModel.OT_RodzajKomunikacja.OT_Kolejowa, cmdname());
+            this.otkg.DecorationComplete += this.data.Save;
+        }
+        [ZwSoft.ZwCAD.Runtime.CommandMethod("OTKG")]
+        public static void OTKK()
+        {
+            new OTKG_cmd().Evaluate();
+        }
+        protected override Decorator decorator
+        {
+            get { return otkg; }
+        }
+        protected override Decorator descriptionDecorator
+        {
+            // The label always holds the fixed text "r".
+            get { return new DeOtkg_Description(new FixedText("r")); }
+        }
+    }
+}

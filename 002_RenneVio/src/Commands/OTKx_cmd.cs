@@ -1,0 +1,41 @@
+namespace RenneVio.Commands {
+  using Library;
+  using services;
+  using Decorators;
+  using BDOT500;
+ 
+  using ZwSoft.ZwCAD.Colors;
+  using ZwSoft.ZwCAD.Geometry;
+  using ZwSoft.ZwCAD.DatabaseServices;
+  using ZwSoft.ZwCAD.EditorInput;
+  using ZwSoft.ZwCAD.Runtime;
+
+  /// <summary>
+  /// Polygon commands that work on DeDataOTKom.
+  /// </summary>
+  abstract class OTKx_cmd : Gis_Obiect_cmd {
+    protected DeDataOTKom data;
+
+    protected abstract Decorator decorator { get; }
+
+    protected OTKx_cmd() : base() { }
+
+    /// <summary>
+    /// Switches are added only after the base initialisation returns OK.
+    /// </summary>
+    protected override ErrorStatus Initialize() {
+      ErrorStatus __result = base.Initialize();
+      if (__result != ErrorStatus.OK) return __result;
+      initSwitches();
+      return ErrorStatus.OK;
+    }
+
+    /// <summary>
+    /// Selection comes before drawing in the switch list.
+    /// </summary>
+    protected virtual void initSwitches() {
+      _switches.Add(new Gis_cmd_SelectPolygon(decorator, txts));
+      _switches.Add(new Gis_cmd_DrawPolygon(txts.get("IDS_DrawPolygon_KWORD"), decorator, txts));
+    }
+  }
+}

@@ -1,0 +1,51 @@
+using ZwSoft.ZwCAD.Runtime;
+
+using BDOT500.Model;
+using BDOT500.DataModel;
+
+using ZWLibrary;
+
+using RenneVio.Decorators;
+using RenneVio.BDOT500;
+using RenneVio.services;
+
+namespace RenneVio.Commands
+{
+    /// <summary>
+    /// Adds a labelling option whose template is taken from the OTSP points entry.
+    /// </summary>
+    internal class OTSP_cmd : OTSx_cmd
+    {
+        DeOtsp otsp;
+
+        [CommandMethod("OTSP")]
+        public static void OTSP()
+        {
+            new OTSP_cmd().Evaluate();
+        }
+
+        private OTSP_cmd()
+        {
+            otsp = new DeOtsp(PlugInApplication.Appdata.LinetypesPath);
+        }
+
+        override protected Decorator decorator {get { return otsp; }}
+
+
+        protected override void InitSwitches()
+        {
+            base.InitSwitches();
+            _switches.Add(new Gis_cmd_InsertDescription(createlabel(), txts, new FeatureReferencedSelector(txts.get("IDS_SelectDescribedFeature_Prompt"), txts)));
+        }
+
+
+        /// <summary>
+        /// A new label decorator is built on each call; it depends on pointsRepo being loaded.
+        /// </summary>
+        private Decorator createlabel()
+        {
+            return new DeOtspEtykieta(PlugInApplication.pointsRepo.TemplatePath("OTSP"));
+        }
+
+    }
+}

@@ -1,0 +1,31 @@
+using RenneVio.BDOT500;
+using RenneVio.Model;
+using RenneVio.Objects;
+using ZwSoft.ZwCAD.Runtime;
+
+namespace RenneVio.Commands
+{
+    /// <summary>
+    /// Offers only point insertion.
+    /// </summary>
+    class SUPN_cmd : SUPx_cmd
+    {
+        private DeSupnPunkt supnPoint;
+
+        private SUPN_cmd() : base()
+        {
+            supnPoint = new DeSupnPunkt();
+        }
+
+        protected override void initSwitches()
+        {
+            _switches.Add(new Gis_cmd_InsertPoint(supnPoint, txts));
+        }
+
+        [CommandMethod("SUPN")]
+        public static void SUPN()
+        {
+            new SUPN_cmd().Evaluate();
+        }
+    }
+}

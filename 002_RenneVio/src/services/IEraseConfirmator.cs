@@ -1,0 +1,10 @@
+namespace RenneVio.services
+{
+    /// <summary>
+    /// Asks whether erasing may go ahead.
+    /// </summary>
+    public interface IEraseConfirmator
+    {
+        bool Confirmed();
+    }
+}

@@ -1,0 +1,27 @@
+using BDOT500.DataModel;
+using BDOT500.DataModel.GESUT;
+using BDOT500.DataModel.Geometry;
+using BDOT500.Services;
+using RenneVio.Layers;
+using ZwSoft.ZwCAD.DatabaseServices;
+using ZwSoft.ZwCAD.Runtime;
+using RenneVio.services.Drawers;
+
+namespace RenneVio.services
+{
+    internal abstract class SUSx_Symbol_drawer : BDOT500.OT_Symbol_drawer
+    {
+        protected SUSx_Symbol_drawer(FeatureBase feature, Transaction tr) : base(feature, tr)
+        {
+        }
+
+        private GES_UrzadzeniaTechniczneSieciSpecjalnej urzadzenie => bn as GES_UrzadzeniaTechniczneSieciSpecjalnej;
+
+        public override ErrorStatus Draw()
+        {
+            // A non-point geometry reaches Draw as null.
+            Point p = urzadzenie.geometria as Point;
+            return Draw(p);
+        }
+    }
+}

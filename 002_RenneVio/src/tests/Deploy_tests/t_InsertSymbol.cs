@@ -1,0 +1,28 @@
+using System.Linq;
+using BDOT500.Model;
+using ZwSoft.ZwCAD.Geometry;
+using RenneVio.BDOT500;
+using RenneVio.Commands;
+using RenneVio.Decorators;
+using RenneVio.services.QueryFactory;
+using ZWTests;
+
+namespace RenneVio.tests.Deploy_tests
+{
+    class t_InsertSymbol : T_TestCase
+    {
+        public override void Evaluate()
+        {
+            // The fixed point provider supplies the insertion point (100, 50), so no user prompt
+            // is needed.
+            InsertSymbol_cmd cmd = new InsertSymbol_cmd(
+                point: PlugInApplication.pointsRepo.Get("OTRN") as BDOT_Punkt,
+                provider: new FixedPointProvider(new Point3d(100, 50, 0)));
+
+            ZWAssert.Error(cmd.Evaluate());
+            // One call inserts exactly one symbol.
+            ZWAssert.Equals(cmd.Items.Count, 1);
+        }
+
+    }
+}

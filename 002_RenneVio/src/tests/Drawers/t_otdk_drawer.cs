@@ -1,0 +1,18 @@
+using BDOT500;
+using BDOT500.DataModel;
+using RenneVio.services.Drawers;
+
+namespace RenneVio.tests.Drawers
+{
+    /// <summary>
+    /// Draws the OTDK sample as OT_Budowle. The cast gives null for other types.
+    /// </summary>
+    class t_otdk_drawer : t_ot_base_drawer
+    {
+        protected override FeatureBase data => dataProvider.OTDK();
+        protected override FeatureDrawer createDrawer()
+        {
+            return new RenneVio.BDOT500.OTDK_drawer(data as OT_Budowle, tr);
+        }
+    }
+}

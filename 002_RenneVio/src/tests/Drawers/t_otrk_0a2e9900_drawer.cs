@@ -1,0 +1,16 @@
+using BDOT500.DataModel;
+using RenneVio.BDOT500;
+using RenneVio.tests;
+using ZWLibrary;
+
+namespace RenneVio.tests.Drawers
+{
+    /// <summary>
+    /// Test case that draws the feature with id 0a2e9900 using the inherited drawer.
+    /// </summary>
+    internal class t_otrk_0a2e9900_drawer : t_otrk_drawer
+    {
+        protected override FeatureBase data => dataProvider.ById("0a2e9900");
+    }
+
+}

@@ -1,0 +1,23 @@
+using BDOT500.DataModel;
+using BDOT500.DataModel.GESUT;
+using RenneVio.BDOT500;
+using RenneVio.services.Drawers;
+
+
+namespace RenneVio.tests.Drawers
+{
+    /// <summary>
+    /// Draws the surface form of the sewer device sample with the same SUKU drawer as the line
+    /// case.
+    /// </summary>
+    internal class t_suku_surface_drawer : t_ges_base_drawer
+    {
+        protected override FeatureBase data => dataProvider.SUKU_surface();
+
+        protected override FeatureDrawer createDrawer()
+        {
+            return new SUKU_drawer(
+                data as GES_UrzadzeniaSiecKanalizacyjna, tr);
+        }
+    }
+}

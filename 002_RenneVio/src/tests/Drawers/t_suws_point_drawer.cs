@@ -1,0 +1,36 @@
+using ModelSheetsLibrary.dataProvider;
+using BDOT500;
+using ZwSoft.ZwCAD.DatabaseServices;
+using ZwSoft.ZwCAD.Geometry;
+using BDOT500.DataModel;
+using BDOT500.Services.FeaturesProviders;
+using BDOT500.DataModel.GESUT;
+using BDOT500.GML.GESUT;
+using BDOT500.GML;
+using RenneVio.services.Drawers;
+using RenneVio.BDOT500;
+using RenneVio.services;
+using ZwSoft.ZwCAD.Runtime;
+using ZWLibrary;
+using BDOT500.ProjektMapy;
+
+namespace RenneVio.tests.Drawers
+{
+    /// <summary>
+    /// Test drawer that renders the sample SUWS point device through its point drawer.
+    /// </summary>
+    class t_suws_point_drawer : t_ges_base_drawer
+    {
+        protected override FeatureBase data
+        {
+            get { return dataProvider.SUWS_point(); }
+        }
+
+        protected override FeatureDrawer createDrawer()
+        {
+            // The "as" cast yields null if the provider returns something other than a
+            // water-network device.
+            return new SUWS_point_drawer(data as GES_UrzadzeniaSiecWodociagowa, tr);
+        }
+    }
+}
