@@ -1,10 +1,10 @@
 using DotSpatial.Projections;
 using GIS.CRC;
+using RenneVio.Projections;
 using Library;
 using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.Internal;
 using ZwSoft.ZwCAD.Runtime;
-using ZW_CRS;
 
 namespace ProjectionSelector
 {

@@ -3,7 +3,7 @@ using System.Globalization;
 
 namespace BDOT500.DataModel
 {
-    public class DataFormatProvider
+    public static class DataFormatProvider
     {
         /// <summary>
         /// Time parts are separated by hyphens, not colons, so ISO text such as 2020-01-02T03:04:05
@@ -14,7 +14,7 @@ namespace BDOT500.DataModel
         /// Throws FormatException when the text does not fit the format exactly; parsing is
         /// culture-invariant.
         /// </summary>
-        public static DateTime ToDate(string v)
+        public static DateTime ToDate(this string v)
         {
             string format = Format;
             IFormatProvider provider = CultureInfo.InvariantCulture.DateTimeFormat;
@@ -25,7 +25,7 @@ namespace BDOT500.DataModel
         /// Returns null both for null input and for any text that fails to parse, so bad dates
         /// disappear silently.
         /// </summary>
-        public static DateTime? ToDateOrNull(string v)
+        public static DateTime? ToDateOrNull(this string v)
         {
             if (v == null)
                 return null;

@@ -21,12 +21,12 @@ namespace BDOT500.DataModel
                 // only one end and the exterior no longer forms a closed ring.
                 NetTopologySuite.Geometries.CoordinateList list1 = new NetTopologySuite.Geometries.CoordinateList
                 {
-                    new GeoAPI.Geometries.Coordinate(5.50627937e06, 6.57735795e06),
-                    new GeoAPI.Geometries.Coordinate(5.50593278e06, 6.57761586e06),
-                    new GeoAPI.Geometries.Coordinate(5.50586138e06, 6.57717697e06),
-                    new GeoAPI.Geometries.Coordinate(5.50580759e06, 6.57677191e06),
-                    new GeoAPI.Geometries.Coordinate(5.50623219e06, 6.57677623e06),
-                    new GeoAPI.Geometries.Coordinate(5.50627937e06, 6.57735795e06)
+                    new NetTopologySuite.Geometries.Coordinate(5.50627937e06, 6.57735795e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50593278e06, 6.57761586e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50586138e06, 6.57717697e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50580759e06, 6.57677191e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50623219e06, 6.57677623e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50627937e06, 6.57735795e06)
                 };
 
                 // The polygon and the surface that wraps it share the same identifier suffix and
@@ -83,32 +83,32 @@ namespace BDOT500.DataModel
             {
                 NetTopologySuite.Geometries.CoordinateList list1 = new NetTopologySuite.Geometries.CoordinateList
                 {
-                    new GeoAPI.Geometries.Coordinate(5.50815331e06, 6.57993438e06),
-                    new GeoAPI.Geometries.Coordinate(5.50816058e06, 6.5799499e06),
-                    new GeoAPI.Geometries.Coordinate(5.50816018e06, 6.57996048e06),
-                    new GeoAPI.Geometries.Coordinate(5.50814858e06, 6.57997505e06),
-                    new GeoAPI.Geometries.Coordinate(5.50814688e06, 6.57998933e06),
-                    new GeoAPI.Geometries.Coordinate(5.50815374e06, 6.57998569e06),
-                    new GeoAPI.Geometries.Coordinate(5.50815693e06, 6.57999093e06),
-                    new GeoAPI.Geometries.Coordinate(5.50816367e06, 6.58000207e06),
-                    new GeoAPI.Geometries.Coordinate(5.50817771e06, 6.58002385e06),
-                    new GeoAPI.Geometries.Coordinate(5.50818979e06, 6.58004009e06),
-                    new GeoAPI.Geometries.Coordinate(5.5081959e06, 6.58004909e06),
-                    new GeoAPI.Geometries.Coordinate(5.50819856e06, 6.58005257e06),
-                    new GeoAPI.Geometries.Coordinate(5.50820576e06, 6.58006197e06),
-                    new GeoAPI.Geometries.Coordinate(5.50823418e06, 6.58009741e06),
-                    new GeoAPI.Geometries.Coordinate(5.50824433e06, 6.58011681e06),
-                    new GeoAPI.Geometries.Coordinate(5.50824821e06, 6.58011606e06),
-                    new GeoAPI.Geometries.Coordinate(5.50825184e06, 6.58007632e06),
-                    new GeoAPI.Geometries.Coordinate(5.50824996e06, 6.58006641e06),
-                    new GeoAPI.Geometries.Coordinate(5.50824583e06, 6.58005927e06),
-                    new GeoAPI.Geometries.Coordinate(5.50823353e06, 6.58005227e06),
-                    new GeoAPI.Geometries.Coordinate(5.50822475e06, 6.58003867e06),
-                    new GeoAPI.Geometries.Coordinate(5.50819739e06, 6.57999385e06),
-                    new GeoAPI.Geometries.Coordinate(5.50820234e06, 6.57996961e06),
-                    new GeoAPI.Geometries.Coordinate(5.50819266e06, 6.57995635e06),
-                    new GeoAPI.Geometries.Coordinate(5.5081572e06, 6.57993959e06),
-                    new GeoAPI.Geometries.Coordinate(5.50815331e06, 6.57993438e06)
+                    new NetTopologySuite.Geometries.Coordinate(5.50815331e06, 6.57993438e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50816058e06, 6.5799499e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50816018e06, 6.57996048e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50814858e06, 6.57997505e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50814688e06, 6.57998933e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50815374e06, 6.57998569e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50815693e06, 6.57999093e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50816367e06, 6.58000207e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50817771e06, 6.58002385e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50818979e06, 6.58004009e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.5081959e06, 6.58004909e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50819856e06, 6.58005257e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50820576e06, 6.58006197e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50823418e06, 6.58009741e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50824433e06, 6.58011681e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50824821e06, 6.58011606e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50825184e06, 6.58007632e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50824996e06, 6.58006641e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50824583e06, 6.58005927e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50823353e06, 6.58005227e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50822475e06, 6.58003867e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50819739e06, 6.57999385e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50820234e06, 6.57996961e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50819266e06, 6.57995635e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.5081572e06, 6.57993959e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50815331e06, 6.57993438e06)
                 };
 
 
@@ -152,29 +152,29 @@ namespace BDOT500.DataModel
             {
                 NetTopologySuite.Geometries.CoordinateList list1 = new NetTopologySuite.Geometries.CoordinateList
                 {
-                    new GeoAPI.Geometries.Coordinate(5.50691287e06, 6.57810768e06),
-                    new GeoAPI.Geometries.Coordinate(5.50688089e06, 6.57811441e06),
-                    new GeoAPI.Geometries.Coordinate(5.50687304e06, 6.57811601e06),
-                    new GeoAPI.Geometries.Coordinate(5.50687949e06, 6.57812127e06),
-                    new GeoAPI.Geometries.Coordinate(5.50688497e06, 6.5781234e06),
-                    new GeoAPI.Geometries.Coordinate(5.50689331e06, 6.57812256e06),
-                    new GeoAPI.Geometries.Coordinate(5.50691187e06, 6.57811258e06),
-                    new GeoAPI.Geometries.Coordinate(5.50692323e06, 6.57811139e06),
-                    new GeoAPI.Geometries.Coordinate(5.50693424e06, 6.57811463e06),
-                    new GeoAPI.Geometries.Coordinate(5.50694111e06, 6.57811848e06),
-                    new GeoAPI.Geometries.Coordinate(5.50694839e06, 6.57812414e06),
-                    new GeoAPI.Geometries.Coordinate(5.50694929e06, 6.578125e06),
-                    new GeoAPI.Geometries.Coordinate(5.50695958e06, 6.57813481e06),
-                    new GeoAPI.Geometries.Coordinate(5.50696375e06, 6.57813963e06),
-                    new GeoAPI.Geometries.Coordinate(5.50696518e06, 6.57814068e06),
-                    new GeoAPI.Geometries.Coordinate(5.50697193e06, 6.57813796e06),
-                    new GeoAPI.Geometries.Coordinate(5.50697725e06, 6.57813582e06),
-                    new GeoAPI.Geometries.Coordinate(5.50696969e06, 6.57812858e06),
-                    new GeoAPI.Geometries.Coordinate(5.50695659e06, 6.57812081e06),
-                    new GeoAPI.Geometries.Coordinate(5.5069529e06, 6.57812e06),
-                    new GeoAPI.Geometries.Coordinate(5.50694237e06, 6.57811409e06),
-                    new GeoAPI.Geometries.Coordinate(5.50692085e06, 6.57810795e06),
-                    new GeoAPI.Geometries.Coordinate(5.50691287e06, 6.57810768e06)
+                    new NetTopologySuite.Geometries.Coordinate(5.50691287e06, 6.57810768e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50688089e06, 6.57811441e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50687304e06, 6.57811601e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50687949e06, 6.57812127e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50688497e06, 6.5781234e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50689331e06, 6.57812256e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50691187e06, 6.57811258e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50692323e06, 6.57811139e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50693424e06, 6.57811463e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50694111e06, 6.57811848e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50694839e06, 6.57812414e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50694929e06, 6.578125e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50695958e06, 6.57813481e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50696375e06, 6.57813963e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50696518e06, 6.57814068e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50697193e06, 6.57813796e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50697725e06, 6.57813582e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50696969e06, 6.57812858e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50695659e06, 6.57812081e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.5069529e06, 6.57812e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50694237e06, 6.57811409e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50692085e06, 6.57810795e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50691287e06, 6.57810768e06)
                 };
 
 
@@ -219,11 +219,11 @@ namespace BDOT500.DataModel
                 // The first corner equals the third vertex of the district boundary.
                 NetTopologySuite.Geometries.CoordinateList d1 = new NetTopologySuite.Geometries.CoordinateList
             {
-                new GeoAPI.Geometries.Coordinate(5.50586138e06, 6.57717697e06),
-                new GeoAPI.Geometries.Coordinate(5.50585902e06, 6.57716788e06),
-                new GeoAPI.Geometries.Coordinate(5.50586619e06, 6.57716597e06),
-                new GeoAPI.Geometries.Coordinate(5.50586856e06, 6.57717511e06),
-                new GeoAPI.Geometries.Coordinate(5.50586138e06, 6.57717697e06),
+                new NetTopologySuite.Geometries.Coordinate(5.50586138e06, 6.57717697e06),
+                new NetTopologySuite.Geometries.Coordinate(5.50585902e06, 6.57716788e06),
+                new NetTopologySuite.Geometries.Coordinate(5.50586619e06, 6.57716597e06),
+                new NetTopologySuite.Geometries.Coordinate(5.50586856e06, 6.57717511e06),
+                new NetTopologySuite.Geometries.Coordinate(5.50586138e06, 6.57717697e06),
             };
 
                 Polygon polygon1 = new Polygon("GPL1PL.PZGiK.5018.EGiB_eda3faf5-0bd8-4f90-8b3a-619f65347812_2019-10-29T23-09-58", "urn:ogc:def:crs:EPSG::2177")
@@ -292,11 +292,11 @@ namespace BDOT500.DataModel
             {
                 NetTopologySuite.Geometries.CoordinateList list1 = new NetTopologySuite.Geometries.CoordinateList
                     {
-                        new GeoAPI.Geometries.Coordinate(5.50576048e06, 6.57707353e06),
-                        new GeoAPI.Geometries.Coordinate(5.50575893e06, 6.57707393e06),
-                        new GeoAPI.Geometries.Coordinate(5.50575856e06, 6.57707248e06),
-                        new GeoAPI.Geometries.Coordinate(5.50576011e06, 6.57707208e06),
-                        new GeoAPI.Geometries.Coordinate(5.50576048e06, 6.57707353e06)
+                        new NetTopologySuite.Geometries.Coordinate(5.50576048e06, 6.57707353e06),
+                        new NetTopologySuite.Geometries.Coordinate(5.50575893e06, 6.57707393e06),
+                        new NetTopologySuite.Geometries.Coordinate(5.50575856e06, 6.57707248e06),
+                        new NetTopologySuite.Geometries.Coordinate(5.50576011e06, 6.57707208e06),
+                        new NetTopologySuite.Geometries.Coordinate(5.50576048e06, 6.57707353e06)
                     };
                                                                 
                 // This block sets id and srs through the initializer instead of the constructor.
@@ -337,11 +337,11 @@ namespace BDOT500.DataModel
             {
                 NetTopologySuite.Geometries.CoordinateList list1 = new NetTopologySuite.Geometries.CoordinateList
                 {
-                    new GeoAPI.Geometries.Coordinate(5.50566048e06, 6.57707353e06),
-                    new GeoAPI.Geometries.Coordinate(5.50565893e06, 6.57707393e06),
-                    new GeoAPI.Geometries.Coordinate(5.50565856e06, 6.57707248e06),
-                    new GeoAPI.Geometries.Coordinate(5.50566011e06, 6.57707208e06),
-                    new GeoAPI.Geometries.Coordinate(5.50566048e06, 6.57707353e06)
+                    new NetTopologySuite.Geometries.Coordinate(5.50566048e06, 6.57707353e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50565893e06, 6.57707393e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50565856e06, 6.57707248e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50566011e06, 6.57707208e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50566048e06, 6.57707353e06)
                 };
 
                 // The polygon id carries its own local id, so the geometry identifier differs from
@@ -383,11 +383,11 @@ namespace BDOT500.DataModel
             {
                 NetTopologySuite.Geometries.CoordinateList list1 = new NetTopologySuite.Geometries.CoordinateList
                 {
-                    new GeoAPI.Geometries.Coordinate(5.50556048e06, 6.57707353e06),
-                    new GeoAPI.Geometries.Coordinate(5.50555893e06, 6.57707393e06),
-                    new GeoAPI.Geometries.Coordinate(5.50555856e06, 6.57707248e06),
-                    new GeoAPI.Geometries.Coordinate(5.50556011e06, 6.57707208e06),
-                    new GeoAPI.Geometries.Coordinate(5.50556048e06, 6.57707353e06)
+                    new NetTopologySuite.Geometries.Coordinate(5.50556048e06, 6.57707353e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50555893e06, 6.57707393e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50555856e06, 6.57707248e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50556011e06, 6.57707208e06),
+                    new NetTopologySuite.Geometries.Coordinate(5.50556048e06, 6.57707353e06)
                 };
 
                 // The geometry identifier has its own local id, ending in "…814".
@@ -431,11 +431,11 @@ namespace BDOT500.DataModel
                 // The ring is closed, and the first coordinate repeats as the last.
                 NetTopologySuite.Geometries.CoordinateList list1 = new NetTopologySuite.Geometries.CoordinateList
             {
-                new GeoAPI.Geometries.Coordinate(5.50586048e06, 6.57707353e06),
-                new GeoAPI.Geometries.Coordinate(5.50585893e06, 6.57707393e06),
-                new GeoAPI.Geometries.Coordinate(5.50585856e06, 6.57707248e06),
-                new GeoAPI.Geometries.Coordinate(5.50586011e06, 6.57707208e06),
-                new GeoAPI.Geometries.Coordinate(5.50586048e06, 6.57707353e06)
+                new NetTopologySuite.Geometries.Coordinate(5.50586048e06, 6.57707353e06),
+                new NetTopologySuite.Geometries.Coordinate(5.50585893e06, 6.57707393e06),
+                new NetTopologySuite.Geometries.Coordinate(5.50585856e06, 6.57707248e06),
+                new NetTopologySuite.Geometries.Coordinate(5.50586011e06, 6.57707208e06),
+                new NetTopologySuite.Geometries.Coordinate(5.50586048e06, 6.57707353e06)
             };
 
                 return new Polygon()

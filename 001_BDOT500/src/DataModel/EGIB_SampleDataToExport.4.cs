@@ -11,17 +11,17 @@ namespace BDOT500.DataModel
     /// Fixed sample objects for exercising the exporter; every property builds a new instance on
     /// each read, so callers may mutate the result freely.
     /// </summary>
-    public class EGIB_SampleDataToExport
+    public partial class EGIB_SampleDataToExport
     {
         /// <summary>
         /// Closed ring of eight distinct vertices: the last coordinate repeats the first, which a
         /// LinearRing requires.
         /// </summary>
-        public static Geometry.Polygon geometriaDzialki
+        public static Geometry.Polygon geometriaDzialki2
         {
             get
             {
-                return new Geometry.Polygon(new Polygon(new LinearRing(new Coordinate[]{
+                return new Geometry.Polygon(new LinearRing(new Coordinate[]{
             new Coordinate(5506311.43,6577163.02),
             new Coordinate(5506320.75,6577173.15),
             new Coordinate(5506203.22,6577254.85),
@@ -32,7 +32,7 @@ namespace BDOT500.DataModel
             new Coordinate(5506181.31,6577190.26),
             new Coordinate(5506311.43,6577163.02)
         }
-                    ), "", ""));
+                    ), "", "");
             }
         }
         /// <summary>

@@ -9,17 +9,6 @@ using NetTopologySuite.Precision;
 
 namespace BDOT500.DataModel
 {
-    /// <summary>
-    /// The Description holds the attribute name the link is written under.
-    /// </summary>
-    public interface ILink
-    {
-        [Description("xlink:href")]
-        string href
-        {
-            get; set;
-        }
-    }
     public class Link : ILink
     {
 

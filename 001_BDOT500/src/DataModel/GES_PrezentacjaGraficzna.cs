@@ -1,6 +1,4 @@
 using System;
-using Path = BDOT500.Services.Path;
-using Object = BDOT500.DataModel.Object;
 
 namespace BDOT500.DataModel
 {

@@ -1,4 +1,3 @@
-using System.ComponentModel.DataAnnotations;
 
 namespace BDOT500.DataModel
 {

@@ -1,6 +1,6 @@
 using System;
 using BDOT500.DataModel.Geometry;
-using GeoAPI.Geometries;
+using NetTopologySuite.Geometries;
 using System.Collections.Generic;
 using Point = BDOT500.DataModel.Geometry.Point;
 using Polygon = BDOT500.DataModel.Geometry.Polygon;

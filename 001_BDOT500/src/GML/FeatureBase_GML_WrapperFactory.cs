@@ -3,7 +3,6 @@ using BDOT500.DataModel.EGIB;
 using BDOT500.DataModel.GESUT;
 using BDOT500.GML.EGIB;
 using BDOT500.GML.GESUT;
-using BDOT500.GML.GESUT.Geometry;
 
 namespace BDOT500.GML
 {

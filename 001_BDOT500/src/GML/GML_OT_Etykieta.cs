@@ -5,37 +5,31 @@ using System.Xml.Serialization;
 
 namespace BDOT500.GML {
 	/// <summary>
-	/// Wraps a bare link string so the XML serializer writes it as xlink attributes on an element.
+	/// Wraps a model link so the XML serializer writes it as xlink attributes on an element.
 	/// </summary>
 	public class Link_GML {
 		[XmlIgnore]
-		public string Link;
-		public Link_GML() : this("") { }
-		public Link_GML(string link) {
+		public Link Link;
+		public Link_GML() : this(new Link()) { }
+		public Link_GML(string href) : this(new Link(href)) { }
+		public Link_GML(Link link) {
 			Link = link;
 		}
 
 		[XmlAttribute("href", Namespace = "http://www.w3.org/1999/xlink")]
 		public string link {
-			set { Link = value; }
-			get { return Link; }
+			set { Link.href = value; }
+			get { return Link?.href; }
 		}
-		/// <summary>
-		/// Always written as "simple"; the setter discards incoming values so deserialization
-		/// cannot change it.
-		/// </summary>
 		[XmlAttribute("type", Namespace = "http://www.w3.org/1999/xlink")]
 		public string type {
-			set { }
-			get { return "simple"; }
+			set { Link.type = value; }
+			get { return Link?.type; }
 		}
-		/// <summary>
-		/// Always written as "false" and ignores input on read.
-		/// </summary>
 		[XmlAttribute("owns")]
 		public string owns {
-			set { }
-			get { return "false"; }
+			set { Link.owns = value == "true" || value == "1"; }
+			get { return Link == null ? null : Link.owns ? "true" : "false"; }
 		}
 	}
 

@@ -1,6 +1,5 @@
 using BDOT500.DataModel;
 using BDOT500.GML.Geometry;
-using BDOT500.GML.XLink;
 using System.Xml.Serialization;
 
 namespace BDOT500.GML

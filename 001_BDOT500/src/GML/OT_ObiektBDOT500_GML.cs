@@ -1,5 +1,4 @@
 using BDOT500.DataModel;
-using BDOT500.GML.XLink;
 using System;
 using System.Xml.Schema;
 using System.Xml.Serialization;

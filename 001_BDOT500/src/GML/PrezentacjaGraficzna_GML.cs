@@ -7,20 +7,24 @@ using BDOT500.Services;
 
 namespace BDOT500.GML {
 	/// <summary>
-	/// GML view of a graphic presentation; it holds no data of its own and forwards every property
-	/// to the wrapped model.
+	/// GML view of a topographic graphic presentation; it forwards every property to the wrapped
+	/// model, except the geometries and labels, which it copies into lists and Rebuild pushes back.
 	/// </summary>
-	public class PrezentacjaGraficzna_GML : FeatureBase_GML {
+	public class OT_PrezentacjaGraficzna_GML : PrezentacjaGraficzna_base_GML {
 		[XmlIgnore]
-		private PrezentacjaGraficzna grafika;
+		private PrezentacjaGraficzna grafika { get { return prezentacjaGraficzna; } }
+		[XmlIgnore]
+		private List<Geometry_Container_GML> _geometrie = new List<Geometry_Container_GML>();
+		[XmlIgnore]
+		private List<OT_EtykietaWrapper> _etykiety = new List<OT_EtykietaWrapper>();
 
 		/// <summary>
-		/// Needed by XmlSerializer; with this constructor grafika stays null and any property
-		/// access throws.
+		/// Needed by XmlSerializer; the elements read fill a new presentation.
 		/// </summary>
-		public PrezentacjaGraficzna_GML() { }
-		public PrezentacjaGraficzna_GML(PrezentacjaGraficzna pg) {
-			grafika = pg;
+		public OT_PrezentacjaGraficzna_GML() : this(new OT_PrezentacjaGraficzna()) { }
+		public OT_PrezentacjaGraficzna_GML(PrezentacjaGraficzna pg) : base(pg) {
+			pg.geometrie.ForEach(g => _geometrie.Add(new Geometry_Container_GML(g)));
+			pg.etykiety.ForEach(e => _etykiety.Add(new OT_EtykietaWrapper(new OT_Etykieta_GML(e))));
 		}
 		[XmlAttribute("id", Namespace = "http://www.opengis.net/gml/3.2", Form = XmlSchemaForm.Qualified)]
 		public string gml_id {
@@ -34,9 +38,8 @@ namespace BDOT500.GML {
 			get { return grafika.kodObiektu; }
 		}
 		[XmlElement("geometria", Namespace = "bazaDanychObiektowTopograficznych500:1.0")]
-		public Geometry_Container_GML geometria {
-			set { grafika.geometria = value.Original; }
-			get { return new Geometry_Container_GML(grafika.geometria); }
+		public List<Geometry_Container_GML> geometria {
+			get { return _geometrie; }
 		}
 		[XmlElement("katObrotu", Namespace = "bazaDanychObiektowTopograficznych500:1.0")]
 		public double? katObrotu {
@@ -49,20 +52,11 @@ namespace BDOT500.GML {
 			get { return grafika.parametrPrzeskalowania; }
 		}
 		[XmlElement("etykieta", Namespace = "bazaDanychObiektowTopograficznych500:1.0")]
-		public List<OT_Etykieta_GML> etykieta {
-			// Builds a fresh list on each read, so items the serializer adds to it are lost.
-			get {
-				List<OT_Etykieta_GML> result = new List<OT_Etykieta_GML>();
-				grafika.etykieta.ForEach(e => result.Add(new OT_Etykieta_GML(e)));
-				return result;
-			}
-			// The empty setter makes this element write-only: labels are serialized but never read
-			// back.
-			set { }
+		public List<OT_EtykietaWrapper> etykieta {
+			get { return _etykiety; }
 		}
 		[XmlElement("obiektPrzedstawiany", Namespace = "bazaDanychObiektowTopograficznych500:1.0")]
 		public Link_GML obiektPrzedstawiany {
-			// Only the href value is kept; type and owns are fixed on write.
 			set { grafika.obiektPrzedstawiany = value.Link; }
 			get { return new Link_GML(grafika.obiektPrzedstawiany); }
 		}
@@ -70,7 +64,7 @@ namespace BDOT500.GML {
 			return grafika.kodObiektu != null;
 		}
 		public bool ShouldSerializegeometria() {
-			return grafika.geometria != null;
+			return _geometrie.Count > 0;
 		}
 		public bool ShouldSerializekatObrotu() {
 			return grafika.katObrotu != null;
@@ -78,14 +72,18 @@ namespace BDOT500.GML {
 		public bool ShouldSerializeparametrPrzeskalowania() {
 			return grafika.parametrPrzeskalowania != null;
 		}
-		/// <summary>
-		/// Unlike the other checks, this one requires etykieta to be non-null.
-		/// </summary>
 		public bool ShouldSerializeetykieta() {
-			return grafika.etykieta.Count > 0;
+			return _etykiety.Count > 0;
 		}
 		public bool ShouldSerializeobiektPrzedstawiany() {
 			return grafika.obiektPrzedstawiany != null;
+		}
+		/// <summary>
+		/// Run once after reading: adds the read geometries and labels to the presentation.
+		/// </summary>
+		public override void Rebuild() {
+			_geometrie.ForEach(g => grafika.Add(g.Original));
+			_etykiety.ForEach(e => grafika.Add(e.Etykieta.Original));
 		}
 	}
 }

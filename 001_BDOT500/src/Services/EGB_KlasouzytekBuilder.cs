@@ -38,9 +38,9 @@ namespace BDOT500.Services
 
             // OFU and powierzchnia are read by indexer, so a record without either key throws
             // KeyNotFoundException instead of being skipped.
-            kl.OFU = DictData["OFU"].ZZnaku();
+            kl.OFU = EGB_OFUExtensions.ZZnaku(DictData["OFU"]);
 
-            if (DictData.ContainsKey("OZU")) kl.OZU = DictData["OZU"].ZZnaku();
+            if (DictData.ContainsKey("OZU")) kl.OZU = EGB_OZUExtensions.ZZnaku(DictData["OZU"]);
 
             // Case-insensitive enum parse; an unknown OZK text leaves kl.OZK at its previous value
             // instead of failing the record.

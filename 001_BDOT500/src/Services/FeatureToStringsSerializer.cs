@@ -1,6 +1,5 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
-using BDOT500.DataModel.Exceptions;
 using BDOT500.DataModel.Geometry;
 using System;
 using System.Text;

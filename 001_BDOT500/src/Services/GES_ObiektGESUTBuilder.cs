@@ -24,7 +24,7 @@ namespace BDOT500.Services
             if (DictData.ContainsKey("koniecObiekt"))
                 OBJ.koniecObiekt = DataFormatProvider.ToDateOrNull(DictData["koniecObiekt"]);
 
-            OBJ.zrodlo = DictData["zrodlo"].ZZnaku();
+            OBJ.zrodlo = GES_ZrodloExtensions.ZZnaku(DictData["zrodlo"]);
 
             if (DictData.ContainsKey("dataPrzyjeciaDoZasobu"))
                 OBJ.dataPrzyjeciaDoZasobu = DataFormatProvider.ToDateOrNull(DictData["dataPrzyjeciaDoZasobu"]);
@@ -34,10 +34,10 @@ namespace BDOT500.Services
 
             // status and zrodlo are read by indexer, so they must be present even when the other
             // optional fields are absent.
-            OBJ.status = DictData["status"].ZZnaku();
+            OBJ.status = GES_StatusExtensions.ZZnaku(DictData["status"]);
 
             if (DictData.ContainsKey("eksploatacja"))
-                OBJ.eksploatacja = DictData["eksploatacja"].ZZnaku();
+                OBJ.eksploatacja = GES_EksploatacjaExtensions.ZZnaku(DictData["eksploatacja"]);
 
             if (DictData.ContainsKey("wladajacy"))
                 OBJ.wladajacy = DictData["wladajacy"];

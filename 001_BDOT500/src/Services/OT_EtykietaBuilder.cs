@@ -29,7 +29,7 @@ namespace BDOT500.Services {
 					odnosnik = GeometryToXmlStringSerializer.Deserialize(DictData["odnosnik"]);
 					// A reference that deserializes to null is skipped and odnosnik stays unset.
 					if (odnosnik != null)
-						obj.odnosnik = new Geometry_Container(odnosnik.Geometry);
+						obj.odnosnik = odnosnik.Geometry;
 				}
 			}
 			if (DictData.ContainsKey("parametrPrzeskalowania") && double.TryParse(DictData["parametrPrzeskalowania"], out resultD))

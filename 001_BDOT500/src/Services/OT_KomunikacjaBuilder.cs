@@ -19,11 +19,11 @@ namespace BDOT500.Services
             // kept in rodzajObiektu.
             var komunikacja = new OT_Komunikacja(OT_RodzajKomunikacja.innyObiektKomunikacyjny, geometryGML.Geometry)
             {
-                rodzajObiektu = DictData["Rodzaj"].ZZnaku()
+                rodzajObiektu = OT_RodzajKomunikacjaExtensions.ZZnaku(DictData["Rodzaj"])
             };
 
             if (DictData.ContainsKey("rodzajNawierzchni"))
-                komunikacja.rodzajNawierzchni = DictData["rodzajNawierzchni"].ZZnaku();
+                komunikacja.rodzajNawierzchni = OT_RodzajNawierzchniExtensions.ZZnaku(DictData["rodzajNawierzchni"]);
 
             if (DictData.ContainsKey("poliliniaKierunkowa"))
             {

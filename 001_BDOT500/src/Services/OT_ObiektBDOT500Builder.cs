@@ -23,7 +23,7 @@ namespace BDOT500.Services
             if (DictData.ContainsKey("koniecObiekt"))
                 ot.koniecObiekt = DataFormatProvider.ToDateOrNull(DictData["koniecObiekt"]);
 
-            ot.zrodlo = DictData["zrodlo"].ZZnaku();
+            ot.zrodlo = OT_ZrodloExtensions.ZZnaku(DictData["zrodlo"]);
 
             if (DictData.ContainsKey("dataPrzyjeciaDoZasobu"))
                 ot.dataPrzyjeciaDoZasobu = DataFormatProvider.ToDateOrNull(DictData["dataPrzyjeciaDoZasobu"]);

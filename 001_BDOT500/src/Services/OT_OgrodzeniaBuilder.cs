@@ -16,7 +16,7 @@ namespace BDOT500.Services
             var ogrodzenia = new OT_Ogrodzenia
             {
                 geometria = geometryGML.Geometry,
-                rodzaj = DictData["rodzaj"].ZZnaku()
+                rodzaj = OT_RodzajOgrodzeniaExtensions.ZZnaku(DictData["rodzaj"])
             };
             OT_ObiektBDOT500Builder.FromStrings(ogrodzenia, DictData);
 

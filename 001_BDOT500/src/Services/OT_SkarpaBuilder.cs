@@ -17,7 +17,7 @@ namespace BDOT500.Services
 
             var skarpa = new OT_Skarpa { geometria = geometryGML.Geometry };
             if (DictData.ContainsKey("rodzajSkarpy"))
-                skarpa.rodzajSkarpy = DictData["rodzajSkarpy"].ZZnaku();
+                skarpa.rodzajSkarpy = OT_RodzajSkarpyExtensions.ZZnaku(DictData["rodzajSkarpy"]);
             if (DictData.ContainsKey("poczatekGorySkarpy"))
             {
                 Geometry_GML point_GML = GeometryToXmlStringSerializer.Deserialize(DictData["poczatekGorySkarpy"]);

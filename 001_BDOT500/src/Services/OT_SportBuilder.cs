@@ -16,7 +16,7 @@ namespace BDOT500.Services
             Geometry_GML geometryGML = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]);
             var sport = new OT_SportIRekreacja(OT_RodzajObiektuSport.innyObiektSportowy, geometryGML.Geometry)
             {
-                RodzajObiektu = DictData["Rodzaj"].ZZnaku()
+                RodzajObiektu = OT_RodzajObiektuSportExtensions.ZZnaku(DictData["Rodzaj"])
             };
             OT_ObiektBDOT500Builder.FromStrings(sport, DictData);
 

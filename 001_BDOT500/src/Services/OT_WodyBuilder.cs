@@ -16,7 +16,7 @@ namespace BDOT500.Services
             Geometry_GML geometryGML = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]);
 
             var woda = new OT_Wody(OT_RodzajWody.innyObiekt, geometryGML.Geometry, null, null);
-            woda.rodzajObiektu = DictData["Rodzaj"].ZZnaku();
+            woda.rodzajObiektu = OT_RodzajWodyExtensions.ZZnaku(DictData["Rodzaj"]);
 
             if (DictData.ContainsKey("nazwaWlasna"))
                 woda.nazwaWlasna = DictData["nazwaWlasna"];

@@ -2,7 +2,6 @@ using DotSpatial.Projections;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZWLibrary;
 namespace RenneVio.Projections
 {
 

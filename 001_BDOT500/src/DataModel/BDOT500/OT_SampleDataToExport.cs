@@ -1,7 +1,7 @@
 namespace BDOT500.DataModel.BDOT500
 {
     using global::BDOT500.DataModel.Geometry;
-    using GeoAPI.Geometries;
+    using NetTopologySuite.Geometries;
     using System;
     using System.Collections.Generic;
 
@@ -183,8 +183,8 @@ namespace BDOT500.DataModel.BDOT500
         /// the water line at line 134.
         /// </summary>
         public static FeatureBase nawis = new OT_BlokBudynku(OT_RodzajBloku.nawis, new global::BDOT500.DataModel.Geometry.LinearRing(new NetTopologySuite.Geometries.LinearRing(new List<Coordinate> { 
-            new Coordinate(5692100.0, 7479100.0, 0.0), new Coordinate(5692200.0, 7479100.0, 0.0), new Coordinate(5692200.0, 7479200.0, 0.0), new Coordinate(5692100.0, 7479200.0, 0.0), 
-            new Coordinate(5692100.0, 7479100.0, 0.0)
+            new CoordinateZ(5692100.0, 7479100.0, 0.0), new CoordinateZ(5692200.0, 7479100.0, 0.0), new CoordinateZ(5692200.0, 7479200.0, 0.0), new CoordinateZ(5692100.0, 7479200.0, 0.0), 
+            new CoordinateZ(5692100.0, 7479100.0, 0.0)
          }.ToArray()), "ID-44832572461", "urn:ogc:def:crs:EPSG::2178")) { 
             // Identifier version, start and version start all come from DateTime.Now.Date. They
             // change with the calendar day on which the class is first used. Meanwhile
@@ -206,14 +206,14 @@ namespace BDOT500.DataModel.BDOT500
         /// open: its first and last coordinates differ. Part of its vertex sequence repeats
         /// skarpa's ring.
         /// </summary>
-        public static FeatureBase otwp = new OT_Wody(OT_RodzajWody.liniaBrzegowa, new global::BDOT500.DataModel.Geometry.LineString("ID-44832572461", "urn:ogc:def:crs:EPSG::2178", new NetTopologySuite.Geometries.CoordinateList { 
-            new Coordinate(5506273.66, 6577545.97, 0.0), new Coordinate(5506251.84, 6577537.16, 0.0), new Coordinate(5506239.81, 6577528.68, 0.0), new Coordinate(5506228.9, 6577522.06, 0.0), new Coordinate(5506219.5, 6577520.01, 0.0), new Coordinate(5506219.3, 6577519.38, 0.0), new Coordinate(5506217.06, 6577518.55, 0.0), new Coordinate(5506216.24, 6577518.99, 0.0), new Coordinate(5506210.09, 6577519.59, 0.0), new Coordinate(5506205.03, 6577518.45, 0.0), 
-            new Coordinate(5506191.35, 6577510.51, 0.0), new Coordinate(5506186.14, 6577500.43, 0.0), new Coordinate(5506184.92, 6577499.85, 0.0), new Coordinate(5506176.49, 6577499.85, 0.0), new Coordinate(5506170.79, 6577503.84, 0.0), new Coordinate(5506167.63, 6577503.4, 0.0), new Coordinate(5506151.17, 6577484.94, 0.0), new Coordinate(5506135.87, 6577475.83, 0.0), new Coordinate(5506126.37, 6577471.06, 0.0), new Coordinate(5506123.06, 6577470.87, 0.0), 
-            new Coordinate(5506105.23, 6577459.57, 0.0), new Coordinate(5506093.2, 6577451.92, 0.0), new Coordinate(5506082.49, 6577450.75, 0.0), new Coordinate(5506069.78, 6577453.09, 0.0), new Coordinate(5506064.08, 6577452.31, 0.0), new Coordinate(5506056.38, 6577446.81, 0.0), new Coordinate(5506051.8, 6577441.93, 0.0), new Coordinate(5506045.86, 6577434.19, 0.0), new Coordinate(5506042.84, 6577427.71, 0.0), new Coordinate(5506043.67, 6577416.85, 0.0), 
-            new Coordinate(5506042.16, 6577408.43, 0.0), new Coordinate(5506044.35, 6577404.24, 0.0), new Coordinate(5506053.8, 6577394.5, 0.0), new Coordinate(5506055.94, 6577386.9, 0.0), new Coordinate(5506060.91, 6577381.88, 0.0), new Coordinate(5506054.82, 6577372.82, 0.0), new Coordinate(5506043.57, 6577367.41, 0.0), new Coordinate(5506037.05, 6577366.78, 0.0), new Coordinate(5506032.42, 6577369.95, 0.0), new Coordinate(5506028.62, 6577374.62, 0.0), 
-            new Coordinate(5506025.94, 6577374.33, 0.0), new Coordinate(5506023.75, 6577371.9, 0.0), new Coordinate(5506017.32, 6577337.51, 0.0), new Coordinate(5506014.93, 6577330.4, 0.0), new Coordinate(5506007.73, 6577322.22, 0.0), new Coordinate(5506000.47, 6577319.88, 0.0), new Coordinate(5505996.08, 6577313.94, 0.0), new Coordinate(5505977.72, 6577307.75, 0.0), new Coordinate(5505957.07, 6577301.17, 0.0), new Coordinate(5505949.23, 6577291.63, 0.0), 
-            new Coordinate(5505941.68, 6577287.2, 0.0), new Coordinate(5505935.83, 6577274.04, 0.0), new Coordinate(5505925.66, 6577271.32, 0.0), new Coordinate(5506219.24, 6577522.07, 0.0), new Coordinate(5506225.35, 6577525.19, 0.0), new Coordinate(5506230.42, 6577525.81, 0.0), new Coordinate(5506243.38, 6577533.41, 0.0), new Coordinate(5506250.92, 6577539.31, 0.0), 
-            new Coordinate(5506271.68, 6577547.81, 0.0)
+        public static FeatureBase otwp = new OT_Wody(OT_RodzajWody.innyObiekt, new global::BDOT500.DataModel.Geometry.LineString("ID-44832572461", "urn:ogc:def:crs:EPSG::2178", new NetTopologySuite.Geometries.CoordinateList { 
+            new CoordinateZ(5506273.66, 6577545.97, 0.0), new CoordinateZ(5506251.84, 6577537.16, 0.0), new CoordinateZ(5506239.81, 6577528.68, 0.0), new CoordinateZ(5506228.9, 6577522.06, 0.0), new CoordinateZ(5506219.5, 6577520.01, 0.0), new CoordinateZ(5506219.3, 6577519.38, 0.0), new CoordinateZ(5506217.06, 6577518.55, 0.0), new CoordinateZ(5506216.24, 6577518.99, 0.0), new CoordinateZ(5506210.09, 6577519.59, 0.0), new CoordinateZ(5506205.03, 6577518.45, 0.0), 
+            new CoordinateZ(5506191.35, 6577510.51, 0.0), new CoordinateZ(5506186.14, 6577500.43, 0.0), new CoordinateZ(5506184.92, 6577499.85, 0.0), new CoordinateZ(5506176.49, 6577499.85, 0.0), new CoordinateZ(5506170.79, 6577503.84, 0.0), new CoordinateZ(5506167.63, 6577503.4, 0.0), new CoordinateZ(5506151.17, 6577484.94, 0.0), new CoordinateZ(5506135.87, 6577475.83, 0.0), new CoordinateZ(5506126.37, 6577471.06, 0.0), new CoordinateZ(5506123.06, 6577470.87, 0.0), 
+            new CoordinateZ(5506105.23, 6577459.57, 0.0), new CoordinateZ(5506093.2, 6577451.92, 0.0), new CoordinateZ(5506082.49, 6577450.75, 0.0), new CoordinateZ(5506069.78, 6577453.09, 0.0), new CoordinateZ(5506064.08, 6577452.31, 0.0), new CoordinateZ(5506056.38, 6577446.81, 0.0), new CoordinateZ(5506051.8, 6577441.93, 0.0), new CoordinateZ(5506045.86, 6577434.19, 0.0), new CoordinateZ(5506042.84, 6577427.71, 0.0), new CoordinateZ(5506043.67, 6577416.85, 0.0), 
+            new CoordinateZ(5506042.16, 6577408.43, 0.0), new CoordinateZ(5506044.35, 6577404.24, 0.0), new CoordinateZ(5506053.8, 6577394.5, 0.0), new CoordinateZ(5506055.94, 6577386.9, 0.0), new CoordinateZ(5506060.91, 6577381.88, 0.0), new CoordinateZ(5506054.82, 6577372.82, 0.0), new CoordinateZ(5506043.57, 6577367.41, 0.0), new CoordinateZ(5506037.05, 6577366.78, 0.0), new CoordinateZ(5506032.42, 6577369.95, 0.0), new CoordinateZ(5506028.62, 6577374.62, 0.0), 
+            new CoordinateZ(5506025.94, 6577374.33, 0.0), new CoordinateZ(5506023.75, 6577371.9, 0.0), new CoordinateZ(5506017.32, 6577337.51, 0.0), new CoordinateZ(5506014.93, 6577330.4, 0.0), new CoordinateZ(5506007.73, 6577322.22, 0.0), new CoordinateZ(5506000.47, 6577319.88, 0.0), new CoordinateZ(5505996.08, 6577313.94, 0.0), new CoordinateZ(5505977.72, 6577307.75, 0.0), new CoordinateZ(5505957.07, 6577301.17, 0.0), new CoordinateZ(5505949.23, 6577291.63, 0.0), 
+            new CoordinateZ(5505941.68, 6577287.2, 0.0), new CoordinateZ(5505935.83, 6577274.04, 0.0), new CoordinateZ(5505925.66, 6577271.32, 0.0), new CoordinateZ(5506219.24, 6577522.07, 0.0), new CoordinateZ(5506225.35, 6577525.19, 0.0), new CoordinateZ(5506230.42, 6577525.81, 0.0), new CoordinateZ(5506243.38, 6577533.41, 0.0), new CoordinateZ(5506250.92, 6577539.31, 0.0), 
+            new CoordinateZ(5506271.68, 6577547.81, 0.0)
          }), (global::BDOT500.DataModel.Geometry.Point)null, (global::BDOT500.DataModel.Geometry.Point)null) { 
             // zrodlo is Wektoryzacja, not pomiarBezposredni. This is the only sample record that
             // exports a different source value.

@@ -5,12 +5,12 @@ namespace BDOT500.DataModel.EGIB
         /// <summary>
         /// Takes the geometry directly; other properties stay at their defaults until set.
         /// </summary>
-        public EGB_PunktGraniczny(BDOT500.DataModel.Geometry.GeometryBase geom)
+        public EGB_PunktGraniczny(global::BDOT500.DataModel.Geometry.GeometryBase geom)
         {
             geometria = geom;
         }
 
-        public BDOT500.DataModel.Geometry.GeometryBase geometria { get; set; }
+        public global::BDOT500.DataModel.Geometry.GeometryBase geometria { get; set; }
 
         public string idPunktu { get; set; }
 

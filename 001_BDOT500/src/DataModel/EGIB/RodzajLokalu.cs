@@ -1,6 +1,5 @@
 namespace BDOT500.DataModel.EGIB
 {
-    using General.Object.Data.NotyfyPropertyChange;
     /// <summary>
     /// Same numbers as EGB_RodzajLokalu, so the two enums can be converted by casting through int.
     /// </summary>

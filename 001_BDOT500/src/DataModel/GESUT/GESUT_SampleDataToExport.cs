@@ -1,5 +1,4 @@
 using BDOT500.DataModel.Geometry;
-using GeoAPI.Geometries;
 using NetTopologySuite.Geometries;
 using System;
 using System.Collections.Generic;
@@ -193,7 +192,7 @@ namespace BDOT500.DataModel.GESUT
                 // non-null after construction or this throws.
                 return new GES_PrezentacjaGraficzna
                 {
-                    obiektPrzedstawiany = new BDOT500.DataModel.Link("PL.PZGIK.0.GESUT_XXXXXXXX-XXXX-XX44-8325-7246XIDH235F_2022-09-28T15-15-15", "simple", false), id = "idPG.1372859631.1809662055",
+                    obiektPrzedstawiany = new global::BDOT500.DataModel.Link("PL.PZGIK.0.GESUT_XXXXXXXX-XXXX-XX44-8325-7246XIDH235F_2022-09-28T15-15-15", "simple", false), id = "idPG.1372859631.1809662055",
                     etykiety =
                     {
                        new GES_Etykieta

@@ -1,4 +1,3 @@
-using General.Object.Data.NotyfyPropertyChange;
 using System.Xml.Serialization;
 
 namespace BDOT500.DataModel.GESUT

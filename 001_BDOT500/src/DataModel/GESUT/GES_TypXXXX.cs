@@ -8,7 +8,7 @@ namespace BDOT500.DataModel.GESUT
         /// T must be an enum type, or Enum.GetValues throws ArgumentException; matching uses member
         /// names.
         /// </summary>
-        public static T ZZnaku<T>(string znak)
+        public static T ZZnaku<T>(this string znak)
         {
             foreach (T s in Enum.GetValues(typeof(T)))
             { 

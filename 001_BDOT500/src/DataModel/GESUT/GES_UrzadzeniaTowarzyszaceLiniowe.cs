@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
-using BDOT500.DataModel.OT;
 using BDOT500.DataModel.Geometry;
 
 namespace BDOT500.DataModel.GESUT;

@@ -205,13 +205,6 @@ namespace BDOT500.DataModel.Geometry
             foreach (var coord in lineString.Coordinates)
                 Coords.Add(coord);
         }
-        public LineString(GeoAPI.Geometries.ILineString line) : base("", "")
-        {
-            Coords = new Core.CoordinateList();
-
-            foreach (var coord in line.Coordinates)
-                Coords.Add(coord);
-        }
     }
 
     public class MultiCurve : GeometryBase

@@ -1,5 +1,4 @@
 using BDOT500.DataModel.EGIB;
-using BDOT500.GML.XLink;
 using System;
 using System.Collections.Generic;
 using System.Xml;

@@ -1,8 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.GML.Geometry;
-using BDOT500.GML.XLink;
-using GeoAPI.Geometries;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
@@ -34,9 +32,9 @@ namespace BDOT500.GML.EGIB
         [System.Xml.Serialization.XmlIgnore]
         private List<klasouzytek_GML> _klasouzytki = new List<klasouzytek_GML>();
         [System.Xml.Serialization.XmlIgnore]
-        private List<BDOT500.GML.XLink.Link_GML> _punkty = new List<BDOT500.GML.XLink.Link_GML>();
+        private List<Link_GML> _punkty = new List<Link_GML>();
         [System.Xml.Serialization.XmlIgnore]
-        private List<BDOT500.GML.XLink.Link_GML> _adresy = new List<BDOT500.GML.XLink.Link_GML>();
+        private List<Link_GML> _adresy = new List<Link_GML>();
 
         /// <summary>
         /// Copies each parcel collection into the wrapper lists so that serializing writes them
@@ -46,7 +44,7 @@ namespace BDOT500.GML.EGIB
         {
             foreach (var i in Dzialka.punktyGranicy)
             {
-                _punkty.Add(new BDOT500.GML.XLink.Link_GML(i));
+                _punkty.Add(new Link_GML(i));
             }
             foreach (var i in Dzialka.klasouzytek)
             {
@@ -62,7 +60,7 @@ namespace BDOT500.GML.EGIB
             }
             foreach (var i in Dzialka.adresy)
             {
-                _adresy.Add(new BDOT500.GML.XLink.Link_GML(i));
+                _adresy.Add(new Link_GML(i));
             }
         }
         [System.Xml.Serialization.XmlIgnore]
@@ -192,25 +190,25 @@ namespace BDOT500.GML.EGIB
             }
         }
         [System.Xml.Serialization.XmlElement("JRG2", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-        public BDOT500.GML.XLink.Link_GML JRG2
+        public Link_GML JRG2
         {
             // A Link_GML is always emitted, even when JRG2 is null.
             get { return new Link_GML(Dzialka.JRG2); }
             set { Dzialka.JRG2 = value.Link; }
         }
         [System.Xml.Serialization.XmlElement("punktGranicyDzialki", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-        public List<BDOT500.GML.XLink.Link_GML> punkty
+        public List<Link_GML> punkty
         {
             get { return _punkty; }
         }
         [System.Xml.Serialization.XmlElement("lokalizacjaDzialki", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-        public BDOT500.GML.XLink.Link_GML lokalizacjaDzialki
+        public Link_GML lokalizacjaDzialki
         {
             get { return new Link_GML(Dzialka.lokalizacjaDzialki); }
             set { Dzialka.lokalizacjaDzialki = value.Link; }
         }
         [System.Xml.Serialization.XmlElement("adresy", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-        public List<BDOT500.GML.XLink.Link_GML> adresy
+        public List<Link_GML> adresy
         {
             get { return _adresy; }
         }

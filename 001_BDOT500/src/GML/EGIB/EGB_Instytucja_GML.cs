@@ -1,6 +1,5 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
-using BDOT500.GML.XLink;
 using System;
 using System.Xml.Serialization;
 

@@ -1,8 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.GML.Geometry;
-using BDOT500.GML.XLink;
-using GeoAPI.Geometries;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 

@@ -1,5 +1,4 @@
 using BDOT500.DataModel.EGIB;
-using BDOT500.GML.XLink;
 using System.Xml.Serialization;
 
 namespace BDOT500.GML.EGIB
@@ -35,7 +34,7 @@ namespace BDOT500.GML.EGIB
         }
 
         [System.Xml.Serialization.XmlElement("lokalizacjaJRG", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-        public BDOT500.GML.XLink.Link_GML lokalizacjaJRG
+        public Link_GML lokalizacjaJRG
         {
             // A link element is always written, even if lokalizacjaJRG is null.
             get { return new Link_GML(JRG.lokalizacjaJRG); }

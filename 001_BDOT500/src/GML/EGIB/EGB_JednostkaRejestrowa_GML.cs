@@ -1,5 +1,4 @@
 using BDOT500.DataModel.EGIB;
-using BDOT500.GML.XLink;
 using System.Xml.Serialization;
 
 namespace BDOT500.GML.EGIB
@@ -23,7 +22,7 @@ namespace BDOT500.GML.EGIB
         /// element out.
         /// </summary>
         [System.Xml.Serialization.XmlElement("JRG", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-        public BDOT500.GML.XLink.Link_GML JRG
+        public Link_GML JRG
         {
             get {
                 if (jr.JRG != null)
@@ -43,7 +42,7 @@ namespace BDOT500.GML.EGIB
         /// Same pattern as JRG, applied to JRL.
         /// </summary>
         [System.Xml.Serialization.XmlElement("JRL", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-        public BDOT500.GML.XLink.Link_GML JRL
+        public Link_GML JRL
         {
             get {
                 if (jr.JRL != null)
@@ -61,7 +60,7 @@ namespace BDOT500.GML.EGIB
         /// Same pattern as JRG, applied to JRBudynkow.
         /// </summary>
         [System.Xml.Serialization.XmlElement("JRBudynkow", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-        public BDOT500.GML.XLink.Link_GML JRBudynkow
+        public Link_GML JRBudynkow
         {
             get {
                 if (jr.JRBudynkow != null)

@@ -1,7 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.GML.Geometry;
-using BDOT500.GML.XLink;
 using System.Xml.Serialization;
 
 namespace BDOT500.GML.EGIB

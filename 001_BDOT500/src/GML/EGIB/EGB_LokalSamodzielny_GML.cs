@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 using BDOT500.DataModel.EGIB;
 using BDOT500.GML;
-using BDOT500.GML.XLink;
 
 namespace BDOT500.GML.EGIB
 {

@@ -2,7 +2,6 @@ using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.DataModel.Geometry;
 using BDOT500.GML.Geometry;
-using BDOT500.GML.XLink;
 using System.Xml.Serialization;
 
 namespace BDOT500.GML.EGIB
@@ -22,7 +21,7 @@ namespace BDOT500.GML.EGIB
         }
 
         [System.Xml.Serialization.XmlElement("osobaFizyczna2", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-        public BDOT500.GML.XLink.Link_GML osobaFizyczna2
+        public Link_GML osobaFizyczna2
         {
             // The link is built even for a null spouse, so the element is never left out.
             get { return new Link_GML(Malzenstwo.osobaFizyczna2); }
@@ -31,7 +30,7 @@ namespace BDOT500.GML.EGIB
             set { Malzenstwo.osobaFizyczna2 = value.Link; }
         }
         [System.Xml.Serialization.XmlElement("osobaFizyczna3", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-        public BDOT500.GML.XLink.Link_GML osobaFizyczna3
+        public Link_GML osobaFizyczna3
         {
             get { return new Link_GML(Malzenstwo.osobaFizyczna3); }
             set { Malzenstwo.osobaFizyczna3 = value.Link; }

@@ -60,9 +60,9 @@ namespace BDOT500.GML.EGIB {
     }
 
     [XmlElement("budynekZElementamiZwiazanymi", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-    public BDOT500.GML.XLink.Link_GML budynekZElementamiZwiazanymi {
+    public Link_GML budynekZElementamiZwiazanymi {
       get {
-        return new BDOT500.GML.XLink.Link_GML(ObiektZwiazany.budynekZElementamiZwiazanymi);
+        return new Link_GML(ObiektZwiazany.budynekZElementamiZwiazanymi);
       }
       set {
         // A null incoming value throws here, because the setter reads value.Link without a check.

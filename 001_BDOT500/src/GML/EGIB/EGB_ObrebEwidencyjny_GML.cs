@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using BDOT500.GML;
 using BDOT500.GML.Geometry;
-using BDOT500.GML.XLink;
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 

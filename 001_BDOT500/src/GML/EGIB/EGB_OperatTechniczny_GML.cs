@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using System.Xml.Serialization;
-using BDOT500.GML.XLink;
 using System.Xml.Schema;
 using BDOT500.DataModel.EGIB;
 

@@ -135,9 +135,9 @@ namespace BDOT500.GML.EGIB {
     /// adresOsobyFizycznej.
     /// </summary>
     [XmlElement("adresZameldowania", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-    public BDOT500.GML.XLink.Link_GML adresZameldowania {
+    public Link_GML adresZameldowania {
       get {
-        return new BDOT500.GML.XLink.Link_GML(Osoba.adresOsobyFizycznej);
+        return new Link_GML(Osoba.adresOsobyFizycznej);
       }
       set {
         Osoba.adresOsobyFizycznej = value.Link;
@@ -152,9 +152,9 @@ namespace BDOT500.GML.EGIB {
     /// either side.
     /// </summary>
     [XmlElement("adresStalegoPobytu", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-    public BDOT500.GML.XLink.Link_GML adresStalegoPobytu {
+    public Link_GML adresStalegoPobytu {
       get {
-        return new BDOT500.GML.XLink.Link_GML(Osoba.adresKorespondencyjnyOF);
+        return new Link_GML(Osoba.adresKorespondencyjnyOF);
       }
       set {
         Osoba.adresKorespondencyjnyOF = value.Link;

@@ -104,9 +104,9 @@ namespace BDOT500.GML.EGIB {
       }
     }
     [XmlElement("obiektPrzedstawiany", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
-    public BDOT500.GML.XLink.Link_GML obiektPrzedstawiany {
+    public Link_GML obiektPrzedstawiany {
       get {
-        return new BDOT500.GML.XLink.Link_GML(prezentacjaGraficzna.obiektPrzedstawiany);
+        return new Link_GML(prezentacjaGraficzna.obiektPrzedstawiany);
       }
       set {
         // A null incoming link throws, because value.Link is read without a check.

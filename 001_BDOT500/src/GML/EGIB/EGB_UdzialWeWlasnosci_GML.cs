@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using BDOT500.DataModel.EGIB;
-using BDOT500.GML.XLink;
 
 namespace BDOT500.GML.EGIB
 {

@@ -1,7 +1,5 @@
-using BDOT500.DataModel.BDOT;
 using BDOT500.Services;
 using System.Xml.Serialization;
-using BDOT500.XmlSchema;
 
 namespace BDOT500.GML.GESUT
 {

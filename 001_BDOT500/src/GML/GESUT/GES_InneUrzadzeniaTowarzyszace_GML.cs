@@ -62,7 +62,7 @@ namespace BDOT500.GML.GESUT
             }
             set
             {
-                urzadzenie.rodzajUrzadzenia = value.ZZnaku();
+                urzadzenie.rodzajUrzadzenia = GES_RodzajInneUrzadzTowExtensions.ZZnaku(value);
             }
         }
 
@@ -87,7 +87,7 @@ namespace BDOT500.GML.GESUT
         {
             foreach (var r in _rodzajeSieci)
             {
-                this.urzadzenie.rodzajSieci.Add(r.ZZnaku());
+                this.urzadzenie.rodzajSieci.Add(GES_RodzajSieciExtensions.ZZnaku(r));
             }
         }
 

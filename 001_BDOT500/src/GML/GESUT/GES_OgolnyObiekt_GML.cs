@@ -121,7 +121,7 @@ namespace BDOT500.GML.GESUT
             }
             set
             {
-                this.Original.zrodlo = value.ZZnaku();
+                this.Original.zrodlo = GES_ZrodloExtensions.ZZnaku(value);
             }
         }
 

@@ -1,8 +1,6 @@
 using BDOT500.DataModel;
-using BDOT500.DataModel.BDOT;
 using BDOT500.DataModel.Geometry;
 using BDOT500.GML.Geometry;
-using BDOT500.GML.XLink;
 using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;

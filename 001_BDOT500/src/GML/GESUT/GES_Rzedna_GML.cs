@@ -1,4 +1,3 @@
-using BDOT500.DataModel.BDOT;
 using BDOT500.DataModel.GESUT;
 using BDOT500.GML.Geometry;
 using BDOT500.Services;
@@ -43,7 +42,7 @@ namespace BDOT500.GML.GESUT
         {
             get
             {
-                return Rzedna.rzedna.DoubleToString();
+                return ToStringConverters.DoubleToString(Rzedna.rzedna);
             }
             set
             {

@@ -56,7 +56,7 @@ namespace BDOT500.GML.GESUT
             }
             set
             {
-                urzadzenie.rodzajUrzadzenia = value.ZZnaku();
+                urzadzenie.rodzajUrzadzenia = GES_RodzUrzadTowLinioweExtensions.ZZnaku(value);
             }
         }
 
@@ -77,7 +77,7 @@ namespace BDOT500.GML.GESUT
         {
             foreach (var r in _rodzajeSieci)
             {
-                this.urzadzenie.rodzajSieci.Add(r.ZZnaku());
+                this.urzadzenie.rodzajSieci.Add(GES_RodzajSieciExtensions.ZZnaku(r));
             }
         }
 

@@ -2,7 +2,6 @@ using BDOT500.DataModel.Geometry;
 using NetTopologySuite.Geometries;
 using System.Xml.Serialization;
 using BDOT500.Services;
-using GeoAPI.Geometries;
 
 namespace BDOT500.GML.Geometry
 {
@@ -21,7 +20,7 @@ namespace BDOT500.GML.Geometry
         {
         }
 
-        public LineString_GML(ILineString line) : base(new BDOT500.DataModel.Geometry.LineString(line))
+        public LineString_GML(NetTopologySuite.Geometries.LineString line) : base(new BDOT500.DataModel.Geometry.LineString(line))
         {
         }
 

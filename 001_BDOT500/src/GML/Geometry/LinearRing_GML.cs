@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using NetTopologySuite.Geometries;
-using GeoAPI.Geometries;
 using BDOT500.DataModel.Geometry;
 using System.Xml.Serialization;
 using BDOT500.Services;

@@ -7,10 +7,10 @@ namespace BDOT500.GML.Geometry
     /// <summary>
     /// The type is declared in the GML namespace so its members come out as gml:pointMember.
     /// </summary>
-    [System.Xml.Serialization.XmlType("MultiPoint", Namespace = GML_NSPACE)]
+    [System.Xml.Serialization.XmlType("MultiPoint", Namespace = GML_Document.NsGml)]
     public class MultiPoint_GML : Geometry_GML
     {
-        [System.Xml.Serialization.XmlElement("pointMember", Namespace = GML_NSPACE)]
+        [System.Xml.Serialization.XmlElement("pointMember", Namespace = GML_Document.NsGml)]
         public List<Geometry_Container_GML> points { get; set; } = new List<Geometry_Container_GML>();
 
         public MultiPoint_GML() : this(new MultiPoint())

@@ -87,7 +87,7 @@ namespace BDOT500.GML.Geometry
             patches.PolygonPatches.Add(patch);
         }
 
-        public void AddPolygonPatch(LinearRing exteriorRing)
+        public void AddPolygonPatch(NetTopologySuite.Geometries.LinearRing exteriorRing)
         {
             var patch = new PolygonPatch_GML();
             patch.exterior = new Exterior_GML()

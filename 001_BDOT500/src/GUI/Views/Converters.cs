@@ -1,6 +1,5 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
-using BDOT500.DataModel.Source;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -632,7 +631,7 @@ namespace BDOT500.GUI.Views
         [Category("Rzędna")]
         [DisplayName("Rodzaj rzędnej")]
         [Description("Rodzaj rzędnej")]
-        public string RodzajRzednej => rzedna.rodzajRzednej == OT_RodzajRzednej.naturalna ? "Rzedna naturalna" : "Rzedna sztuczna";
+        public string RodzajRzednej => rzedna.rodzajRzednej == OT_RodzajRzednej.rzednaNaturalna ? "Rzedna naturalna" : "Rzedna sztuczna";
 
         [Category("Rzędna")]
         [DisplayName("Wartość rzędnej")]

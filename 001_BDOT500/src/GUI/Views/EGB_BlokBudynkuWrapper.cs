@@ -1,7 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.DataModel.Geometry;
-using BDOT500.GUI.Editors.UdzialWlasnosci;
 using System.Collections.Generic;
 using System.ComponentModel;
 

@@ -1,8 +1,6 @@
-using BDOT500.ConstraintValidators;
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.DataModel.Geometry;
-using BDOT500.GUI.Editory_Wartosci;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -139,8 +137,8 @@ namespace BDOT500.GUI.Views
         [Category("Powiązania")]
         [DisplayName("Działki zabudowane")]
         [Description("Lista działek zabudowanych")]
-        [TypeConverter(typeof(LinkListConverter))]
-        [Editor(typeof(List_Editor), typeof(UITypeEditor))]
+        [TypeConverter(typeof(FeatureListConverter))]
+        [Editor(typeof(LinkListEditor), typeof(UITypeEditor))]
         public List<Link> DzialkaZabudowana
         {
             get { return budynek.dzialkaZabudowana; }
@@ -152,8 +150,8 @@ namespace BDOT500.GUI.Views
         [Category("Powiązania")]
         [DisplayName("Adresy budynku")]
         [Description("Lista adresów budynku")]
-        [TypeConverter(typeof(LinkListConverter))]
-        [Editor(typeof(List_Editor), typeof(UITypeEditor))]
+        [TypeConverter(typeof(FeatureListConverter))]
+        [Editor(typeof(LinkListEditor), typeof(UITypeEditor))]
         public List<Link> AdresyBudynku
         {
             get { return budynek.adresyBudynku; }

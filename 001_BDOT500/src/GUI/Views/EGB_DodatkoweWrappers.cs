@@ -127,7 +127,7 @@ namespace BDOT500.GUI.Views
 		[Description("Dokumenty załączone do tego dokumentu")]
 		[TypeConverter(typeof(BDOT500.GUI.Views.FeatureListConverter))]
 		[Editor(typeof(BDOT500.GUI.Views.FeatureListEditor), typeof(System.Drawing.Design.UITypeEditor))]
-		[BDOT500.GUI.WyborObiektu(typeof(EGB_Dokument), "EGB_Dokument")]
+		[WyborObiektu(typeof(EGB_Dokument), "EGB_Dokument")]
 		public EGB_Dokumenty Zalaczniki
 		{
 			get { return _dokument.zalaczniki; }
@@ -233,9 +233,9 @@ namespace BDOT500.GUI.Views
 		[Category("Instytucja")]
 		[DisplayName("Członkowie zarządu wspólnoty")]
 		[Description("Osoby fizyczne będące członkami zarządu wspólnoty (gdy instytucja jest spółką zarządzającą)")]
-		[TypeConverter(typeof(BDOT500.GUI.Views.LinkListConverter))]
+		[TypeConverter(typeof(BDOT500.GUI.Views.FeatureListConverter))]
 		[Editor(typeof(BDOT500.GUI.Views.LinkListEditor), typeof(System.Drawing.Design.UITypeEditor))]
-		[BDOT500.GUI.WyborObiektu(typeof(EGB_OsobaFizyczna), "EGB_OsobaFizyczna")]
+		[WyborObiektu(typeof(EGB_OsobaFizyczna), "EGB_OsobaFizyczna")]
 		public List<BDOT500.DataModel.Link> CzlonkowieZarzadu
 		{
 			// The list is passed by reference, so the link editor's changes go straight into the
@@ -249,7 +249,7 @@ namespace BDOT500.GUI.Views
 		[Description("Adres siedziby instytucji")]
 		[TypeConverter(typeof(BDOT500.GUI.Views.LinkConverter))]
 		[Editor(typeof(BDOT500.GUI.Views.LinkEditor), typeof(System.Drawing.Design.UITypeEditor))]
-		[BDOT500.GUI.WyborObiektu(typeof(EGB_AdresPodmiotu), "EGB_AdresPodmiotu")]
+		[WyborObiektu(typeof(EGB_AdresPodmiotu), "EGB_AdresPodmiotu")]
 		public BDOT500.DataModel.Link AdresSiedziby
 		{
 			get { return _instytucja.adresSiedziby; }
@@ -296,7 +296,7 @@ namespace BDOT500.GUI.Views
 		[Description("Lokalizacja przestrzenna jednostki")]
 		[TypeConverter(typeof(BDOT500.GUI.Views.LinkConverter))]
 		[Editor(typeof(BDOT500.GUI.Views.LinkGraficznyEditor), typeof(System.Drawing.Design.UITypeEditor))]
-		[BDOT500.GUI.WyborObiektu(typeof(EGB_ObrebEwidencyjny), "EGB_ObrebEwidencyjny")]
+		[WyborObiektu(typeof(EGB_ObrebEwidencyjny), "EGB_ObrebEwidencyjny")]
 		public BDOT500.DataModel.Link LokalizacjaJRG
 		{
 			// The graphic link editor is declared for this property, with the picker limited to
@@ -396,7 +396,7 @@ namespace BDOT500.GUI.Views
 		[Description("Jednostka rejestrowa gruntów związana z tą jednostką lokali")]
 		[TypeConverter(typeof(BDOT500.GUI.Views.LinkConverter))]
 		[Editor(typeof(BDOT500.GUI.Views.LinkEditor), typeof(System.Drawing.Design.UITypeEditor))]
-		[BDOT500.GUI.WyborObiektu(typeof(EGB_JednostkaRejestrowaGruntow), "EGB_JednostkaRejestrowaGruntow")]
+		[WyborObiektu(typeof(EGB_JednostkaRejestrowaGruntow), "EGB_JednostkaRejestrowaGruntow")]
 		public BDOT500.DataModel.Link JRGZwiazanaZJRL
 		{
 			// The picker is limited to EGB_JednostkaRejestrowaGruntow objects through
@@ -410,7 +410,7 @@ namespace BDOT500.GUI.Views
 		[Description("Nieruchomość wspólna")]
 		[TypeConverter(typeof(BDOT500.GUI.Views.LinkConverter))]
 		[Editor(typeof(BDOT500.GUI.Views.LinkGraficznyEditor), typeof(System.Drawing.Design.UITypeEditor))]
-		[BDOT500.GUI.WyborObiektu(typeof(EGB_Budynek), "EGB_Budynek")]
+		[WyborObiektu(typeof(EGB_Budynek), "EGB_Budynek")]
 		public BDOT500.DataModel.Link NieruchomoscWspolnaDlaLokalu
 		{
 			// The picker offers EGB_Budynek objects, edited through the graphic link editor.
@@ -423,7 +423,7 @@ namespace BDOT500.GUI.Views
 		[Description("Lokalizacja przestrzenna jednostki")]
 		[TypeConverter(typeof(BDOT500.GUI.Views.LinkConverter))]
 		[Editor(typeof(BDOT500.GUI.Views.LinkGraficznyEditor), typeof(System.Drawing.Design.UITypeEditor))]
-		[BDOT500.GUI.WyborObiektu(typeof(EGB_ObrebEwidencyjny), "EGB_ObrebEwidencyjny")]
+		[WyborObiektu(typeof(EGB_ObrebEwidencyjny), "EGB_ObrebEwidencyjny")]
 		public BDOT500.DataModel.Link LokalizacjaJRL
 		{
 			get { return _jrl.lokalizacjaJRL; }
@@ -576,9 +576,9 @@ namespace BDOT500.GUI.Views
 		[Category("Powiązania")]
 		[DisplayName("Pomieszczenia przynależne")]
 		[Description("Pomieszczenia przynależne do lokalu")]
-		[TypeConverter(typeof(BDOT500.GUI.Views.LinkListConverter))]
+		[TypeConverter(typeof(BDOT500.GUI.Views.FeatureListConverter))]
 		[Editor(typeof(BDOT500.GUI.Views.LinkListEditor), typeof(System.Drawing.Design.UITypeEditor))]
-		[BDOT500.GUI.WyborObiektu(typeof(EGB_PomieszczeniePrzynalezneDoLokalu), "EGB_PomieszczeniePrzynalezneDoLokalu")]
+		[WyborObiektu(typeof(EGB_PomieszczeniePrzynalezneDoLokalu), "EGB_PomieszczeniePrzynalezneDoLokalu")]
 		public List<BDOT500.DataModel.Link> PomieszczeniaPrzynalezne
 		{
 			// Links to EGB_PomieszczeniePrzynalezneDoLokalu objects. The count and area fields
@@ -592,7 +592,7 @@ namespace BDOT500.GUI.Views
 		[Description("Jednostka rejestrowa lokali, do której należy lokal")]
 		[TypeConverter(typeof(BDOT500.GUI.Views.LinkConverter))]
 		[Editor(typeof(BDOT500.GUI.Views.LinkEditor), typeof(System.Drawing.Design.UITypeEditor))]
-		[BDOT500.GUI.WyborObiektu(typeof(EGB_JednostkaRejestrowaLokali), "EGB_JednostkaRejestrowaLokali")]
+		[WyborObiektu(typeof(EGB_JednostkaRejestrowaLokali), "EGB_JednostkaRejestrowaLokali")]
 		public BDOT500.DataModel.Link JRdlaLokalu
 		{
 			// The picker is limited to EGB_JednostkaRejestrowaLokali objects.
@@ -605,7 +605,7 @@ namespace BDOT500.GUI.Views
 		[Description("Adres nieruchomości lokalu")]
 		[TypeConverter(typeof(BDOT500.GUI.Views.LinkConverter))]
 		[Editor(typeof(BDOT500.GUI.Views.LinkEditor), typeof(System.Drawing.Design.UITypeEditor))]
-		[BDOT500.GUI.WyborObiektu(typeof(EGB_AdresNieruchomosci), "EGB_AdresNieruchomosci")]
+		[WyborObiektu(typeof(EGB_AdresNieruchomosci), "EGB_AdresNieruchomosci")]
 		public BDOT500.DataModel.Link AdresLokalu
 		{
 			get { return _lokal.adresLokalu; }
@@ -617,7 +617,7 @@ namespace BDOT500.GUI.Views
 		[Description("Budynek, w którym znajduje się lokal")]
 		[TypeConverter(typeof(BDOT500.GUI.Views.LinkConverter))]
 		[Editor(typeof(BDOT500.GUI.Views.LinkGraficznyEditor), typeof(System.Drawing.Design.UITypeEditor))]
-		[BDOT500.GUI.WyborObiektu(typeof(EGB_Budynek), "EGB_Budynek")]
+		[WyborObiektu(typeof(EGB_Budynek), "EGB_Budynek")]
 		public BDOT500.DataModel.Link BudynekZWyodrebnionymLokalem
 		{
 			// The graphic link editor is used, with the picker limited to EGB_Budynek objects.

@@ -1,8 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.DataModel.Geometry;
-using BDOT500.GUI.Editors;
-using BDOT500.GUI.Editors.DzialkaEwidencyjna;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Design;
@@ -169,7 +167,7 @@ namespace BDOT500.GUI.Views
         [Category("Powiązania")]
         [DisplayName("Adresy")]
         [Description("Lista adresów")]
-        [TypeConverter(typeof(LinkListConverter))]
+        [TypeConverter(typeof(FeatureListConverter))]
         [Editor(typeof(AdresListEditor), typeof(System.Drawing.Design.UITypeEditor))]
         public List<Link> Adresy
         {
@@ -184,7 +182,7 @@ namespace BDOT500.GUI.Views
         [Category("Powiązania")]
         [DisplayName("Punkty granicy")]
         [Description("Lista punktów granicznych")]
-        [TypeConverter(typeof(LinkListConverter))]
+        [TypeConverter(typeof(FeatureListConverter))]
         [Editor(typeof(ObiektGraficznyListEditor<EGB_PunktGraniczny>), typeof(System.Drawing.Design.UITypeEditor))]
         public List<Link> PunktyGranicy
         {

@@ -2,9 +2,7 @@ using System.ComponentModel;
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.DataModel.Geometry;
-using BDOT500.GUI.Editory_Wartosci;
 using System.Drawing.Design;
-using BDOT500.ConstraintValidators;
 
 namespace BDOT500.GUI.Views
 {

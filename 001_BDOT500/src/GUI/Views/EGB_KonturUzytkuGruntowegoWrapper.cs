@@ -1,9 +1,7 @@
 using System.ComponentModel;
-using BDOT500.ConstraintValidators;
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.DataModel.Geometry;
-using BDOT500.GUI.Editory_Wartosci;
 
 namespace BDOT500.GUI.Views
 {

@@ -1,9 +1,6 @@
-using BDOT500.ConstraintValidators;
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.DataModel.Geometry;
-using BDOT500.DataModel.Geometry.Primitives;
-using BDOT500.GUI.Editory_Wartosci;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Design;

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System;
 using System.ComponentModel;
 using System.Drawing.Design;
-using BDOT500.GUI.UITypeEditors;
-using BDOT500.GUI.TypeConverters;
 
 
 namespace BDOT500.GUI.Views
@@ -110,7 +108,7 @@ namespace BDOT500.GUI.Views
         [Category("Podstawa prawna")]
         [DisplayName("Operaty techniczne (wersja)")]
         [Description("Operaty techniczne będące podstawą utworzenia wersji obiektu")]
-        [TypeConverter(typeof(LinkListConverter))]
+        [TypeConverter(typeof(FeatureListConverter))]
         [Editor(typeof(LinkListEditor), typeof(UITypeEditor))]
         [WyborObiektu(typeof(EGB_OperatTechniczny), "EGB_OperatTechniczny")]
         public List<Link> OperatyTechniczne2
@@ -129,7 +127,7 @@ namespace BDOT500.GUI.Views
         [Category("Podstawa prawna")]
         [DisplayName("Dokumenty (wersja)")]
         [Description("Dokumenty będące podstawą utworzenia/zmiany obiektu")]
-        [TypeConverter(typeof(LinkListConverter))]
+        [TypeConverter(typeof(FeatureListConverter))]
         [Editor(typeof(LinkListEditor), typeof(UITypeEditor))]
         [WyborObiektu(typeof(EGB_Dokument), "EGB_Dokument")]
         public List<Link> Dokumenty2

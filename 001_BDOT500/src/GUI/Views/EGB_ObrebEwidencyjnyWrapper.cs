@@ -4,8 +4,6 @@ using System.Drawing.Design;
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.DataModel.Geometry;
-using BDOT500.GUI.UITypeEditors;
-using BDOT500.GUI.TypeConverters;
 
 namespace BDOT500.GUI.Views
 {

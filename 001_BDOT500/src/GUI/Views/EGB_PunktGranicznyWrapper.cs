@@ -1,8 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.DataModel.Geometry;
-using BDOT500.GUI.TypeConverters;
-using BDOT500.GUI.UITypeEditors;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Design;

@@ -56,7 +56,7 @@ namespace BDOT500.GUI.Views
         [Category("Uprawnieni")]
         [DisplayName("Podmioty uprawnione")]
         [Description("Instytucje uprawnione do udziału we wspólnocie")]
-        [TypeConverter(typeof(LinkListConverter))]
+        [TypeConverter(typeof(FeatureListConverter))]
         [Editor(typeof(LinkListEditor), typeof(System.Drawing.Design.UITypeEditor))]
         [WyborObiektu(typeof(EGB_Instytucja), nameof(EGB_Instytucja))]
         public List<Link> PodmiotyUprawnione
@@ -70,7 +70,7 @@ namespace BDOT500.GUI.Views
         [Category("Uprawnieni")]
         [DisplayName("Małżeństwa uprawnione")]
         [Description("Małżeństwa uprawnione do udziału we wspólnocie")]
-        [TypeConverter(typeof(LinkListConverter))]
+        [TypeConverter(typeof(FeatureListConverter))]
         [Editor(typeof(LinkListEditor), typeof(System.Drawing.Design.UITypeEditor))]
         [WyborObiektu(typeof(EGB_Malzenstwo), nameof(EGB_Malzenstwo))]
         public List<Link> MalzenstwaUprawnione
@@ -85,7 +85,7 @@ namespace BDOT500.GUI.Views
         [Category("Uprawnieni")]
         [DisplayName("Osoby fizyczne uprawnione")]
         [Description("Osoby fizyczne uprawnione do udziału we wspólnocie")]
-        [TypeConverter(typeof(LinkListConverter))]
+        [TypeConverter(typeof(FeatureListConverter))]
         [Editor(typeof(LinkListEditor), typeof(System.Drawing.Design.UITypeEditor))]
         [WyborObiektu(typeof(EGB_OsobaFizyczna), nameof(EGB_OsobaFizyczna))]
         public List<Link> OsobyFizyczneUprawnione

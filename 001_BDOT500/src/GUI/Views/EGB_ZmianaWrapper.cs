@@ -53,7 +53,7 @@ namespace BDOT500.GUI.Views
         [Category("Powiązania")]
         [DisplayName("Operaty")]
         [Description("Operaty techniczne stanowiące podstawę zmiany")]
-        [TypeConverter(typeof(LinkListConverter))]
+        [TypeConverter(typeof(FeatureListConverter))]
         [Editor(typeof(LinkListEditor), typeof(System.Drawing.Design.UITypeEditor))]
         [WyborObiektu(typeof(EGB_OperatTechniczny), nameof(EGB_OperatTechniczny))]
         public List<Link> Operaty

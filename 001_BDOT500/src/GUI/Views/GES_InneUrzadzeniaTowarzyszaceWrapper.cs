@@ -1,6 +1,5 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
-using BDOT500.GUI.TypeConverters;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;

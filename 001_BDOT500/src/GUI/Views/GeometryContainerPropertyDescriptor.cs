@@ -71,7 +71,7 @@ namespace BDOT500.GUI.Views
             get
             {
                 // Each geometry row gets its own converter so it can expand in turn.
-                return new GeometryContainerConverter();
+                return new GeometryConverter();
             }
         }
     }

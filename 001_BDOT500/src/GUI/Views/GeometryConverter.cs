@@ -1,5 +1,5 @@
 using BDOT500.DataModel.Geometry;
-using GeoAPI.Geometries;
+using Coordinate = NetTopologySuite.Geometries.Coordinate;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,6 +8,44 @@ using System.Linq;
 
 namespace BDOT500.GUI.Views
 {
+    /// <summary>
+    /// Base of the geometry converters. Set directly on a GeometryBase property, it hands the value
+    /// to the converter of its runtime type; geometries without one expand as plain objects.
+    /// </summary>
+    public class GeometryConverter : ExpandableObjectConverter
+    {
+        private TypeConverter Konwerter(object value)
+        {
+            // Only the base picks a converter, so a subclass that passes a value on to base does
+            // not loop back into itself.
+            if (GetType() != typeof(GeometryConverter)) return null;
+            if (value is MultiSurface) return new MultiSurfaceConverter();
+            if (value is Polygon) return new PolygonConverter();
+            if (value is Curve) return new CurveConverter();
+            if (value is Point) return new PointConverter();
+            if (value is LineString) return new LineString_Converter();
+            return null;
+        }
+
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture,
+                                         object value, Type destinationType)
+        {
+            TypeConverter konwerter = Konwerter(value);
+            if (konwerter != null)
+                return konwerter.ConvertTo(context, culture, value, destinationType);
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
+
+        public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context,
+                                                                   object value, Attribute[] attributes)
+        {
+            TypeConverter konwerter = Konwerter(value);
+            if (konwerter != null)
+                return konwerter.GetProperties(context, value, attributes);
+            return base.GetProperties(context, value, attributes);
+        }
+    }
+
     /// <summary>
     /// TypeConverter dla obiektów Polygon wyświetlający właściwości geometrii
     /// </summary>

@@ -26,7 +26,7 @@ namespace BDOT500.GUI.Views
         [Category("Budynek")]
         [DisplayName("Status budynku")]
         [Description("Status budynku")]
-        public string Status => budynek.status != default(OT_StatusOT) ? "W budowie" : "Istniejacy";
+        public string Status => budynek.status != default(OT_StatusBudynku) ? "W budowie" : "Istniejacy";
         [Category("Geometria")]
         [DisplayName("Geometria")]
         [Description("Geometria budynku")]

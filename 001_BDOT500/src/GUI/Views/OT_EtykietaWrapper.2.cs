@@ -20,7 +20,7 @@ namespace BDOT500.GUI.Views {
 		[DisplayName("Geometria")]
 		[Description("Geometria etykiety")]
 		[TypeConverter(typeof(ExpandableObjectConverter))]
-		public Geometry_Container Geometria {
+		public DataModel.Geometry.GeometryBase Geometria {
 			get => _etykieta.geometria;
 			set => _etykieta.geometria = value;
 		}
@@ -45,7 +45,7 @@ namespace BDOT500.GUI.Views {
 		[DisplayName("Odnośnik")]
 		[Description("Geometria odnośnika etykiety")]
 		[TypeConverter(typeof(ExpandableObjectConverter))]
-		public Geometry_Container Odnosnik {
+		public DataModel.Geometry.GeometryBase Odnosnik {
 			get => _etykieta.odnosnik;
 			set => _etykieta.odnosnik = value;
 		}

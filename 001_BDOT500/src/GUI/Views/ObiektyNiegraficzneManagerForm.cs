@@ -2,7 +2,6 @@ using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.GUI.Views;
 using BDOT500.Properties;
-using BDOT500.Shared.Utils;
 using System;
 using System.Linq;
 using System.Collections.Generic;

@@ -64,7 +64,7 @@ namespace BDOT500.GUI.Views
         [Category("Składniki")]
         [DisplayName("Instytucje")]
         [Description("Instytucje wchodzące w skład podmiotu grupowego")]
-        [TypeConverter(typeof(LinkListConverter))]
+        [TypeConverter(typeof(FeatureListConverter))]
         [Editor(typeof(LinkListEditor), typeof(UITypeEditor))]
         [WyborObiektu(typeof(EGB_Instytucja), nameof(EGB_Instytucja))]
         public List<Link> Instytucje
@@ -78,7 +78,7 @@ namespace BDOT500.GUI.Views
         [Category("Składniki")]
         [DisplayName("Osoby fizyczne")]
         [Description("Osoby fizyczne wchodzące w skład podmiotu grupowego")]
-        [TypeConverter(typeof(LinkListConverter))]
+        [TypeConverter(typeof(FeatureListConverter))]
         [Editor(typeof(LinkListEditor), typeof(UITypeEditor))]
         [WyborObiektu(typeof(EGB_OsobaFizyczna), nameof(EGB_OsobaFizyczna))]
         public List<Link> OsobyFizyczne
@@ -91,7 +91,7 @@ namespace BDOT500.GUI.Views
         [Category("Składniki")]
         [DisplayName("Małżeństwa")]
         [Description("Małżeństwa wchodzące w skład podmiotu grupowego")]
-        [TypeConverter(typeof(LinkListConverter))]
+        [TypeConverter(typeof(FeatureListConverter))]
         [Editor(typeof(LinkListEditor), typeof(UITypeEditor))]
         [WyborObiektu(typeof(EGB_Malzenstwo), nameof(EGB_Malzenstwo))]
         public List<Link> Malzenstwa
@@ -274,7 +274,7 @@ namespace BDOT500.GUI.Views
         [Category("Podstawa prawna")]
         [DisplayName("Operaty techniczne")]
         [Description("Operaty techniczne będące podstawą utworzenia wersji obiektu")]
-        [TypeConverter(typeof(LinkListConverter))]
+        [TypeConverter(typeof(FeatureListConverter))]
         [Editor(typeof(LinkListEditor), typeof(UITypeEditor))]
         [WyborObiektu(typeof(EGB_OperatTechniczny), nameof(EGB_OperatTechniczny))]
         public List<Link> OperatyTechniczne2
@@ -288,7 +288,7 @@ namespace BDOT500.GUI.Views
         [Category("Podstawa prawna")]
         [DisplayName("Dokumenty")]
         [Description("Dokumenty będące podstawą utworzenia/zmiany obiektu")]
-        [TypeConverter(typeof(LinkListConverter))]
+        [TypeConverter(typeof(FeatureListConverter))]
         [Editor(typeof(LinkListEditor), typeof(UITypeEditor))]
         [WyborObiektu(typeof(EGB_Dokument), nameof(EGB_Dokument))]
         public List<Link> Dokumenty2

@@ -7,7 +7,7 @@ using Application = ZwSoft.ZwCAD.ApplicationServices.Application;
 
 namespace ZWLibrary.Commands
 {
-    class Hatchedit
+    public class Hatchedit
     {
         static string COMMANDNAME = "-HATCHEDIT";
         /// <summary>

@@ -111,7 +111,7 @@ namespace BDOT500.GML.Geometry.Spatial
             {
                 if (lineString == null && Positions != null && Positions.Count > 0)
                 {
-                    var coordinates = new List<GeoAPI.Geometries.Coordinate>();
+                    var coordinates = new List<NetTopologySuite.Geometries.Coordinate>();
                     foreach (var pos in this.Positions)
                     {
                         var parts = pos.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -119,7 +119,7 @@ namespace BDOT500.GML.Geometry.Spatial
                         // depend on the machine running the code.
                         if (parts.Length == 2 && double.TryParse(parts[0], out var x) && double.TryParse(parts[1], out var y))
                         {
-                            coordinates.Add(new GeoAPI.Geometries.Coordinate(x, y));
+                            coordinates.Add(new NetTopologySuite.Geometries.Coordinate(x, y));
                         }
                     }
                     if (coordinates.Count > 0)

@@ -1,0 +1,6 @@
+namespace BDOT500.DataModel.EGIB
+{
+    public interface IEGIB_Feature
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BDOT500.DataModel.GESUT
+{
+    public interface IGESUT_Feature
+    {
+    }
+}

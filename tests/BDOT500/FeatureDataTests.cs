@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BDOT500.DataModel;
+using BDOT500.DataModel.EGIB;
+using BDOT500.GML.EGIB;
+using BDOT500.Services;
+using Xunit;
+
+namespace RenneVio.Tests.BDOT500
+{
+    /// <summary>The two forms a feature's data takes: the text lines kept on a drawn object, and GML files.</summary>
+    public class FeatureDataTests
+    {
+        [Fact]
+        public void Feature_written_to_strings_is_built_back_with_the_same_data()
+        {
+            FeatureBase dzialka = EGIB_SampleDataToExport.Dzialka;
+            List<string> lines = FeatureToStringsSerializer.ToStrings(dzialka);
+
+            FeatureBase back = new FeatureFromStringsBuilder(lines).Get();
+
+            var d = Assert.IsType<EGB_DzialkaEwidencyjna>(back);
+            Assert.Equal("241706_2.0001.1235/3", d.idDzialki);
+            Assert.Equal("4e2c58e8-787e-4c1d-9d86-da28ca69bf74", d.idIIP.lokalnyId);
+            Assert.Equal(3, d.klasouzytek.Count);
+            Assert.Equal(lines, FeatureToStringsSerializer.ToStrings(back));
+        }
+
+        [Fact]
+        public void Feature_collection_written_to_GML_is_read_back_by_its_reader()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "egib_" + Path.GetRandomFileName() + ".gml");
+            var features = new List<FeatureBase> { EGIB_SampleDataToExport.Dzialka, EGIB_SampleDataToExport.Budynek };
+            try
+            {
+                new EGIB_GML_Writer(path).Save(new EGIB_Features_GML("kolekcja", features));
+                System.Xml.Linq.XDocument.Load(path);
+
+                List<FeatureBase> back = new EGIB_GML_Reader(path).Load();
+
+                Assert.Equal(features.Select(f => f.GetType()), back.Select(f => f.GetType()));
+                for (int i = 0; i < features.Count; i++)
+                    Assert.Equal(FeatureToStringsSerializer.ToStrings(features[i]), FeatureToStringsSerializer.ToStrings(back[i]));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+    }
+}
