@@ -110,7 +110,7 @@ namespace RenneVio
                     BlockImporter bi = new BlockImporter();
                     using (var tr = doc.TransactionManager.StartTransaction())
                     {
-                        ErrorStatus r = bi.Import(SymbolPath, dwg, tr, ref _def);
+                        ErrorStatus r = bi.Import(SymbolPath, dwg, tr, out _def);
                         tr.Commit();
                         if (r != ErrorStatus.OK)
                         {

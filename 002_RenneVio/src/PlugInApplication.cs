@@ -2,7 +2,6 @@ using System;
 using BDOT500.ProjektMapy;
 using BDOT500.Repo;
 using ZWLibrary;
-using BDOT500.Symbols;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using RenneVio.Commands;

@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using BDOT500.ProjektMapy.GUI;
 using DotSpatial.Projections;
@@ -14,26 +12,10 @@ namespace RenneVio.Tests.ProjectionSelector
     [Collection("host")]
     public class SetActivePojectionTests
     {
-        /// <summary>Runs the command; while its dialog is open, <paramref name="answer"/> acts on it.</summary>
         private static string RunCommand(Action<ProjectionSelector_dlg> answer)
         {
             Host.Load(typeof(global::ProjectionSelector.PlugInApplication).Assembly);
-            EventHandler onIdle = (s, e) =>
-            {
-                var dlg = Application.OpenForms.OfType<ProjectionSelector_dlg>().FirstOrDefault(f => f.Visible);
-                if (dlg != null) answer(dlg);
-            };
-            Application.Idle += onIdle;
-            try
-            {
-                var output = new StringWriter();
-                Host.Run(new StringReader("SetActivePojection\n"), output);
-                return output.ToString();
-            }
-            finally
-            {
-                Application.Idle -= onIdle;
-            }
+            return HostHelper.Run("SetActivePojection\n", answer);
         }
 
         private static void Choose(ProjectionSelector_dlg dlg, string name)

@@ -1,11 +1,8 @@
 using BDOT500.DataModel;
-using BDOT500.DataModel.Core;
 using BDOT500.DataModel.GESUT;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Model;
 using BDOT500.Services;
-using Jewelry.Features.DescriptorsExtractor.Model;
-using RenneVio.Model;
 using System.Windows.Forms;
 using RenneVio.services;
 using RenneVio.Decorators;
@@ -17,10 +14,7 @@ using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
 using RenneVio.model;
 using prezentacjaGraficzna = BDOT500.DataModel.PrezentacjaGraficzna;
-using ot_Linear_format = RenneVio.formats.OT_Linear_format;
-using geometry_transformer_final_VS_2017.BDOT500.Services.FeatureDataProviders;
 using ZWLibrary;
-using RenneVio.services.Decorators;
 
 namespace RenneVio.BDOT500
 {
@@ -58,7 +52,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSuet : DeDataGESSUE
     {
-        public DeDataSuet() : base(GES_RodzajUrzadzElektr.Kanal, "SUET")
+        public DeDataSuet() : base(GES_RodzajUrzadzElektr.stacjaTransformatorowa, "SUET")
         {
         }
         override protected string kod

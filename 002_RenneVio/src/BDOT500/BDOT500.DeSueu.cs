@@ -1,6 +1,5 @@
 using RenneVio.services;
 using BDOT500.DataModel;
-using BDOT500.DataModel.Core;
 using BDOT500.DataModel.GESUT;
 using BDOT500.Model;
 using BDOT500.Services;
@@ -9,13 +8,9 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
 using prezentacjaGraficzna = BDOT500.DataModel.PrezentacjaGraficzna;
-using geometry_transformer_final_VS_2017.BDOT500.Services.FeatureDataProviders;
 using BDOT500.DataModel.Geometry;
 using RenneVio.model;
-using Core = BDOT500.DataModel.Core;
-using RenneVio.services.Decorators;
 using ZWLibrary;
-using BDOT500.Model.Repositories;
 
 namespace RenneVio.BDOT500
 {
@@ -25,9 +20,9 @@ namespace RenneVio.BDOT500
     class DeSueu : DeGESUTPoligon
     {
         /// <summary>
-        /// With no feature, the default device kind is SiecRozdzielczaKablowaNN.
+        /// With no feature, the default device kind is urzadzenieTechniczne.
         /// </summary>
-        public DeSueu() : this(new DeDataGESSUE(GES_RodzajUrzadzElektr.SiecRozdzielczaKablowaNN, "SUEU")) { }
+        public DeSueu() : this(new DeDataGESSUE(GES_RodzajUrzadzElektr.urzadzenieTechniczne, "SUEU")) { }
         public DeSueu(DeData data) :
             base(LineWeight.LineWeight018, "SUEU", data)
         {
@@ -101,7 +96,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSueu : DeDataGESSUE
     {
-        public DeDataSueu() : base(GES_RodzajUrzadzElektr.SiecRozdzielczaKablowaNN, "SUEU")
+        public DeDataSueu() : base(GES_RodzajUrzadzElektr.urzadzenieTechniczne, "SUEU")
         {
         }
         override protected string kod

@@ -1,6 +1,5 @@
 using RenneVio.services;
 
-            using RenneVio.services.Decorators;
             using BDOT500.DataModel;
             using BDOT500.DataModel.GESUT;
             using BDOT500.Model;
@@ -9,26 +8,16 @@ using ZwSoft.ZwCAD.Colors;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
-using RenneVio.Gestor;
 using ZwSoft.ZwCAD.Runtime;
-using Core = BDOT500.DataModel.Core;
 using PrezentacjaGraficzna = BDOT500.DataModel.PrezentacjaGraficzna;
 using GESUT = BDOT500.DataModel.GESUT;
 using RenneVio.model;
-using BDOT500.DataModel.Core;
 using BDOT500.DataModel.Geometry;
-using geometry_transformer_final_VS_2017.BDOT500.Services.FeatureDataProviders;
-using RenneVio.Interfaces;
-using RenneVio.Listeners;
 using RenneVio.services.Drawers;
 using ZWLibrary;
-using RenneVio.services.Decorators;
 using RenneVio.services.CRC;
-using BDOT500.DataModel.Geometry.Mappers;
 using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD;
-using RenneVio.Factories;
-using RenneVio.Gestor.Models;
 
 namespace RenneVio.BDOT500
 {
@@ -42,7 +31,7 @@ namespace RenneVio.BDOT500
         /// Builds default data from the device kind; the same code is used for both the data and
         /// the decorator.
         /// </summary>
-        public DeSug(GESUT.GES_RodzajUrzadzGaz rodzaj, string kod) : this(new DeDataGESSUGx(rodzaj, kod), kod) { }
+        public DeSug(GES_RodzajUrzadzGaz rodzaj, string kod) : this(new DeDataGESSUGx(rodzaj, kod), kod) { }
         public DeSug(DeData data, string kod) :
             base(LineWeight.LineWeight018, kod, data)
         {

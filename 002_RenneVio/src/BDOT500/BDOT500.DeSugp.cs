@@ -1,6 +1,5 @@
 using RenneVio.services;
 
-using RenneVio.services.Decorators;
 using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
 using BDOT500.Model;
@@ -9,21 +8,12 @@ using ZwSoft.ZwCAD.Colors;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
-using RenneVio.Gestor;
-using RenneVio.model.Exporters;
 using ZwSoft.ZwCAD.Runtime;
-using Core = BDOT500.DataModel.Core;
 using PrezentacjaGraficzna = BDOT500.DataModel.PrezentacjaGraficzna;
 using GESUT = BDOT500.DataModel.GESUT;
 using Geometry = BDOT500.DataModel.Geometry;
 using RenneVio.model;
 using BDOT500.DataModel.Geometry;
-using geometry_transformer_final_VS_2017.BDOT500.Services.FeatureDataProviders;
-using BDOT500.DataModel.Geometry.Mappers;
-using BDOT500.Model.Repositories;
-using Jewelry.Features.DescriptorsExtractor.Model;
-using RenneVio.Listeners;
-using RenneVio.Interfaces;
 using ZWLibrary;
 using RenneVio.services.Drawers;
 

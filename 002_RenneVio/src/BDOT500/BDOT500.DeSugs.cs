@@ -1,6 +1,5 @@
 using RenneVio.services;
 
-using RenneVio.services.Decorators;
 using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
 using BDOT500.Model;
@@ -9,37 +8,23 @@ using ZwSoft.ZwCAD.Colors;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
-using RenneVio.Gestor;
 using ZwSoft.ZwCAD.Runtime;
-using Core = BDOT500.DataModel.Core;
 using PrezentacjaGraficzna = BDOT500.DataModel.PrezentacjaGraficzna;
 using GESUT = BDOT500.DataModel.GESUT;
 using RenneVio.model;
-using BDOT500.DataModel.Core;
 using BDOT500.DataModel.Geometry;
-using geometry_transformer_final_VS_2017.BDOT500.Services.FeatureDataProviders;
-using RenneVio.model.Exporters;
-using PropertiesValues = RenneVio.model.BDOT10k.PropertiesValues;
 using ZWLibrary;
-using RenneVio.Model;
-using XDataValues = RenneVio.model.IXDataValues;
-using RenneVio.Listeners;
-using RenneVio.Interfaces;
-using BDOT500.DataModel.Geometry.Mappers;
 using ZwSoft.ZwCAD.Colors;
-using Jewelry.Features.DescriptorsExtractor.Model;
-using BDOT500.Model.Repositories;
 using RenneVio.services.Drawers;
-using RenneVio.services.Decorators;
 
 namespace RenneVio.BDOT500
 {
     /// <summary>
-    /// General gas-network device decorator for "SUGS"; its default kind is SiecOgolna.
+    /// General gas-network device decorator for "SUGS"; its default kind is szafaGazowaKontener.
     /// </summary>
     class DeSugs : DeSug
     {
-        public DeSugs() : this(new DeDataGESSUGx(GES_RodzajUrzadzGaz.SiecOgolna, "SUGS")) { }
+        public DeSugs() : this(new DeDataGESSUGx(GES_RodzajUrzadzGaz.szafaGazowaKontener, "SUGS")) { }
         public DeSugs(DeData data) : base(data, "SUGS") { }
 
         public DeSugs(GES_UrzadzeniaSiecGazowa urzadzenie) : this(new DeDataFixedGESSUG(urzadzenie, "SUGS"))
@@ -92,7 +77,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSugs : DeDataGESSUGx
     {
-        public DeDataSugs() : base(GES_RodzajUrzadzGaz.SiecOgolna, "SUGS")
+        public DeDataSugs() : base(GES_RodzajUrzadzGaz.szafaGazowaKontener, "SUGS")
         {
         }
         override protected string kod

@@ -1,6 +1,5 @@
 using RenneVio.services;
 
-using RenneVio.services.Decorators;
 using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
 using BDOT500.Model;
@@ -9,15 +8,9 @@ using ZwSoft.ZwCAD.Colors;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
-using RenneVio.Gestor;
-using Core = BDOT500.DataModel.Core;
 using PrezentacjaGraficzna = BDOT500.DataModel.PrezentacjaGraficzna;
-using geometry_transformer_final_VS_2017.BDOT500.Services.FeatureDataProviders;
 using RenneVio.model;
 using BDOT500.DataModel.Geometry;
-using BDOT500.DataModel.Core;
-using RenneVio.Interfaces;
-using RenneVio.Listeners;
 using ZWLibrary;
 
 namespace RenneVio.BDOT500
@@ -31,7 +24,7 @@ namespace RenneVio.BDOT500
         /// Calls the base constructor directly, so the default data is built by DeSug with the kind
         /// and code.
         /// </summary>
-        public DeSugu() : base(GES_RodzajUrzadzGaz.Magistralna, "SUGU") { }
+        public DeSugu() : base(GES_RodzajUrzadzGaz.urzadzenieTechniczne, "SUGU") { }
 
         public DeSugu(GES_UrzadzeniaSiecGazowa urzadzenie) : this(new DeDataFixedGESSUG(urzadzenie, "SUGU")) { }
 

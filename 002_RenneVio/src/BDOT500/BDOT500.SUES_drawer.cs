@@ -7,9 +7,7 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Colors;
 using BDOT500.DataModel;
-using BDOT500.DataModel.Core;
 using BDOT500.DataModel.GESUT;
-using Core = BDOT500.DataModel.Core;
 
 namespace RenneVio.BDOT500
 {

@@ -3,22 +3,13 @@ using BDOT500.Services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
-using RenneVio.Model;
 using PrezentacjaGraficzna = BDOT500.DataModel.PrezentacjaGraficzna;
 using BDOT500.DataModel.Geometry;
 using RenneVio.Decorators;
 using ZwSoft.ZwCAD.Geometry;
-using RenneVio.services.Mappers.GES;
 using RenneVio.services.CRC;
 using RenneVio.services.Drawers;
-using geometry_transformer_final_VS_2017.BDOT500.Services.FeatureDataProviders;
-using RenneVio.Gestor;
 using ZWLibrary;
-using RenneVio.services.Interfaces;
-using BDOT500.DataModel.Geometry.Mappers;
-using BDOT500.DataModel.GESUT.Mappers;
-using RenneVio.services.Decorators;
-using Core = BDOT500.DataModel.Core;
 
 namespace RenneVio.BDOT500
 {

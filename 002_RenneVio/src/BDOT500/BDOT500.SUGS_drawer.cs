@@ -6,20 +6,13 @@ using BDOT500.Services;
 using RenneVio.services;
 using RenneVio.services.CRC;
 using RenneVio.services.Drawers;
-using geometry_transformer_final_VS_2017.BDOT500.Services.FeatureDataProviders;
 using ZwSoft.ZwCAD.DatabaseServices;
 using PrezentacjaGraficzna = BDOT500.DataModel.PrezentacjaGraficzna;
 using Curve = BDOT500.DataModel.Geometry.Curve;
-using Core = BDOT500.DataModel.Core;
 using RenneVio.Decorators;
-using RenneVio.services.Decorators;
-using RenneVio.Factories;
-using RenneVio.Gestor;
-using RenneVio.Gestor.Models;
 using ZwSoft.ZwCAD.Runtime;
 using ZWLibrary;
 using RenneVio.model;
-using RenneVio.Model;
 using ZwSoft.ZwCAD.ApplicationServices;
 
 namespace RenneVio.BDOT500

@@ -2,23 +2,16 @@ using BDOT500.DataModel.GESUT;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Model;
 using BDOT500.Services;
-using geometry_transformer_final_VS_2017.BDOT500.Services.FeatureDataProviders;
 using RenneVio.services;
 using RenneVio.services.CRC;
 using RenneVio.services.Drawers;
 using RenneVio.Decorators;
-using RenneVio.services.Decorators;
-using RenneVio.Factories;
-using RenneVio.Gestor;
-using RenneVio.Gestor.Models;
 using RenneVio.model;
-using RenneVio.Model;
 using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Runtime;
 using ZWLibrary;
 using ZwSoft.ZwCAD.Geometry;
-using Core = BDOT500.DataModel.Core;
 
 namespace RenneVio.BDOT500
 {

@@ -3,7 +3,6 @@ namespace RenneVio.BDOT500
     using RenneVio.Decorators;
     using ZwSoft.ZwCAD.DatabaseServices;
     using ZWLibrary;
-    using L = RenneVio.log4net.ZewLogger;
     using ZwSoft.ZwCAD.Runtime;
 
     /// <summary>

@@ -39,9 +39,9 @@ namespace RenneVio.BDOT500
                 GeometryBase geometry = this.geometry;
                 EGB_PunktGraniczny feature = EGB_FeatureDataGenerator.Create(kod, geometry) as EGB_PunktGraniczny;
 
-                // Only Zablokowany is applied; any other code passed in is ignored.
-                if (_kod != null && _kod == EGB_KodStabilizacji.Zablokowany)
-                    feature.rodzajStabilizacji = EGB_KodStabilizacji.Zablokowany;
+                // Only znakNaziemnyIPodziemny is applied; any other code passed in is ignored.
+                if (_kod != null && _kod == EGB_KodStabilizacji.znakNaziemnyIPodziemny)
+                    feature.rodzajStabilizacji = EGB_KodStabilizacji.znakNaziemnyIPodziemny;
 
                 return feature;
             }

@@ -5,6 +5,7 @@ using RenneVio.EGIB;
 using RenneVio.services.CRC;
 using ZwSoft.ZwCAD;
 using ZwSoft.ZwCAD.Geometry;
+using Segment = NetTopologySuite.Geometries.LineString;
 
 
 namespace RenneVio.BDOT500
@@ -100,7 +101,7 @@ namespace RenneVio.BDOT500
         /// </summary>
         public void SetDirection(Point3d p0, Point3d p1)
         {
-            var c = new NetTopologySuite.Geometries.CoordinateList { new GeoAPI.Geometries.Coordinate(p0.X, p0.Y), new GeoAPI.Geometries.Coordinate(p1.X, p1.Y) };
+            var c = new NetTopologySuite.Geometries.CoordinateList { new NetTopologySuite.Geometries.Coordinate(p0.X, p0.Y), new NetTopologySuite.Geometries.Coordinate(p1.X, p1.Y) };
             if (OTZ.poliliniaKierunkowa != null)
             {
                 Curve curve = OTZ.poliliniaKierunkowa as Curve;

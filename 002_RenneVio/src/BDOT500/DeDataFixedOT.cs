@@ -5,7 +5,7 @@ using RenneVio.services;
 namespace RenneVio.BDOT500
 {
     /// <summary>
-    /// The base type is given the fixed kind budowlaSchodyZewnetrzne for every instance; the
+    /// The base type is given the fixed kind schody for every instance; the
     /// feature passed in is what the geometry and code come from.
     /// </summary>
     internal abstract class DeDataFixedOT_st
@@ -17,7 +17,7 @@ namespace RenneVio.BDOT500
         /// than one derived from the feature.
         /// </summary>
         public DeDataFixedOT_st(FeatureBase feature, string kod)
-            : base(OT_RodzajObiektuZwiazanegoZBudynkiem.budowlaSchodyZewnetrzne, kod)
+            : base(OT_RodzajObiektuZwiazanegoZBudynkiem.schody, kod)
         {
             FeatureData = feature;
             _kod = kod;
@@ -33,7 +33,7 @@ namespace RenneVio.BDOT500
     }
 
     /// <summary>
-    /// Same pattern as DeDataFixedOT_st, but the base is fixed to schodyZewnetrzne from the
+    /// Same pattern as DeDataFixedOT_st, but the base is fixed to schodyWCiaguKomunikacyjnym from the
     /// communication kinds.
     /// </summary>
     internal abstract class DeDataFixedOTKom_st
@@ -41,7 +41,7 @@ namespace RenneVio.BDOT500
     {
         protected string _kod;
         public DeDataFixedOTKom_st(FeatureBase feature, string kod)
-            : base(OT_RodzajKomunikacja.schodyZewnetrzne,  kod)
+            : base(OT_RodzajKomunikacja.schodyWCiaguKomunikacyjnym,  kod)
         {
             FeatureData = feature;
             _kod = kod;
@@ -283,8 +283,8 @@ namespace RenneVio.BDOT500
         public override void SetDirection(ZwSoft.ZwCAD.Geometry.Point3d p0, ZwSoft.ZwCAD.Geometry.Point3d p1)
         {
             NetTopologySuite.Geometries.CoordinateList c = new NetTopologySuite.Geometries.CoordinateList();
-            c.Add(new GeoAPI.Geometries.Coordinate(p0.X, p0.Y));
-            c.Add(new GeoAPI.Geometries.Coordinate(p1.X, p1.Y));
+            c.Add(new NetTopologySuite.Geometries.Coordinate(p0.X, p0.Y));
+            c.Add(new NetTopologySuite.Geometries.Coordinate(p1.X, p1.Y));
 
             var osKiepunkty = c;
             if (komunikacja.poliliniaKierunkowa != null)

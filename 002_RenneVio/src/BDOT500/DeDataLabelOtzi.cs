@@ -9,7 +9,7 @@ namespace RenneVio.BDOT500
     /// <summary>
     /// Data label for code OTZI.
     /// </summary>
-    class DeDataLabelOtzi : DeDataLabel
+    class DeDataLabelOtzi : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -18,6 +18,6 @@ namespace RenneVio.BDOT500
                 return "OTZI";
             }
         }
-        public DeDataLabelOtzi() : base() { }
+        public DeDataLabelOtzi() : base("OTZI") { }
     }
 }

@@ -8,7 +8,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataLabel_OT : DeDataLabel
     {
-        public DeDataLabel_OT(string kod)
+        public DeDataLabel_OT(string kod = "")
             :base(kod)
         {
         }

@@ -6,8 +6,7 @@ namespace RenneVio.BDOT500
     using RenneVio.services;
     using ZwSoft.ZwCAD.DatabaseServices;
     using ZWLibrary;
-    using BDOT500 = global::BDOT500.DataModel.Geometry;
-    using L = RenneVio.log4net.ZewLogger;
+    using geom = global::BDOT500.DataModel.Geometry;
 
     class DeDataOTBuB : DeData
     {
@@ -37,7 +36,7 @@ namespace RenneVio.BDOT500
             Decorate(args.entity, ref args.tr);
         }
 
-        public override BDOT500.GeometryBase geometry
+        public override geom.GeometryBase geometry
         {
             get
             {

@@ -5,8 +5,7 @@ namespace RenneVio.BDOT500
     using RenneVio.services;
     using ZwSoft.ZwCAD.DatabaseServices;
     using ZwSoft.ZwCAD.Geometry;
-    using BDOT500 = global::BDOT500.DataModel.Geometry;
-    using L = RenneVio.log4net.ZewLogger;
+    using geom = global::BDOT500.DataModel.Geometry;
 
     /// <summary>
     /// Also records a direction line for stairs or ramps.
@@ -35,7 +34,7 @@ namespace RenneVio.BDOT500
         protected override string kod
         { get { return _kod; } }
 
-        public override BDOT500.GeometryBase geometry
+        public override geom.GeometryBase geometry
         {
             get
             {

@@ -5,7 +5,6 @@ namespace RenneVio.BDOT500
     using RenneVio.services;
     using ZwSoft.ZwCAD.DatabaseServices;
     using BDOT500 = global::BDOT500.DataModel.Geometry;
-    using L = RenneVio.log4net.ZewLogger;
 
     class DeDataOTOx : DeData
     {

@@ -4,8 +4,7 @@ namespace RenneVio.BDOT500
     using global::BDOT500.DataModel.Geometry;
     using RenneVio.services;
     using ZwSoft.ZwCAD.DatabaseServices;
-    using BDOT500 = global::BDOT500.DataModel.Geometry;
-    using L = RenneVio.log4net.ZewLogger;
+    using geom = global::BDOT500.DataModel.Geometry;
 
     class DeDataOTRdzB : DeData
     {
@@ -26,7 +25,7 @@ namespace RenneVio.BDOT500
         /// <summary>
         /// Any entity type is passed on to the boundary lookup.
         /// </summary>
-        public override BDOT500.GeometryBase geometry
+        public override geom.GeometryBase geometry
         {
             get
             {

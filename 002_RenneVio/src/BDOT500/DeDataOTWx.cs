@@ -4,8 +4,7 @@ namespace RenneVio.BDOT500
     using global::BDOT500.DataModel.Geometry;
     using RenneVio.services;
     using ZwSoft.ZwCAD.DatabaseServices;
-    using BDOT500 = global::BDOT500.DataModel.Geometry;
-    using L = RenneVio.log4net.ZewLogger;
+    using geom = global::BDOT500.DataModel.Geometry;
 
     public class DeDataOTWx : DeData
     {
@@ -37,7 +36,7 @@ namespace RenneVio.BDOT500
         /// In a block, the first polyline marked as an axis gives the surface; without one the
         /// outline comes from the whole block.
         /// </summary>
-        public override BDOT500.GeometryBase geometry
+        public override geom.GeometryBase geometry
         {
             get
             {

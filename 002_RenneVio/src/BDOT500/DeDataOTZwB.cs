@@ -7,8 +7,7 @@ namespace RenneVio.BDOT500
     using ZwSoft.ZwCAD.DatabaseServices;
     using ZwSoft.ZwCAD.Geometry;
     using ZWLibrary;
-    using BDOT500 = global::BDOT500.DataModel.Geometry;
-    using L = RenneVio.log4net.ZewLogger;
+    using geom = global::BDOT500.DataModel.Geometry;
 
     class DeDataOTZwB : DeData, IDeDataStairs
     {
@@ -37,7 +36,7 @@ namespace RenneVio.BDOT500
             Decorate(args.entity, ref args.tr);
         }
 
-        public override BDOT500.GeometryBase geometry
+        public override geom.GeometryBase geometry
         {
             get
             {

@@ -30,8 +30,8 @@ namespace RenneVio.BDOT500 {
                 // otherwise the cast yields null and the next line throws.
                 OT_BudynekNiewykazanyWEGIB budynek = FeatureDataGenerator.Create(kod, geom) as OT_BudynekNiewykazanyWEGIB;
                 budynek.rodzajKST = rodzaj;
-                // The status is always set to W_BUDOWIE, whatever the source feature says.
-                budynek.status = OT_StatusBudynku.W_BUDOWIE;
+                // The status is always set to wBudowie, whatever the source feature says.
+                budynek.status = OT_StatusBudynku.wBudowie;
                 budynek.liczbaKondygnacjiNadziemnych = liczbaKondygnacjiNadziemnych;
                 budynek.liczbaKondygnacjiPodziemnych = liczbaKondygnacjiPodziemnych;
                 return budynek;

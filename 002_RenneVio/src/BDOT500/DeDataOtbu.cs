@@ -39,8 +39,8 @@ namespace RenneVio.BDOT500
                 var budynekNiewykazanyWEGIB = FeatureDataGenerator.Create(kod, geom) as OT_BudynekNiewykazanyWEGIB;
 
                 budynekNiewykazanyWEGIB.rodzajKST = Rodzaj;
-                // The status is always Uzytkowy, whatever the drawn entity carries.
-                budynekNiewykazanyWEGIB.status = OT_StatusBudynku.Uzytkowy;
+                // The status is always istniejacy, whatever the drawn entity carries.
+                budynekNiewykazanyWEGIB.status = OT_StatusBudynku.istniejacy;
 
                 budynekNiewykazanyWEGIB.liczbaKondygnacjiNadziemnych = liczbaKondygnacjiNadziemnych;
                 budynekNiewykazanyWEGIB.liczbaKondygnacjiPodziemnych = liczbaKondygnacjiPodziemnych;

@@ -13,7 +13,7 @@ namespace RenneVio.BDOT500
     class DeDataOtkb : DeDataOTKom
     {
         public DeDataOtkb() :
-            base(OT_RodzajKomunikacja.druga_nitkia_jezdni, "OTKB")
+            base(OT_RodzajKomunikacja.barieraOchronna, "OTKB")
         { }
 
         public override GeometryBase geometry

@@ -10,7 +10,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSuws : DeDataGESSUWx
     {
-        public DeDataSuws() : base(GES_RodzajUrzadzWod.s, "SUWS")
+        public DeDataSuws() : base(GES_RodzajUrzadzWod.studniaZwykla, "SUWS")
         {
         }
 

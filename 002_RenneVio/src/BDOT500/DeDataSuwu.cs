@@ -10,7 +10,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSuwu : DeDataGESSUWx
     {
-        public DeDataSuwu() : base(GES_RodzajUrzadzWod.u, "SUWU")
+        public DeDataSuwu() : base(GES_RodzajUrzadzWod.urzadzenieTechniczne, "SUWU")
         {   
         }
 

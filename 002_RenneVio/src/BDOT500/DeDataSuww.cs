@@ -10,7 +10,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSuww : DeDataGESSUWx
     {
-        public DeDataSuww() : base(GES_RodzajUrzadzWod.w, "SUWW")
+        public DeDataSuww() : base(GES_RodzajUrzadzWod.zasuwaZawor, "SUWW")
         {
         }
 

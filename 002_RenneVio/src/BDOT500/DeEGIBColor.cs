@@ -4,8 +4,6 @@ using BDOT500.DataModel.Geometry;
 using RenneVio.BDOT500.EGIB;
 using RenneVio.Decorators;
 using RenneVio.services;
-using RenneVio.Dictionaries;
-using RenneVio.Factories.BDOT500;
 using ZWLibrary;
 using ZwSoft.ZwCAD.Colors;
 using ZwSoft.ZwCAD.DatabaseServices;

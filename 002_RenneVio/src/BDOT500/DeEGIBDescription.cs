@@ -1,7 +1,6 @@
 using RenneVio.services;
 using RenneVio.Decorators;
 using RenneVio.BDOT500.EGIB;
-using RenneVio.Dictionaries;
 
 
 namespace RenneVio.BDOT500

@@ -2,7 +2,6 @@ using BDOT500.DataModel;
 using RenneVio.Decorators;
 using RenneVio.services;
 using RenneVio.BDOT500.EGIB;
-using RenneVio.Dictionaries;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Colors;

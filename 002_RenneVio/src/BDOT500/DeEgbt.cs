@@ -4,6 +4,7 @@ using BDOT500.Services;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
+using ZwSoft.ZwCAD.Runtime;
 using RenneVio.BDOT500.EGIB;
 using RenneVio.Decorators;
 using ZWLibrary;

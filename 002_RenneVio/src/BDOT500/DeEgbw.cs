@@ -1,5 +1,4 @@
 using RenneVio.Decorators;
-using RenneVio.Dictionaries;
 using RenneVio.services;
 
 namespace RenneVio.BDOT500

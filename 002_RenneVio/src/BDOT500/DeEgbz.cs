@@ -1,8 +1,6 @@
 using RenneVio.Decorators;
-using RenneVio.Dictionaries;
 using RenneVio.services;
 using RenneVio.services.CRC;
-using RenneVio.SLDefiniton;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.ApplicationServices;

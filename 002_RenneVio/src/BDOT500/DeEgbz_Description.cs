@@ -1,7 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using RenneVio.BDOT500.EGIB;
-using RenneVio.Dictionaries;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;

@@ -3,7 +3,6 @@ using RenneVio.Decorators;
 using RenneVio.services;
 using ZWLibrary;
 using BDOT500.DataModel;
-using RenneVio.Dictionaries;
 using ZwSoft.ZwCAD.DatabaseServices;
 
 namespace RenneVio.BDOT500

@@ -50,10 +50,10 @@ namespace RenneVio.BDOT500
         }
 
         /// <summary>
-        /// Newly drawn B points are recorded as Zablokowany, so the symbol and the stored data
+        /// Newly drawn B points are recorded as znakNaziemnyIPodziemny, so the symbol and the stored data
         /// agree.
         /// </summary>
-        public DeEgpg_B(SymbolsRepository repo) : this(repo, new DeDataEGPG(EGB_KodStabilizacji.Zablokowany))
+        public DeEgpg_B(SymbolsRepository repo) : this(repo, new DeDataEGPG(EGB_KodStabilizacji.znakNaziemnyIPodziemny))
         { }
 
         public DeEgpg_B(SymbolsRepository repo, EGB_PunktGraniczny Punkt) : this(repo, new DeDataFixedEGB_PG(Punkt))

@@ -3,7 +3,6 @@ using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
 using ZWLibrary;
 using RenneVio.Decorators;
-using L = RenneVio.log4net.ZewLogger;
 
 namespace RenneVio.BDOT500
 {

@@ -1,6 +1,5 @@
 using BDOT500.DataModel;
 using BDOT500.Services.FeaturesProviders;
-using BDOT500.Services.QueryResults;
 using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
@@ -19,10 +18,10 @@ namespace RenneVio.BDOT500
         
 
         /// <summary>
-        /// Without a feature, the data defaults to a completed building.
+        /// Without a feature, the data defaults to nawis.
         /// </summary>
         public DeOtba(string linpath) :
-            this(linpath, new DescriptionData(OT_RodzajBloku.budynekWybudowany, "OTBA"))
+            this(linpath, new DescriptionData(OT_RodzajBloku.nawis, "OTBA"))
         {
         }
         

@@ -1,6 +1,5 @@
 using BDOT500.DataModel;
 using BDOT500.Services.FeaturesProviders;
-using BDOT500.Services.QueryResults;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Runtime;
 using RenneVio.Decorators;
@@ -14,10 +13,10 @@ namespace RenneVio.BDOT500
     class DeOtbd : DeBDOT500Poligon 
     {
         /// <summary>
-        /// Without a feature, defaults to the ebud kind.
+        /// Without a feature, defaults to the podjazdDlaOsobNiepelnosprawnych kind.
         /// </summary>
         public DeOtbd() :
-            this(new DeDataOTZwB(OT_RodzajObiektuZwiazanegoZBudynkiem.ebud, "OTBD"))
+            this(new DeDataOTZwB(OT_RodzajObiektuZwiazanegoZBudynkiem.podjazdDlaOsobNiepelnosprawnych, "OTBD"))
         {
         }
         

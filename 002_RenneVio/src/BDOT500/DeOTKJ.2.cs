@@ -1,4 +1,5 @@
 using BDOT500.DataModel;
+using BDOT500.Services;
 using RenneVio.services;
 using RenneVio.services.CRC;
 using ZWLibrary;
@@ -7,8 +8,8 @@ using ZwSoft.ZwCAD.Runtime;
 using RenneVio.Decorators;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Colors;
-using BDOT500.DataModel.Attributes;
 using BDOT500.DataModel.Geometry;
+using Curve = BDOT500.DataModel.Geometry.Curve;
 
 namespace RenneVio.BDOT500
 {
@@ -61,7 +62,7 @@ namespace RenneVio.BDOT500
 
     internal class DeOtkk : DeBDOT500Poligon
     {
-        public DeOtkk() : this(new DeDataOTKom(OT_RodzajKomunikacja.parking, "OTKK")) { }
+        public DeOtkk() : this(new DeDataOTKom(OT_RodzajKomunikacja.kraweznik, "OTKK")) { }
 
         public DeOtkk(OT_Komunikacja feature) :
             this(new DeDataFixedOTKom(feature, "OTKK")) 
@@ -240,7 +241,7 @@ namespace RenneVio.BDOT500
 
     internal class DeOtkn : DeBDOT500Poligon
     {
-        public DeOtkn() : this(new DeDataOTKom(OT_RodzajKomunikacja.nawodnienie, "OTKN")) { }
+        public DeOtkn() : this(new DeDataOTKom(OT_RodzajKomunikacja.peron, "OTKN")) { }
         public DeOtkn(DeData data) : base(LineWeight.LineWeight018, "OTKN", data) { }
         public DeOtkn(OT_Komunikacja feature) :
             this(new DeDataFixedOTKom(feature, "OTKN"))
@@ -377,7 +378,7 @@ namespace RenneVio.BDOT500
     class DeOtks : DeStairs
     {
         public DeOtks() : this(
-            new DeDataOTKom(OT_RodzajKomunikacja.schody,"OTKS"),
+            new DeDataOTKom(OT_RodzajKomunikacja.schodyWCiaguKomunikacyjnym,"OTKS"),
             new HatchByPattern("ANSI31"))
         { }
         /// <summary>
@@ -439,8 +440,8 @@ namespace RenneVio.BDOT500
         /// </summary>
         internal void SetDirection(LineString ls)
         {
-            var p0 = ls.Coords[0].Get();
-            var p1 = ls.Coords[1].Get();
+            var p0 = CoordinatesUnificator.Get(ls.Coords[0]);
+            var p1 = CoordinatesUnificator.Get(ls.Coords[1]);
 
             SetDirection(p0, p1);
         }
@@ -452,8 +453,8 @@ namespace RenneVio.BDOT500
         {
             if (c.Segments.Count > 0)
             {
-                var p0 = c.Segments[0].Coordinates[0].Get();
-                var p1 = c.Segments[0].Coordinates[1].Get();
+                var p0 = CoordinatesUnificator.Get(c.Segments[0].Coordinates[0]);
+                var p1 = CoordinatesUnificator.Get(c.Segments[0].Coordinates[1]);
                 SetDirection(p0 , p1);
             }
         }
@@ -525,7 +526,7 @@ namespace RenneVio.BDOT500
 
     class DeOtkt : DeBDOT500Poligon
     {
-        public DeOtkt() : this(new DeDataOTKom(OT_RodzajKomunikacja.tunel, "OTKT")) { }
+        public DeOtkt() : this(new DeDataOTKom(OT_RodzajKomunikacja.tor, "OTKT")) { }
         public DeOtkt(DeData data) : base(LineWeight.LineWeight035, "OTKT", data) { }
         public DeOtkt(OT_Komunikacja feature) :
             this(new DeDataFixedOTKom(feature, "OTKT")) 

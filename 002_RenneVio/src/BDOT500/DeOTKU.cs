@@ -1,12 +1,12 @@
 using System;
 using BDOT500.DataModel;
+using BDOT500.Services;
 using RenneVio.services;
 using ZWLibrary;
 using ZwSoft.ZwCAD.DatabaseServices;
 using RenneVio.Decorators;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Colors;
-using BDOT500.DataModel.Attributes;
 using BDOT500.DataModel.Geometry;
 
 namespace RenneVio.BDOT500
@@ -15,7 +15,7 @@ namespace RenneVio.BDOT500
 
     class DeOtku : DeBDOT500Poligon {
 
-        public DeOtku(string linpath) : this(linpath,new DeDataOTKom(OT_RodzajKomunikacja.droga_izby, "OTKU")) {}
+        public DeOtku(string linpath) : this(linpath,new DeDataOTKom(OT_RodzajKomunikacja.obszarUtwardzony, "OTKU")) {}
 
         public DeOtku(string linpath, DeData data) : base("OTKU", linpath, LineWeight.LineWeight018, data) { }
 
@@ -33,7 +33,7 @@ namespace RenneVio.BDOT500
         /// </summary>
         internal void UpdateSurface(object sender, EventArgs e)
         {
-            Commands.NawierzchniaSelectedEventArgs args = e as Commands.NawierzchniaSelectedEventArgs;
+            RenneVio.Commands.NawierzchniaSelectedEventArgs args = e as RenneVio.Commands.NawierzchniaSelectedEventArgs;
             (data as DeDataOTKom).Nawierzchnia = args.Nawierzchnia;
         }
     }
@@ -93,7 +93,7 @@ namespace RenneVio.BDOT500
 #region    OTKW
 class DeOtkw: DeBDOT500Poligon {
 
-        public DeOtkw() : this(new DeDataOTKom(OT_RodzajKomunikacja.tor_tramwajowy, "OTKW")) { }
+        public DeOtkw() : this(new DeDataOTKom(OT_RodzajKomunikacja.wiadukt, "OTKW")) { }
 
         public DeOtkw(DeData data) : base(LineWeight.LineWeight035, "OTKW", data) { }
 

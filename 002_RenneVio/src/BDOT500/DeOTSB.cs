@@ -6,12 +6,12 @@ namespace RenneVio.BDOT500
 {
     /// <summary>
     /// Pool outline, drawn as a polygon at weight 0.18. The constructor without a feature defaults
-    /// to the "boisko" sport kind.
+    /// to the basenOdkryty sport kind.
     /// </summary>
     internal class DeOtsb : DeBDOT500Poligon
     {
 
-        public DeOtsb() : this(new DeDataOTSp(OT_RodzajObiektuSport.boisko, "OTSB"))
+        public DeOtsb() : this(new DeDataOTSp(OT_RodzajObiektuSport.basenOdkryty, "OTSB"))
         {
         }
         public DeOtsb(DeData data) : base(ZwSoft.ZwCAD.DatabaseServices.LineWeight.LineWeight018, "OTSB",data)

@@ -7,9 +7,9 @@ namespace RenneVio.BDOT500
     internal class DeOtsp : DeBDOT500Poligon
     {
         /// <summary>
-        /// Without a feature, the sport kind defaults to "plac".
+        /// Without a feature, the sport kind defaults to placSportowy.
         /// </summary>
-        public DeOtsp(string linetypePath):this(linetypePath,new DeDataOTSp(OT_RodzajObiektuSport.plac, "OTSP"))
+        public DeOtsp(string linetypePath):this(linetypePath,new DeDataOTSp(OT_RodzajObiektuSport.placSportowy, "OTSP"))
         {
         }
 

@@ -1,5 +1,4 @@
 using BDOT500.DataModel;
-using BDOT500.Services.QueryResults;
 using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.Colors;

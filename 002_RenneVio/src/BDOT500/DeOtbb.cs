@@ -1,15 +1,12 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
-using BDOT500.Symbols.OT;
-using BDOT500.Symbols.OT.Style;
 using RenneVio.services;
 using ZWLibrary;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
 using RenneVio.Decorators;
-using RenneVio.Exceptions;
 
 
 namespace RenneVio.BDOT500
@@ -22,7 +19,7 @@ namespace RenneVio.BDOT500
     {
         public DeData data;
 
-        public DeOtbb(string linpath, RodzajWgKST rodzaj) : this(linpath, new DeDataOtbb(rodzaj)) { }
+        public DeOtbb(string linpath, RodzajWgKST rodzaj = default) : this(linpath, new DeDataOtbb(rodzaj)) { }
 
         public DeOtbb(string linpath, DeData data) : base(linpath) {
             this.data = data;

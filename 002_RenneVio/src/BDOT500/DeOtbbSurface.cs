@@ -3,7 +3,6 @@ using ZwSoft.ZwCAD.Runtime;
 using RenneVio.Decorators;
 using RenneVio.services;
 using ZWLibrary;
-using RenneVio.Exceptions;
 using ZwSoft.ZwCAD.Geometry;
 
 namespace RenneVio.BDOT500

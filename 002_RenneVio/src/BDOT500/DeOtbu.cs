@@ -1,13 +1,11 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
-using BDOT500.Symbols.OT;
 using RenneVio.services;
 using ZWLibrary;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
-using RenneVio.Exceptions;
 
 
 namespace RenneVio.BDOT500

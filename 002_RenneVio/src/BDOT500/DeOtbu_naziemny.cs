@@ -1,13 +1,11 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
-using BDOT500.Symbols.OT;
 using RenneVio.services;
 using ZWLibrary;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
-using RenneVio.Exceptions;
 
 
 namespace RenneVio.BDOT500
@@ -17,7 +15,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeOtbu_naziemny : DeOtbu
     {
-        public DeOtbu_naziemny(RodzajWgKST rodzaj) : this(new DeDataOtbu(rodzaj)) { }
+        public DeOtbu_naziemny(RodzajWgKST rodzaj = default) : this(new DeDataOtbu(rodzaj)) { }
 
         /// <summary>
         /// When copying from another OTBU, the line type is replaced with a continuous one.

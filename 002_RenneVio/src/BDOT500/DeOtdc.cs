@@ -14,7 +14,7 @@ namespace RenneVio.BDOT500
         /// Without a feature the data comes from the drawing, filtered by the bridge construction
         /// kind.
         /// </summary>
-        public DeOtdc() : this(new DeDataOTRdzB(OT_RodzajBudowli.Bridge, "OTDC"))
+        public DeOtdc() : this(new DeDataOTRdzB(OT_RodzajBudowli.wiezaCisnien, "OTDC"))
         {
             
         }

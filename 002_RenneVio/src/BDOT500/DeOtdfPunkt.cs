@@ -1,9 +1,6 @@
 using BDOT500.DataModel;
-using BDOT500.DataModel.BDOTServices;
 using BDOT500.DataModel.Geometry;
-using BDOT500.DataRetrievers;
 using BDOT500.Services;
-using BDOT500.Services.Geometry;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;

@@ -12,7 +12,7 @@ namespace RenneVio.BDOT500
     {
         public Decorators.DeItemsJoinAsBlock asBlock;
 
-        public DeOtdk() : this(new DeDataOTRdzB(OT_RodzajBudowli.Drainage, "OTDK"))
+        public DeOtdk() : this(new DeDataOTRdzB(OT_RodzajBudowli.chlodniaKominowa, "OTDK"))
         {
             
         }

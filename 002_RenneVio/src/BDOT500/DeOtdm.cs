@@ -12,7 +12,7 @@ namespace RenneVio.BDOT500
     class DeOtdm : DeBDOT500Poligon
     {
 
-        public DeOtdm() : this(new DeDataOTRdzB(OT_RodzajBudowli.PowiatGeodetyczna, "OTDM"))
+        public DeOtdm() : this(new DeDataOTRdzB(OT_RodzajBudowli.smietnik, "OTDM"))
         {
             
         }

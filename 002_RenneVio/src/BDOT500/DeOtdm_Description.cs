@@ -3,7 +3,6 @@ using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
-using static RenneVio.services.Scale500;
 
 namespace RenneVio.BDOT500
 {

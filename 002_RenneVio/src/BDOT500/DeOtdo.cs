@@ -1,4 +1,5 @@
 using BDOT500.DataModel;
+using BDOT500.Services;
 using RenneVio;
 using RenneVio.BDOT500;
 using RenneVio.Decorators;
@@ -14,7 +15,7 @@ namespace RenneVio.BDOT500
     {
         public DeItemsJoinAsBlock asBlock;
 
-        public DeOtdo() : this(new DeDataOTRdzB(OT_RodzajBudowli.OT_UrzadzenieBudowlaIP, "OTDO"))
+        public DeOtdo() : this(new DeDataOTRdzB(OT_RodzajBudowli.kominPrzemyslowy, "OTDO"))
         {
         }
 

@@ -1,7 +1,7 @@
 using BDOT500.DataModel;
-using BDOT500.DataModel.Enums;
 using BDOT500.Model;
 using BDOT500.Services;
+using CRC = RenneVio.services.CRC;
 using System.Drawing;
 using RenneVio;
 using RenneVio.BDOT500;
@@ -29,7 +29,7 @@ namespace RenneVio.BDOT500
             this.data = data;
         }
 
-        public DeOtdp() : this(new DeDataOTRdzB(OT_RodzajBudowli.OT_Zbiornik, "OTDP"))
+        public DeOtdp() : this(new DeDataOTRdzB(OT_RodzajBudowli.pomnik, "OTDP"))
         {
         }
 

@@ -1,4 +1,5 @@
 using BDOT500.DataModel;
+using BDOT500.Services;
 using RenneVio;
 using RenneVio.BDOT500;
 using RenneVio.Decorators;
@@ -11,7 +12,7 @@ namespace RenneVio.BDOT500
 {
     internal class DeOtds : DeBDOT500Poligon
     {
-        public DeOtds() : this(new DeDataOTRdzB(OT_RodzajBudowli.OT_Wieza, "OTDS"))
+        public DeOtds() : this(new DeDataOTRdzB(OT_RodzajBudowli.wiezaSzybuKopalnianego, "OTDS"))
         {
         }
 

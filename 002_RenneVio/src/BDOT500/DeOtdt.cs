@@ -2,14 +2,11 @@ using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Model;
 using BDOT500.Services;
-using BDOT500.Symbols.OT;
 using RenneVio.services;
 using ZWLibrary;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
-using RenneVio.Exceptions;
-using RenneVio.services.Drawers.Plane;
 
 namespace RenneVio.BDOT500
 {

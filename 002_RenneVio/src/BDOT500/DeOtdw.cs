@@ -1,14 +1,11 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
-using BDOT500.Symbols.OT;
 using RenneVio.services;
 using ZWLibrary;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
-using RenneVio.Exceptions;
-using RenneVio.services.Drawers.Plane;
 
 namespace RenneVio.BDOT500
 {
@@ -19,9 +16,9 @@ namespace RenneVio.BDOT500
     class DeOtdw : DeBDOT500Poligon
     {
         /// <summary>
-        /// The default data uses building kind PRZEWOZY_PAPIER under code "OTDW".
+        /// The default data uses building kind wiezaWidokowa under code "OTDW".
         /// </summary>
-        public DeOtdw() : this(new DeDataOTRdzB(OT_RodzajBudowli.PRZEWOZY_PAPIER, "OTDW")) { }
+        public DeOtdw() : this(new DeDataOTRdzB(OT_RodzajBudowli.wiezaWidokowa, "OTDW")) { }
 
         public DeOtdw(OT_Budowle feature) : this(new DeDataFixedOTDx(feature, "OTDW")) { }
 

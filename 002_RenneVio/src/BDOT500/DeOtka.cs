@@ -10,10 +10,10 @@ namespace RenneVio.BDOT500
     class DeOtka : DeBDOT500Poligon
     {
         /// <summary>
-        /// With no data given, the kind defaults to granica_kolejowego_pasa_technicznego.
+        /// With no data given, the kind defaults to rampa.
         /// </summary>
         public DeOtka()
-            : this(new DeDataOTKom(OT_RodzajKomunikacja.granica_kolejowego_pasa_technicznego, "OTKA")) { }
+            : this(new DeDataOTKom(OT_RodzajKomunikacja.rampa, "OTKA")) { }
 
         public DeOtka(DeData data)
             : base(LineWeight.LineWeight018, "OTKA", data) { }

@@ -23,10 +23,10 @@ namespace RenneVio.BDOT500
         public DeItemsJoinAsBlock asBlock;
 
         /// <summary>
-        /// With no data given, the kind defaults to druga_nitkia_jezdni.
+        /// With no data given, the kind defaults to barieraOchronna.
         /// </summary>
         public DeOtkb(string linetypeItemsPath)
-            : this(linetypeItemsPath, new DeDataOTKom(OT_RodzajKomunikacja.druga_nitkia_jezdni, "OTKB"))
+            : this(linetypeItemsPath, new DeDataOTKom(OT_RodzajKomunikacja.barieraOchronna, "OTKB"))
         { }
 
         public DeOtkb(string linetypeItemsPath, DeData data)

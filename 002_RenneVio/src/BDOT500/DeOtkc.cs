@@ -14,10 +14,10 @@ namespace RenneVio.BDOT500
     class DeOtkc : DeBDOT500Poligon
     {
         /// <summary>
-        /// With no data given, the kind defaults to droga_pozostala.
+        /// With no data given, the kind defaults to chodnik.
         /// </summary>
         public DeOtkc(string linpath)
-            : this(linpath, new DeDataOTKom(OT_RodzajKomunikacja.droga_pozostala, "OTKC")) { }
+            : this(linpath, new DeDataOTKom(OT_RodzajKomunikacja.chodnik, "OTKC")) { }
 
         public DeOtkc(string linpath, DeData data)
             : base("OTKC", linpath, LineWeight.LineWeight018, data) { }

@@ -10,10 +10,10 @@ namespace RenneVio.BDOT500
     class DeOtke : DeBDOT500Poligon
     {
         /// <summary>
-        /// With no data given, the kind defaults to ciag_pieszo_jezdny.
+        /// With no data given, the kind defaults to estakada.
         /// </summary>
         public DeOtke()
-            : this (new DeDataOTKom(OT_RodzajKomunikacja.ciag_pieszo_jezdny, "OTKE")) { }
+            : this (new DeDataOTKom(OT_RodzajKomunikacja.estakada, "OTKE")) { }
 
         public DeOtke(DeData data)
             : base(LineWeight.LineWeight035, "OTKE", data) { }

@@ -10,10 +10,10 @@ namespace RenneVio.BDOT500
     class DeOtkg : DeBDOT500Poligon
     {
         /// <summary>
-        /// With no data given, the kind defaults to droga_gruntowa.
+        /// With no data given, the kind defaults to drogaRowerow.
         /// </summary>
         public DeOtkg(string linpath)
-            : this(linpath, new DeDataOTKom(OT_RodzajKomunikacja.droga_gruntowa, "OTKG")) { }
+            : this(linpath, new DeDataOTKom(OT_RodzajKomunikacja.drogaRowerow, "OTKG")) { }
 
         public DeOtkg(string linpath, DeData data)
             : base("OTKG", linpath, LineWeight.LineWeight018, data) { }

@@ -10,10 +10,10 @@ namespace RenneVio.BDOT500
     class DeOtki : DeBDOT500Poligon
     {
         /// <summary>
-        /// With no data given, the kind defaults to tor_zielony.
+        /// With no data given, the kind defaults to innyObiektKomunikacyjny.
         /// </summary>
         public DeOtki()
-            : this(new DeDataOTKom(OT_RodzajKomunikacja.tor_zielony, "OTKI")) { }
+            : this(new DeDataOTKom(OT_RodzajKomunikacja.innyObiektKomunikacyjny, "OTKI")) { }
 
         public DeOtki(DeData data)
             : base(LineWeight.LineWeight018, "OTKI", data) { }

@@ -19,7 +19,7 @@ namespace RenneVio.BDOT500
         DeData data;
 
         public DeItemsJoinAsBlock asBlock;
-        public DeOtof() : this(new DeDataOTOx(OT_RodzajOgrodzenia.OTOF, "OTOF"))
+        public DeOtof() : this(new DeDataOTOx(OT_RodzajOgrodzenia.furtka, "OTOF"))
         {
         }
         public DeOtof(DeData data)

@@ -1,5 +1,4 @@
 using BDOT500.DataModel;
-using RenneVio.DB;
 using RenneVio.Decorators;
 using RenneVio.services;
 using ZWLibrary;

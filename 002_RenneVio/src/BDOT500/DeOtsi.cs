@@ -13,7 +13,7 @@ namespace RenneVio.BDOT500
         {
         }
 
-        public DeOtsi(string linpath) : this(linpath,new DeDataOTSp(OT_RodzajObiektuSport.tenis, "OTSI"))
+        public DeOtsi(string linpath) : this(linpath,new DeDataOTSp(OT_RodzajObiektuSport.innyObiektSportowy, "OTSI"))
         {
         }
         public DeOtsi(string linpath, PrezentacjaGraficzna feature) : this(linpath, new DeDataFixed_PG(feature, "OTSI"))

@@ -7,7 +7,7 @@ namespace RenneVio.BDOT500
     /// <summary>
     /// Water area outline styled with line weight 0.18 mm under code "OTWS".
     /// </summary>
-    internal class DeOtws : DeOtwxPoligon
+    internal class DeOtws : services.DeOtwxPoligon
     {
         public DeOtws(DeData data)
             : base(LineWeight.LineWeight018, "OTWS", data)

@@ -10,13 +10,13 @@ namespace RenneVio.BDOT500
     internal class DeOtwt : DeBDOT500Poligon
     {
         /// <summary>
-        /// With no feature, styling defaults to the natural river water kind.
+        /// With no feature, styling defaults to the ostroga water kind.
         /// </summary>
         public DeOtwt()
-            : this(new DeDataOTWx(OT_RodzajWody.RzekaNaturalna, "OTWT")) { }
+            : this(new DeDataOTWx(OT_RodzajWody.ostroga, "OTWT")) { }
         public DeOtwt(DeData data)
 
-            : base(width: LineWeight.LineWeight018, kod: "OTWT", data) { }
+            : base(LineWeight.LineWeight018, "OTWT", data) { }
 
         public DeOtwt(OT_Wody feature)
             : this(new DeDataFixedOTWx(feature, "OTWT")) { }

@@ -10,14 +10,14 @@ namespace RenneVio.BDOT500
     internal class DeOtwz : DeBDOT500Poligon
     {
         /// <summary>
-        /// With no feature, styling defaults to the Odrodzenie water kind.
+        /// With no feature, styling defaults to the zapora water kind.
         /// </summary>
         public DeOtwz()
-            : this(new DeDataOTWx(OT_RodzajWody.Odrodzenie, "OTWZ")) { }
+            : this(new DeDataOTWx(OT_RodzajWody.zapora, "OTWZ")) { }
 
         public DeOtwz(DeData data)
 
-            : base(width: LineWeight.LineWeight035, kod: "OTWZ", data) { }
+            : base(LineWeight.LineWeight035, "OTWZ", data) { }
 
         public DeOtwz(OT_Wody feature)
             : this(new DeDataFixedOTWx(feature, "OTWZ")) { }

@@ -70,7 +70,7 @@ namespace RenneVio.BDOT500
     }
     class DeDataSuem : DeDataGESSUE
     {
-        public DeDataSuem() : base(GES_RodzajUrzadzElektr.kolektorowa, "SUEM")
+        public DeDataSuem() : base(GES_RodzajUrzadzElektr.masztOswietleniowy, "SUEM")
         {
         }
 
@@ -229,7 +229,7 @@ namespace RenneVio.BDOT500
 
     class DeDataSueo : DeDataGESSUE
     {
-        public DeDataSueo() : base(GES_RodzajUrzadzElektr.słupowa, "SUEO")
+        public DeDataSueo() : base(GES_RodzajUrzadzElektr.latarnia, "SUEO")
         {
         }
         protected override string kod => "SUEO";
@@ -351,7 +351,7 @@ namespace RenneVio.BDOT500
     #region Linie
     class DeSuep : DeGESUTPoligon
     {
-        public DeSuep():this(new DeDataGESSUEP())
+        public DeSuep():this(new DeDataGESSUEP(null))
         {
 
         }
@@ -394,22 +394,22 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeSuepLow : DeSuepSymbols
     {
-        public DeSuepLow(string templatesPath) : base(templatesPath, "SUEP_B", 10, 20, new DeDataGESSUEP(GES_TypSUEP.napLokalne)) { }
+        public DeSuepLow(string templatesPath) : base(templatesPath, "SUEP_B", 10, 20, new DeDataGESSUEP(GES_TypSUEP.niskiegoNapiecia)) { }
         public DeSuepLow(string templatesPath, GES_PrzewodElektroenergetyczny feature) : base(templatesPath, "SUEP_B", 10, 20, new DeDataFixedGESSUEP(feature, "SUEP")) { }
     }
     class DeSuepMid : DeSuepSymbols
     {
-        public DeSuepMid(string templatesPath) : base(templatesPath, "SUEP_C", 12, 24, new DeDataGESSUEP(GES_TypSUEP.SN)) { }
+        public DeSuepMid(string templatesPath) : base(templatesPath, "SUEP_C", 12, 24, new DeDataGESSUEP(GES_TypSUEP.sredniegoNapiecia)) { }
         public DeSuepMid(string templatesPath, GES_PrzewodElektroenergetyczny feature) : base(templatesPath, "SUEP_C", 12, 24, new DeDataFixedGESSUEP(feature, "SUEP")) { }
     }
     class DeSuepHigh : DeSuepSymbols
     {
-        public DeSuepHigh(string templatesPath) : base(templatesPath, "SUEP_D", 15, 30, new DeDataGESSUEP(GES_TypSUEP.WN)) { }
+        public DeSuepHigh(string templatesPath) : base(templatesPath, "SUEP_D", 15, 30, new DeDataGESSUEP(GES_TypSUEP.wysokiegoNapiecia)) { }
         public DeSuepHigh(string templatesPath, GES_PrzewodElektroenergetyczny feature) : base(templatesPath, "SUEP_D", 15, 30, new DeDataFixedGESSUEP(feature, "SUEP")) { }
     }
     class DeSuepHighest : DeSuepSymbols
     {
-        public DeSuepHighest(string templatesPath) : base(templatesPath, "SUEP_E", 20, 40, new DeDataGESSUEP(GES_TypSUEP.WWN)) { }
+        public DeSuepHighest(string templatesPath) : base(templatesPath, "SUEP_E", 20, 40, new DeDataGESSUEP(GES_TypSUEP.najwyzszegoNapiecia)) { }
         public DeSuepHighest(string templatesPath, GES_PrzewodElektroenergetyczny feature) : base(templatesPath, "SUEP_E", 20, 40, new DeDataFixedGESSUEP(feature, "SUEP")) { }
     }
     class DeSuepSymbols : DeGESUTFence
@@ -552,16 +552,16 @@ namespace RenneVio.BDOT500
             // cases handle is drawn as a plain line with no repeated symbols.
             switch (c.typPrzewodu)
             {
-                case GES_TypSUEP.napLokalne:
+                case GES_TypSUEP.niskiegoNapiecia:
                     _format = new DeSuepLow(templatesPath, c);
                     break;
-                case GES_TypSUEP.SN:
+                case GES_TypSUEP.sredniegoNapiecia:
                     _format = new DeSuepMid(templatesPath, c);
                     break;
-                case GES_TypSUEP.WN:
+                case GES_TypSUEP.wysokiegoNapiecia:
                     _format = new DeSuepHigh(templatesPath, c);
                     break;
-                case GES_TypSUEP.WWN:
+                case GES_TypSUEP.najwyzszegoNapiecia:
                     _format = new DeSuepHighest(templatesPath, c);
                     break;
                 default:
@@ -613,7 +613,7 @@ namespace RenneVio.BDOT500
     #region Obszary
     class DeSues : DeGESUTPoligon
     {
-        public DeSues() : this(new DeDataGESSUE(GES_RodzajUrzadzElektr.stacjaTrafoSłupowa, "SUES"))
+        public DeSues() : this(new DeDataGESSUE(GES_RodzajUrzadzElektr.szafaElektroenergetycznaKontener, "SUES"))
         {
         }
         public DeSues(DeData data) : base(LineWeight.LineWeight018, "SUES",data)
@@ -672,7 +672,7 @@ namespace RenneVio.BDOT500
     }
     class DeDataSues : DeDataGESSUE
     {
-        public DeDataSues() : base(GES_RodzajUrzadzElektr.stacjaTrafoSłupowa, "SUES")
+        public DeDataSues() : base(GES_RodzajUrzadzElektr.szafaElektroenergetycznaKontener, "SUES")
         {
         }
         protected override string kod => "SUES";

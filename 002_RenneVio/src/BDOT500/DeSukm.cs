@@ -1,4 +1,6 @@
 using BDOT500.DataModel.GESUT;
+using DataModel = BDOT500.DataModel;
+using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 
@@ -11,9 +13,9 @@ namespace RenneVio.BDOT500
     class DeSukm : DeGESUTPoligon
     {
         /// <summary>
-        /// Without a feature the data defaults to the kanalizacyjny device kind.
+        /// Without a feature the data defaults to the osadnikSzambo device kind.
         /// </summary>
-        public DeSukm() : this(new DeDataGESSUKx(GES_RodzajUrzadzKanal.kanalizacyjny, "SUKM"))
+        public DeSukm() : this(new DeDataGESSUKx(GES_RodzajUrzadzKanal.osadnikSzambo, "SUKM"))
         {
         }
 

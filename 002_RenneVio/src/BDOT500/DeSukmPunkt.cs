@@ -1,4 +1,5 @@
 using BDOT500.DataModel.GESUT;
+using DataModel = BDOT500.DataModel;
 using BDOT500.Model;
 using RenneVio.Decorators;
 using RenneVio.services;
@@ -39,7 +40,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSukm : DeDataGESSUKx
     {
-        public DeDataSukm() : base(GES_RodzajUrzadzKanal.kanalizacyjny, "SUKM")
+        public DeDataSukm() : base(GES_RodzajUrzadzKanal.osadnikSzambo, "SUKM")
         {
         }
 

@@ -1,4 +1,6 @@
 using BDOT500.DataModel.GESUT;
+using DataModel = BDOT500.DataModel;
+using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 
@@ -10,9 +12,9 @@ namespace RenneVio.BDOT500
     class DeSukn : DeGESUTPoligon
     {
         /// <summary>
-        /// Without a feature the data defaults to the przesylowy device kind.
+        /// Without a feature the data defaults to the przepomopownia device kind.
         /// </summary>
-        public DeSukn() : this(new DeDataGESSUKx(GES_RodzajUrzadzKanal.przesylowy, "SUKN"))
+        public DeSukn() : this(new DeDataGESSUKx(GES_RodzajUrzadzKanal.przepomopownia, "SUKN"))
         {
         }
 

@@ -1,4 +1,5 @@
 using BDOT500.DataModel.GESUT;
+using DataModel = BDOT500.DataModel;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 

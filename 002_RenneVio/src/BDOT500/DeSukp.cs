@@ -1,4 +1,6 @@
 using BDOT500.DataModel.GESUT;
+using DataModel = BDOT500.DataModel;
+using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 

@@ -18,6 +18,16 @@ namespace RenneVio.BDOT500
         }
 
         /// <summary>
+        /// For a stored pipe: its diameter in cm, as millimetres times the map scale (as the
+        /// command computes it), with the feature kept as fixed data.
+        /// </summary>
+        public DeSukpDouble(GES_PrzewodKanalizacyjny feature)
+            : base(LineWeight.LineWeight018, (feature.srednica ?? 0) * 10 * global::BDOT500.ProjektMapy.RenneVio_project.Settings.ScaleDigit, "SUKP", new Decorators.DeDataFixedGESSUKP(feature, "SUKP"))
+        {
+            initDecorators();
+        }
+
+        /// <summary>
         /// The base decorators are added first and the colour after them.
         /// </summary>
         protected override void initDecorators()

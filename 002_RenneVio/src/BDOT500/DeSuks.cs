@@ -1,15 +1,17 @@
 using BDOT500.DataModel.GESUT;
+using DataModel = BDOT500.DataModel;
+using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 
 namespace RenneVio.BDOT500
 {
     /// <summary>
-    /// Outline decorator for SUKS devices, 0.18 mm, defaulting to the ogolnosplawny device kind.
+    /// Outline decorator for SUKS devices, 0.18 mm, defaulting to the studniaKanalizacyjna device kind.
     /// </summary>
     class DeSuks : DeGESUTPoligon
     {
-        public DeSuks() : this(new DeDataGESSUKx(GES_RodzajUrzadzKanal.ogolnosplawny, "SUKS"))
+        public DeSuks() : this(new DeDataGESSUKx(GES_RodzajUrzadzKanal.studniaKanalizacyjna, "SUKS"))
         {
         }
 

@@ -1,4 +1,6 @@
 using BDOT500.DataModel.GESUT;
+using DataModel = BDOT500.DataModel;
+using RenneVio.Decorators;
 using BDOT500.Model;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
@@ -35,7 +37,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSuks : DeDataGESSUKx
     {
-        public DeDataSuks() : base(GES_RodzajUrzadzKanal.ogolnosplawny, "SUKS")
+        public DeDataSuks() : base(GES_RodzajUrzadzKanal.studniaKanalizacyjna, "SUKS")
         {
         }
 

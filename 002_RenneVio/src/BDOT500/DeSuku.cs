@@ -1,15 +1,17 @@
 using BDOT500.DataModel.GESUT;
+using DataModel = BDOT500.DataModel;
+using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 
 namespace RenneVio.BDOT500
 {
     /// <summary>
-    /// Outline decorator for SUKU devices, 0.18 mm, defaulting to the deszczowy device kind.
+    /// Outline decorator for SUKU devices, 0.18 mm, defaulting to the urzadzenieTechniczne device kind.
     /// </summary>
     class DeSuku : DeGESUTPoligon
     {
-        public DeSuku() : this(new DeDataGESSUKx(GES_RodzajUrzadzKanal.deszczowy, "SUKU"))
+        public DeSuku() : this(new DeDataGESSUKx(GES_RodzajUrzadzKanal.urzadzenieTechniczne, "SUKU"))
         {
         }
 

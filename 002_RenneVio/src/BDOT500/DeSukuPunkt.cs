@@ -1,4 +1,6 @@
 using BDOT500.DataModel.GESUT;
+using DataModel = BDOT500.DataModel;
+using RenneVio.Decorators;
 using BDOT500.Model;
 using RenneVio.services;
 
@@ -39,7 +41,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSuku : DeDataGESSUKx
     {
-        public DeDataSuku() : base(GES_RodzajUrzadzKanal.deszczowy, "SUKU")
+        public DeDataSuku() : base(GES_RodzajUrzadzKanal.urzadzenieTechniczne, "SUKU")
         {
         }
 

@@ -1,6 +1,5 @@
 using BDOT500.DataModel.GESUT;
 using ZwSoft.ZwCAD.DatabaseServices;
-using BDOT500.DataModel.Geometry.Symetric;
 using RenneVio.services;
 using RenneVio.Decorators;
 using BDOT500.Model;
@@ -44,7 +43,7 @@ namespace RenneVio.BDOT500
 
 	internal class DeDataSukw : DeDataGESSUKx
 	{
-		public DeDataSukw(): base(GES_RodzajUrzadzKanal.Sukw,"SUKW")
+		public DeDataSukw(): base(GES_RodzajUrzadzKanal.zasuwaZawor,"SUKW")
 		{
 		}
 

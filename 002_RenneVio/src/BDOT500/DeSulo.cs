@@ -4,7 +4,6 @@ using RenneVio.services;
 using RenneVio.services.Drawers;
 using RenneVio.Decorators;
 using BDOT500.DataModel.Geometry;
-using BDOT500.DataModel.Geometry.Symetric;
 
 namespace RenneVio.BDOT500
 {
@@ -15,7 +14,7 @@ namespace RenneVio.BDOT500
 	internal class DeSull : DeGESUTPoligon
 	{
 		public DeSull()
-			: this((DeData)new DeDataGESSULx(GES_RodzUrzadzTowLiniowe.Sull,"SULL"))
+			: this((DeData)new DeDataGESSULx(GES_RodzUrzadzTowLiniowe.kanalTechnologiczny,"SULL"))
 		{
 		}
 
@@ -42,8 +41,18 @@ namespace RenneVio.BDOT500
 	/// </summary>
 	internal class DeSullDouble : DeGESUTDoubleLine
 	{
+		/// <summary>
+		/// For a stored feature: its diameter in cm, as millimetres times the map scale (as the
+		/// command computes it), with the feature kept as fixed data.
+		/// </summary>
+		public DeSullDouble(GES_UrzadzeniaTowarzyszaceLiniowe feature)
+			: base(LineWeight.LineWeight018, (feature.srednica ?? 0) * 10 * global::BDOT500.ProjektMapy.RenneVio_project.Settings.ScaleDigit, "SULL", (DeData)new DeDataFixedGESSUL(feature, "SULL"))
+		{
+			initDecorators();
+		}
+
 		public DeSullDouble(double scaledDiameter)
-			: base(LineWeight.LineWeight018, scaledDiameter, "SULL", (DeData)new DeDataGESSULx(GES_RodzUrzadzTowLiniowe.Sull, "SULL"))
+			: base(LineWeight.LineWeight018, scaledDiameter, "SULL", (DeData)new DeDataGESSULx(GES_RodzUrzadzTowLiniowe.kanalTechnologiczny, "SULL"))
 		{
 			// initDecorators is called from this constructor so that the override, which adds the
 			// colour, runs on the finished object.
@@ -150,7 +159,7 @@ namespace RenneVio.BDOT500
 	internal class DeSulo : DeGESUTPoligon
 	{
 		public DeSulo()
-			: this((DeData)new DeDataGESSULx(GES_RodzUrzadzTowLiniowe.Sulo,"SULO"))
+			: this((DeData)new DeDataGESSULx(GES_RodzUrzadzTowLiniowe.obudowaOchronna,"SULO"))
 		{
 		}
 
@@ -173,8 +182,18 @@ namespace RenneVio.BDOT500
 
 	internal class DeSuloDouble : DeGESUTDoubleLine
 	{
+		/// <summary>
+		/// For a stored feature: its diameter in cm, as millimetres times the map scale (as the
+		/// command computes it), with the feature kept as fixed data.
+		/// </summary>
+		public DeSuloDouble(GES_UrzadzeniaTowarzyszaceLiniowe feature)
+			: base(LineWeight.LineWeight018, (feature.srednica ?? 0) * 10 * global::BDOT500.ProjektMapy.RenneVio_project.Settings.ScaleDigit, "SULO", (DeData)new DeDataFixedGESSUL(feature, "SULO"))
+		{
+			initDecorators();
+		}
+
 		public DeSuloDouble(double scaledDiameter)
-			: base(LineWeight.LineWeight018, scaledDiameter, "SULO", (DeData)new DeDataGESSULx(GES_RodzUrzadzTowLiniowe.Sulo, "SULO"))
+			: base(LineWeight.LineWeight018, scaledDiameter, "SULO", (DeData)new DeDataGESSULx(GES_RodzUrzadzTowLiniowe.obudowaOchronna, "SULO"))
 		{
 			initDecorators();
 		}

@@ -37,6 +37,22 @@ namespace RenneVio.BDOT500
 
 	internal class DeSunpDouble : DeGESUTDoubleLine
 	{
+		/// <summary>
+		/// The width is the diameter in cm, as millimetres times the map scale, the way the line
+		/// commands compute it.
+		/// </summary>
+		public DeSunpDouble(int? srednica)
+			: base(LineWeight.LineWeight018, (srednica ?? 0) * 10 * global::BDOT500.ProjektMapy.RenneVio_project.Settings.ScaleDigit, "SUNP", (DeData)new DeDataGESSUNP(srednica))
+		{
+			initDecorators();
+		}
+
+		public DeSunpDouble(GES_PrzewodNiezidentyfikowany feature)
+			: base(LineWeight.LineWeight018, (feature.srednica ?? 0) * 10 * global::BDOT500.ProjektMapy.RenneVio_project.Settings.ScaleDigit, "SUNP", (DeData)new DeDataFixedGESSUNP(feature, "SUNP"))
+		{
+			initDecorators();
+		}
+
 		protected override void initDecorators()
 		{
 			base.initDecorators();

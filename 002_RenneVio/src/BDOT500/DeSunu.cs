@@ -1,4 +1,3 @@
-using BDOT500.DataModel.Geometry.Symetric;
 using BDOT500.DataModel.GESUT;
 using ZwSoft.ZwCAD.DatabaseServices;
 using RenneVio.services;

@@ -1,6 +1,5 @@
 using System;
 using BDOT500.DataModel.GESUT;
-using BDOT500.DataModel.Geometry.Symetric;
 using RenneVio.services;
 using RenneVio.Decorators;
 using ZwSoft.ZwCAD.DatabaseServices;
@@ -13,7 +12,7 @@ namespace RenneVio.BDOT500
 	internal class DeSupb : DeGESUTPoligon
 	{
 		public DeSupb(String linpath)
-			: this((DeData)new DeDataGESSUPx(GES_RodzajInneUrzadzTow.Supb,"SUPB"),linpath)
+			: this((DeData)new DeDataGESSUPx(GES_RodzajInneUrzadzTow.budowlaPodziemna,"SUPB"),linpath)
 		{
 		}
 

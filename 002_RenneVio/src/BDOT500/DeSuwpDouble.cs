@@ -22,6 +22,16 @@ namespace RenneVio.BDOT500
             initDecorators();  
         }
 
+        /// <summary>
+        /// For a stored pipe: its diameter in cm, as millimetres times the map scale (as the
+        /// command computes it), with the feature kept as fixed data.
+        /// </summary>
+        public DeSuwpDouble(GES_PrzewodWodociagowy feature)
+            : base(LineWeight.LineWeight018, (feature.srednica ?? 0) * 10 * global::BDOT500.ProjektMapy.RenneVio_project.Settings.ScaleDigit, "SUWP", new Decorators.DeDataFixedGESSUWP(feature, "SUWP"))
+        {
+            initDecorators();
+        }
+
 
         /// <summary>
         /// Base decorators go first, and the SUWx colour is appended after them.

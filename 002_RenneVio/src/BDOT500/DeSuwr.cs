@@ -15,7 +15,7 @@ namespace RenneVio.BDOT500
         /// <summary>
         /// With no feature given, data is built for device kind r under the SUWR code.
         /// </summary>
-        public DeSuwr() : this(new DeDataGESSUWx(GES_RodzajUrzadzWod.r, "SUWR"))
+        public DeSuwr() : this(new DeDataGESSUWx(GES_RodzajUrzadzWod.hydrofonia, "SUWR"))
         {
         }
 

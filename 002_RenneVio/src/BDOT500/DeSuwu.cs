@@ -16,7 +16,7 @@ namespace RenneVio.BDOT500
         /// <summary>
         /// With no feature given, data is built for device kind u under the SUWU code.
         /// </summary>
-        public DeSuwu() : this(new DeDataGESSUWx(GES_RodzajUrzadzWod.u, "SUWU"))
+        public DeSuwu() : this(new DeDataGESSUWx(GES_RodzajUrzadzWod.urzadzenieTechniczne, "SUWU"))
         {
         }
 

@@ -35,7 +35,7 @@ namespace RenneVio.BDOT500
         /// Presentation data is written on the label under the SUWU code.
         /// </summary>
         public DeSuwu_Description(PrezentacjaGraficzna feature, Transaction tr) :
-            this(new services.DeDataFixed_GES_PrezentacjaGraficzna(feature, "SUWU"))
+            this(new DeDataFixed_GES_PrezentacjaGraficzna(feature, "SUWU"))
         {
             this.tr = tr;
         }

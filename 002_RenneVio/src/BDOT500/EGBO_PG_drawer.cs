@@ -9,7 +9,6 @@ using RenneVio.services;
 using RenneVio.BDOT500;
 using RenneVio.Decorators;
 using BDOT500.DataModel.Geometry;
-using Polyline = BDOT500.DataModel.Geometry.Polyline;
 using ZWLibrary;
 using ZwSoft.ZwCAD.Geometry;
 

@@ -4,6 +4,7 @@ using ZwSoft.ZwCAD.Runtime;
 using RenneVio.BDOT500.EGIB;
 using ZWLibrary;
 using BDOT500.Services;
+using RenneVio.services;
 
 namespace RenneVio.BDOT500
 {

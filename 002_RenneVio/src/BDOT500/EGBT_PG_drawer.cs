@@ -4,6 +4,7 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Runtime;
 using ZWLibrary;
 using BDOT500.Services;
+using RenneVio.services;
 
 namespace RenneVio.BDOT500
 {

@@ -1,6 +1,5 @@
 using RenneVio.BDOT500.EGIB;
 using RenneVio.Decorators;
-using RenneVio.Dictionaries;
 using BDOT500.DataModel;
 using ZwSoft.ZwCAD.DatabaseServices;
 using RenneVio.services;
@@ -8,7 +7,6 @@ using ZWLibrary;
 using BDOT500.DataModel.EGIB;
 using BDOT500.DataModel.Geometry;
 using RenneVio.EGIB;
-using RenneVio.Factories.BDOT500;
 using ZwSoft.ZwCAD.Colors;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;

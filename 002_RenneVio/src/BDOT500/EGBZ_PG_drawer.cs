@@ -4,7 +4,6 @@ using RenneVio.BDOT500;
 using RenneVio.Decorators;
 using RenneVio.services;
 using RenneVio.BDOT500.EGIB;
-using RenneVio.Dictionaries;
 using BDOT500.DataModel.EGIB;
 using BDOT500.Services;
 using BDOT500.DataModel.Geometry;

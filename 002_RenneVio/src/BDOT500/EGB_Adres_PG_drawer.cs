@@ -3,7 +3,6 @@ using BDOT500.DataModel.EGIB;
 using BDOT500.Services;
 using RenneVio.BDOT500.EGIB;
 using RenneVio.Decorators;
-using RenneVio.Dictionaries;
 using RenneVio.services;
 using RenneVio.services.Drawers;
 using ZwSoft.ZwCAD.DatabaseServices;

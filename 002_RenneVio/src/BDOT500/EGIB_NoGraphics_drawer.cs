@@ -7,7 +7,6 @@ namespace RenneVio.BDOT500
     using ZwSoft.ZwCAD.DatabaseServices;
     using ZwSoft.ZwCAD.Runtime;
     using ZWLibrary;
-    using L = RenneVio.log4net.ZewLogger;
 
     /// <summary>
     /// For register features that have no graphics: nothing is drawn and only the data is stored.

@@ -43,8 +43,8 @@ namespace RenneVio.BDOT500
                             prezentacja);
 
                 // Each access to Punkt runs another lookup through the reference finder.
-                if (Punkt.rodzajStabilizacji == EGB_KodStabilizacji.Zablokowany 
-                    || Punkt.rodzajStabilizacji == EGB_KodStabilizacji.Trwale)
+                if (Punkt.rodzajStabilizacji == EGB_KodStabilizacji.znakNaziemnyIPodziemny 
+                    || Punkt.rodzajStabilizacji == EGB_KodStabilizacji.znakNaziemny)
                     return new DeEgpg_B(
                         PlugInApplication.pointsRepo,
                             prezentacja);

@@ -30,9 +30,9 @@ namespace RenneVio.BDOT500
         {
             get
             {
-                // Zablokowany and Trwale use symbol B; every other kind uses A.
-                if (Punkt.rodzajStabilizacji == EGB_KodStabilizacji.Zablokowany 
-                    || Punkt.rodzajStabilizacji == EGB_KodStabilizacji.Trwale)
+                // Points with a ground mark (znakNaziemny, znakNaziemnyIPodziemny) use symbol B; every other kind uses A.
+                if (Punkt.rodzajStabilizacji == EGB_KodStabilizacji.znakNaziemnyIPodziemny 
+                    || Punkt.rodzajStabilizacji == EGB_KodStabilizacji.znakNaziemny)
                 return new DeEgpg_B(
                         PlugInApplication.pointsRepo,
                             Punkt);

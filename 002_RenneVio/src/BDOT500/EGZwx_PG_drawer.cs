@@ -4,6 +4,7 @@ using BDOT500.DataModel.Geometry;
 using ZwSoft.ZwCAD.DatabaseServices;
 using BDOT500.Services;
 using RenneVio.Decorators;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
 
 namespace RenneVio.BDOT500
 {

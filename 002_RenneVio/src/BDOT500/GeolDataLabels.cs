@@ -8,7 +8,7 @@ namespace RenneVio.BDOT500
     /// Each class below only supplies the object code used for its data label; the label behaviour
     /// itself lives in DeDataLabel.
     /// </summary>
-    class DeDataLabelOtba : DeDataLabel
+    class DeDataLabelOtba : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -20,7 +20,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtba() : base() { }
     }
 
-    class DeDataLabelOtbd : DeDataLabel
+    class DeDataLabelOtbd : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -31,7 +31,7 @@ namespace RenneVio.BDOT500
         }
         public DeDataLabelOtbd() : base() { }
     }
-    class DeDataLabelOtbl : DeDataLabel
+    class DeDataLabelOtbl : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -43,7 +43,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtbl() : base() { }
     }
 
-    class DeDataLabelOtbn : DeDataLabel
+    class DeDataLabelOtbn : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -55,7 +55,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtbn() : base() { }
     }
 
-    class DeDataLabelOtbp : DeDataLabel
+    class DeDataLabelOtbp : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -67,7 +67,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtbp() : base() { }
     }
 
-    class DeDataLabelOtbr : DeDataLabel
+    class DeDataLabelOtbr : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -79,7 +79,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtbr() : base() { }
     }
 
-    class DeDataLabelOtby : DeDataLabel
+    class DeDataLabelOtby : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -91,7 +91,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtby() : base() { }
     }
 
-    class DeDataLabelOtdb : DeDataLabel
+    class DeDataLabelOtdb : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -103,7 +103,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtdb() : base() { }
     }
 
-    class DeDataLabelOtdc : DeDataLabel
+    class DeDataLabelOtdc : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -115,7 +115,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtdc() : base() { }
     }
 
-    class DeDataLabelOtdi : DeDataLabel
+    class DeDataLabelOtdi : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -127,7 +127,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtdi() : base() { }
     }
 
-    class DeDataLabelOtdm : DeDataLabel
+    class DeDataLabelOtdm : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -139,7 +139,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtdm() : base() { }
     }
 
-    class DeDataLabelOtdp : DeDataLabel
+    class DeDataLabelOtdp : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -151,7 +151,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtdp() : base() { }
     }
 
-    class DeDataLabelOtdr : DeDataLabel
+    class DeDataLabelOtdr : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -163,7 +163,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtdr() : base() { }
     }
 
-    class DeDataLabelOtds : DeDataLabel
+    class DeDataLabelOtds : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -175,7 +175,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtds() : base() { }
     }
 
-    class DeDataLabelOtdw : DeDataLabel
+    class DeDataLabelOtdw : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -203,7 +203,7 @@ namespace RenneVio.BDOT500
         }
     }
 
-    class DeDataLabelOtbz : DeDataLabel
+    class DeDataLabelOtbz : DeDataLabel_OT
     {
         protected override string kod
         {

@@ -3,7 +3,6 @@ using BDOT500.DataModel.Geometry;
 using ZwSoft.ZwCAD.DatabaseServices;
 using RenneVio.Decorators;
 using RenneVio.services;
-using RenneVio.services.Drawers.Plane;
 
 namespace RenneVio.BDOT500 {
     /// <summary>

@@ -12,7 +12,7 @@ namespace RenneVio.BDOT500
         public DeData data;
         public DeItemsJoinAsBlock asBlock;
 
-        public DeOtbi(string linpath) : this(linpath, new DeDataOTZwB(global::BDOT500.DataModel.OT_RodzajObiektuZwiazanegoZBudynkiem._2_2_2,"OTBI")) { }
+        public DeOtbi(string linpath) : this(linpath, new DeDataOTZwB(global::BDOT500.DataModel.OT_RodzajObiektuZwiazanegoZBudynkiem.wiatrolap,"OTBI")) { }
 
         public DeOtbi(string linpath, DeData data)
         {

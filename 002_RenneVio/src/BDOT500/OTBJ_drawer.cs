@@ -15,7 +15,7 @@ namespace RenneVio.BDOT500
 
         public DeItemsJoinAsBlock asBlock;
 
-        public DeOtbj() : this(new DeDataOTZwB(global::BDOT500.DataModel.OT_RodzajObiektuZwiazanegoZBudynkiem._2_2_6,"OTBJ")) { }
+        public DeOtbj() : this(new DeDataOTZwB(global::BDOT500.DataModel.OT_RodzajObiektuZwiazanegoZBudynkiem.wjazdDoPodziemia,"OTBJ")) { }
 
         public DeOtbj(DeData data)
         {

@@ -7,7 +7,7 @@ namespace RenneVio.BDOT500
 {
     class DeOtbl : DeBDOT500Poligon
     {
-        public DeOtbl(string linpath) : this(linpath, new DeDataOTBuB(global::BDOT500.DataModel.OT_RodzajBloku._4_3_2,"OTBL")) { }
+        public DeOtbl(string linpath) : this(linpath, new DeDataOTBuB(global::BDOT500.DataModel.OT_RodzajBloku.lacznik,"OTBL")) { }
 
         public DeOtbl(string linpath,DeData data) : base("OTBL", linpath, (LineWeight)18,data) { }
 

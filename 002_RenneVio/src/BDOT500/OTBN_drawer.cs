@@ -5,7 +5,7 @@ namespace RenneVio.BDOT500
 {
     class DeOtbn : DeBDOT500Poligon
     {
-        public DeOtbn() : base((ZwSoft.ZwCAD.DatabaseServices.LineWeight)18, "OTBN", new DeDataOTBuB(global::BDOT500.DataModel.OT_RodzajBloku._1_1_1,"OTBN")) { }
+        public DeOtbn() : base((ZwSoft.ZwCAD.DatabaseServices.LineWeight)18, "OTBN", new DeDataOTBuB(global::BDOT500.DataModel.OT_RodzajBloku.kondygnacjeNadziemne,"OTBN")) { }
 
         public DeOtbn(global::BDOT500.DataModel.OT_BlokBudynku feature) : base((ZwSoft.ZwCAD.DatabaseServices.LineWeight)18, "OTBN", new DeDataFixedOTBx(feature, "OTBN")) { }
 

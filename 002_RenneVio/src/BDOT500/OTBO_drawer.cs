@@ -20,7 +20,7 @@ namespace RenneVio.BDOT500
 
     class DeDataOtbo : DeDataOTZwB
     {
-        public DeDataOtbo() : base(global::BDOT500.DataModel.OT_RodzajObiektuZwiazanegoZBudynkiem._2_2_5,"OTBO") { }
+        public DeDataOtbo() : base(global::BDOT500.DataModel.OT_RodzajObiektuZwiazanegoZBudynkiem.podporaZwiazanaZBudynkiem,"OTBO") { }
 
         /// <summary>
         /// A block reference is saved as a point and any other entity as its boundary, because this

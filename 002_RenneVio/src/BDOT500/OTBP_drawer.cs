@@ -7,7 +7,7 @@ namespace RenneVio.BDOT500
 {
     class DeOtbp : DeBDOT500Poligon
     {
-        public DeOtbp(string linpath) : this(linpath, new DeDataOTBuB(global::BDOT500.DataModel.OT_RodzajBloku._4_3_1,"OTBP")) { }
+        public DeOtbp(string linpath) : this(linpath, new DeDataOTBuB(global::BDOT500.DataModel.OT_RodzajBloku.kondygnacjePodziemne,"OTBP")) { }
 
         public DeOtbp(string linpath,DeData data) : base("OTBP", linpath, (LineWeight)18,data) { }
 

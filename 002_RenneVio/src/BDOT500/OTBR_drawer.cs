@@ -7,7 +7,7 @@ namespace RenneVio.BDOT500
 {
     class DeOtbr : DeBDOT500Poligon
     {
-        public DeOtbr() : this(new DeDataOTZwB(global::BDOT500.DataModel.OT_RodzajObiektuZwiazanegoZBudynkiem._2_2_4,"OTBR")) { }
+        public DeOtbr() : this(new DeDataOTZwB(global::BDOT500.DataModel.OT_RodzajObiektuZwiazanegoZBudynkiem.rampa,"OTBR")) { }
 
         public DeOtbr(DeData data) : base((LineWeight)18, "OTBR", data) { }
 

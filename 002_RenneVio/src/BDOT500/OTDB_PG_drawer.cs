@@ -1,6 +1,5 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
-using BDOT500.DataRetrievers;
 using BDOT500.Services;
 using System.Windows;
 using RenneVio.Decorators;

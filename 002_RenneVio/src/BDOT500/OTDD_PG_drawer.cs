@@ -1,8 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
-using BDOT500.DataRetrievers;
 using BDOT500.Services;
-using BDOT500.Services.Geometry;
 using RenneVio.Decorators;
 using RenneVio.services;
 using RenneVio.services.CRC;

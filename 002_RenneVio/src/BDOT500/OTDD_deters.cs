@@ -1,14 +1,10 @@
 using BDOT500.DataModel;
-using BDOT500.DataModel.BDOTServices;
 using BDOT500.DataModel.Geometry;
-using BDOT500.DataRetrievers;
 using BDOT500.Services;
-using BDOT500.Services.Geometry;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
-using static RenneVio.services.DeDataAttributeTemplate;
 using Point = BDOT500.DataModel.Geometry.Point;
 
 namespace RenneVio.BDOT500
@@ -35,11 +31,11 @@ namespace RenneVio.BDOT500
     }
 
     /// <summary>
-    /// Wall data read from the drawing, limited to the wall construction kind.
+    /// Support (podpora) data read from the drawing, limited to that construction kind.
     /// </summary>
     class DeDataOtdd : DeDataOTRdzB
     {
-        public DeDataOtdd():base(OT_RodzajBudowli.Wall, "OTDD")
+        public DeDataOtdd():base(OT_RodzajBudowli.podpora, "OTDD")
         {
 
         }

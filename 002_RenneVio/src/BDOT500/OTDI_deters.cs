@@ -1,12 +1,10 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
-using BDOT500.DataRetrievers;
 using BDOT500.Services;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
-using static RenneVio.services.DeDataAttributeTemplate;
 using Point = BDOT500.DataModel.Geometry.Point;
 
 namespace RenneVio.BDOT500
@@ -35,11 +33,11 @@ namespace RenneVio.BDOT500
     }
 
     /// <summary>
-    /// Viaduct data whose geometry type depends on the entity kind.
+    /// Other-structure (innaBudowla) data whose geometry type depends on the entity kind.
     /// </summary>
     class DeDataOtdi : DeDataOTRdzB
     {
-        public DeDataOtdi():base(OT_RodzajBudowli.Viaduct, "OTDI")
+        public DeDataOtdi():base(OT_RodzajBudowli.innaBudowla, "OTDI")
         {
 
         }

@@ -32,7 +32,7 @@ namespace RenneVio.BDOT500
         private DeCloneAsHiddenAxis axis;
         private DeData data;
 
-        public DeOtdnLine() : this(new DeDataOTRdzB(OT_RodzajBudowli.Fence, "OTDN"))
+        public DeOtdnLine() : this(new DeDataOTRdzB(OT_RodzajBudowli.scianaOporowa, "OTDN"))
         {
             
         }

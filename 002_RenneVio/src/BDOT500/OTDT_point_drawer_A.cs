@@ -1,4 +1,3 @@
-using RenneVio.services.Drawers.Plane;
 using BDOT500.DataModel;
 using ZwSoft.ZwCAD.DatabaseServices;
 using RenneVio.Decorators;

@@ -1,7 +1,6 @@
 using ZwSoft.ZwCAD.DatabaseServices;
 using RenneVio.Decorators;
 using RenneVio.services;
-using RenneVio.services.Drawers.Plane;
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 

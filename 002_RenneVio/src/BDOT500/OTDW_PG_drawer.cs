@@ -1,13 +1,10 @@
 using ZwSoft.ZwCAD.DatabaseServices;
 using RenneVio.Decorators;
 using RenneVio.services;
-using RenneVio.services.Drawers.Plane;
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
-using BDOT500.DataModel.Repositories;
 using BDOT500.Model;
 using BDOT500.Services;
-using RenneVio.Exceptions;
 
 namespace RenneVio.BDOT500 {
     /// <summary>

@@ -1,12 +1,9 @@
 using ZwSoft.ZwCAD.DatabaseServices;
 using RenneVio.Decorators;
 using RenneVio.services;
-using RenneVio.services.Drawers.Plane;
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
-using BDOT500.Symbols.OT;
-using RenneVio.Exceptions;
 
 namespace RenneVio.BDOT500 {
     /// <summary>

@@ -22,7 +22,7 @@ namespace RenneVio.BDOT500
     /// <summary>
     /// Data label class for code OTBU, kept beside the polygon decorators in this file.
     /// </summary>
-    class DeDataLabelOtbu : RenneVio.services.DeDataLabel
+    class DeDataLabelOtbu : DeDataLabel_OT
     {
         protected override string kod
         {

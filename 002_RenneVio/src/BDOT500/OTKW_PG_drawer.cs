@@ -6,6 +6,7 @@ using ZwSoft.ZwCAD.Geometry;
 using RenneVio.services;
 using RenneVio.Decorators;
 using RenneVio.BDOT500;
+using BDOT500.DataModel.Geometry;
 
 namespace RenneVio.BDOT500
 {

@@ -20,7 +20,7 @@ namespace RenneVio.BDOT500
         public DeItemsJoinAsBlock asBlock;
         private DeData data;
 
-        public DeOtkyLine() : this(new DeDataOTKom(OT_RodzajKomunikacja.OTKY, "OTKY"))
+        public DeOtkyLine() : this(new DeDataOTKom(OT_RodzajKomunikacja.ekranAkustyczny, "OTKY"))
         {
         }
         public DeOtkyLine(DeData data)

@@ -23,7 +23,7 @@ namespace RenneVio.BDOT500
         private DeData data;
 
         public DeOtkzLine(string linetypePath, string linetypeItemsPath)
-            : this(linetypePath, linetypeItemsPath, new DeDataOTKom(OT_RodzajKomunikacja.OTKZ, "OTKZ"))
+            : this(linetypePath, linetypeItemsPath, new DeDataOTKom(OT_RodzajKomunikacja.przepust, "OTKZ"))
         {
         }
         public DeOtkzLine(string linetypePath, string linetypeItemsPath, DeData data)
@@ -81,7 +81,7 @@ namespace RenneVio.BDOT500
     class DeOtkzPoligon : DeBDOT500Poligon
     {
         public DeOtkzPoligon(string linetypePath)
-            : this(linetypePath, new DeDataOTKom(OT_RodzajKomunikacja.OTKZ, "OTKZ"))
+            : this(linetypePath, new DeDataOTKom(OT_RodzajKomunikacja.przepust, "OTKZ"))
         {
         }
         public DeOtkzPoligon(string linetypePath, DeData data)

@@ -17,7 +17,7 @@ namespace RenneVio.BDOT500
     {
         DeData data;
         public DeItemsJoinAsBlock asBlock;
-        public DeOtob() : this(new DeDataOTOx(OT_RodzajOgrodzenia.OTOB, "OTOB"))
+        public DeOtob() : this(new DeDataOTOx(OT_RodzajOgrodzenia.brama, "OTOB"))
         {
         }
         public DeOtob(DeData data)

@@ -6,10 +6,10 @@ using RenneVio.Decorators;
 using BDOT500.Services;
 using ZWLibrary;
 using RenneVio.services;
-using GeoAPI.Geometries;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.services.CRC;
 using ZwSoft.ZwCAD.GraphicsInterface;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
 
 namespace RenneVio.BDOT500
 {

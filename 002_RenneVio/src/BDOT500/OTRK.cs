@@ -1,6 +1,5 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
-using RenneVio.DB;
 using RenneVio.Decorators;
 using RenneVio.services;
 

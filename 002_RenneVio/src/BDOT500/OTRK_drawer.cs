@@ -1,7 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using System.Collections.Generic;
-using RenneVio.DB;
 using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;

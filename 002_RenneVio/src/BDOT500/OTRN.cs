@@ -1,5 +1,4 @@
 using BDOT500.DataModel;
-using RenneVio.DB;
 using RenneVio.Decorators;
 using RenneVio.services;
 
@@ -70,8 +69,8 @@ namespace RenneVio.BDOT500
                 // succeeding.
                 var feature = ((global::BDOT500.Services.FeatureDataProvider)new global::BDOT500.Services.FeatureDataGenerator(kod, point)).Get() as global::BDOT500.DataModel.OT_Rzedna;
                 feature.rzedna = elevation.Elevation;
-                // Elevations entered here are always given the kind "inny".
-                feature.rodzajRzednej = global::BDOT500.DataModel.OT_RodzajRzednej.inny;
+                // Elevations entered here are always given the kind "rzednaNaturalna".
+                feature.rodzajRzednej = global::BDOT500.DataModel.OT_RodzajRzednej.rzednaNaturalna;
                 return feature;
             }
         }

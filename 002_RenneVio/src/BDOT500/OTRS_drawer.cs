@@ -2,7 +2,6 @@ using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
 using RenneVio.services.BDOT500;
-using RenneVio.DB;
 using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;

@@ -1,6 +1,5 @@
 using BDOT500;
 using BDOT500.DataModel;
-using RenneVio.DB;
 using RenneVio.Decorators;
 using RenneVio.services;
 
@@ -87,7 +86,7 @@ namespace RenneVio.BDOT500
         /// The provider is cast to UserInputElevation before use as text, so other provider types
         /// would fail here.
         /// </summary>
-        public DeOtrsEtykieta(IElevationProvider elevation, string SymbolPath) : base("OTRS_Etykieta",SymbolPath, (TextProvider)(ElevationProvider.UserInputElevation)elevation,new DeDataLabel_OT("OTRS"),"OTRS")
+        public DeOtrsEtykieta(IElevationProvider elevation, string SymbolPath) : base("OTRS_Etykieta",SymbolPath, (TextProvider)(services.ElevationProvider.UserInputElevation)elevation,new DeDataLabel_OT("OTRS"),"OTRS")
         {
             this.elevation = elevation;
             Add(new DeBDOT500Color());

@@ -3,7 +3,6 @@ using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
 using BDOT500.Services.FeaturesProviders;
-using BDOT500.Services.Renderers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZWLibrary;

@@ -1,5 +1,4 @@
 using BDOT500.DataModel;
-using RenneVio.DB;
 using RenneVio.Decorators;
 using RenneVio.services;
 using ZWLibrary;
@@ -10,7 +9,7 @@ namespace RenneVio.BDOT500
 {
     /// <summary>
     /// Ice rink outline, drawn as fence-style symbols that are joined into one OTSW block. The
-    /// default sport kind is "lodowisko".
+    /// default sport kind is "wyciagNarciarski".
     /// </summary>
     internal class DeOtsw : Decorators.Decorators
     {
@@ -18,7 +17,7 @@ namespace RenneVio.BDOT500
         public DeItemsJoinAsBlock asBlock;
         private DeData data;
 
-        public DeOtsw(string linetypeItemsPath) : this(linetypeItemsPath, new DeDataOTSp(OT_RodzajObiektuSport.lodowisko, "OTSW"))
+        public DeOtsw(string linetypeItemsPath) : this(linetypeItemsPath, new DeDataOTSp(OT_RodzajObiektuSport.wyciagNarciarski, "OTSW"))
         {
         }
         public DeOtsw(string linetypeItemsPath, DeData data)

@@ -1,11 +1,9 @@
 using BDOT500;
 using BDOT500.DataModel;
-using BDOT500.DataModel.Categories;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Model;
 using BDOT500.Services;
 using BDOT500.Services.FeaturesProviders;
-using BDOT500.Services.Renderers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZWLibrary;
@@ -21,9 +19,9 @@ namespace RenneVio.BDOT500
     class DeOtsz : DeBDOT500Poligon
     {
         /// <summary>
-        /// With no feature given, the data defaults to the OT_Skocznia kind under code OTSZ.
+        /// With no feature given, the data defaults to the placGierIZabaw kind under code OTSZ.
         /// </summary>
-        public DeOtsz(string linetypePath) : this(linetypePath, new DeDataOTSp(OT_RodzajObiektuSport.OT_Skocznia, "OTSZ"))
+        public DeOtsz(string linetypePath) : this(linetypePath, new DeDataOTSp(OT_RodzajObiektuSport.placGierIZabaw, "OTSZ"))
         {
         }
 

@@ -4,6 +4,7 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using BDOT500.Services;
 using RenneVio.Decorators;
 using RenneVio.services.Drawers;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
 
 namespace RenneVio.BDOT500
 {

@@ -4,7 +4,6 @@ using BDOT500.DataModel.Geometry;
 using BDOT500.Model;
 using BDOT500.Services;
 using BDOT500.Services.FeaturesProviders;
-using BDOT500.Services.Renderers;
 using System.Collections.Generic;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;

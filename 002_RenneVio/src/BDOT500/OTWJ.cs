@@ -1,7 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
-using BDOT500.Services.Renderers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
@@ -10,11 +9,11 @@ using RenneVio.services;
 namespace RenneVio.BDOT500
 {
     /// <summary>
-    /// Polygon decorator for OTWJ at 0.35 mm; the default data kind is OT_OkresowyObiektWodny.
+    /// Polygon decorator for OTWJ at 0.35 mm; the default data kind is jaz.
     /// </summary>
     class DeOtwj : DeBDOT500Poligon
     {
-        public DeOtwj() : this(new DeDataOTWx(OT_RodzajWody.OT_OkresowyObiektWodny, "OTWJ"))
+        public DeOtwj() : this(new DeDataOTWx(OT_RodzajWody.jaz, "OTWJ"))
         {
         }
 

@@ -1,7 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
-using BDOT500.Services.Renderers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
@@ -10,11 +9,11 @@ using RenneVio.services;
 namespace RenneVio.BDOT500
 {
     /// <summary>
-    /// Polygon decorator for OTWL at 0.35 mm; the default data kind is OT_ObiektWodnyStojacy.
+    /// Polygon decorator for OTWL at 0.35 mm; the default data kind is sluza.
     /// </summary>
     class DeOtwl : DeBDOT500Poligon
     {
-        public DeOtwl() : this(new DeDataOTWx(OT_RodzajWody.OT_ObiektWodnyStojacy, "OTWL"))
+        public DeOtwl() : this(new DeDataOTWx(OT_RodzajWody.sluza, "OTWL"))
         {
         }
 

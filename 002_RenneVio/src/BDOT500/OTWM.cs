@@ -1,7 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
-using BDOT500.Services.Renderers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
@@ -10,11 +9,11 @@ using RenneVio.services;
 namespace RenneVio.BDOT500
 {
     /// <summary>
-    /// OTWM polygon with its own linetype at 0.18 mm; the default data kind is OT_Urzadzenie.
+    /// OTWM polygon with its own linetype at 0.18 mm; the default data kind is rowMelioracyjny.
     /// </summary>
     class DeOtwm : DeBDOT500Poligon
     {
-        public DeOtwm(string linpath) : this(linpath, new DeDataOTWx(OT_RodzajWody.OT_Urzadzenie, "OTWM"))
+        public DeOtwm(string linpath) : this(linpath, new DeDataOTWx(OT_RodzajWody.rowMelioracyjny, "OTWM"))
         {
         }
 
@@ -41,7 +40,7 @@ namespace RenneVio.BDOT500
     {
         public DeOtwmDouble(string linpath) : base("OTWM",linpath,LineWeight.LineWeight018,1,"OTWM")
         {
-            data = new DeDataOTWx(OT_RodzajWody.OT_Urzadzenie, "OTWM");
+            data = new DeDataOTWx(OT_RodzajWody.rowMelioracyjny, "OTWM");
             DecorationComplete += data.Save;
         }
     }

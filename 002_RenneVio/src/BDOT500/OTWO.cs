@@ -1,7 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
-using BDOT500.Services.Renderers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
@@ -10,11 +9,11 @@ using RenneVio.services;
 namespace RenneVio.BDOT500
 {
     /// <summary>
-    /// Polygon decorator for OTWO at 0.18 mm; the default data kind is OT_ObiektOdprowadzajacyWody.
+    /// Polygon decorator for OTWO at 0.18 mm; the default data kind is pomostMolo.
     /// </summary>
     class DeOtwo : DeBDOT500Poligon
     {
-        public DeOtwo() : this(new DeDataOTWx(OT_RodzajWody.OT_ObiektOdprowadzajacyWody, "OTWO"))
+        public DeOtwo() : this(new DeDataOTWx(OT_RodzajWody.pomostMolo, "OTWO"))
         {
         }
 

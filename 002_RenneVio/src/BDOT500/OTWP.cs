@@ -1,6 +1,5 @@
 using BDOT500.DataModel;
 using BDOT500.Services;
-using BDOT500.Services.Renderers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
@@ -11,7 +10,7 @@ namespace RenneVio.BDOT500
     /// <summary>
     /// OTWP polygon built on the shared OTWx polygon base at 0.18 mm.
     /// </summary>
-    class DeOtwp : DeOtwxPoligon
+    class DeOtwp : services.DeOtwxPoligon
     {
         public DeOtwp(DeData data) : base(LineWeight.LineWeight018, "OTWP", data)
         {

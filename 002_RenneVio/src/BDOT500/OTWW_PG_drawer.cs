@@ -1,10 +1,7 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
-using BDOT500.Exceptions;
-using BDOT500.Logging;
 using BDOT500.Model;
 using BDOT500.Services;
-using BDOT500.Services.Absent;
 using BDOT500.Services.FeaturesProviders;
 using System.Collections.Generic;
 using RenneVio.Decorators;

@@ -8,6 +8,7 @@ using ZWLibrary;
 using RenneVio.services;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.GraphicsInterface;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
 
 namespace RenneVio.BDOT500
 {

@@ -1,7 +1,5 @@
 using BDOT500.DataModel;
-using BDOT500.DataModel.Exceptions;
 using BDOT500.DataModel.Geometry;
-using BDOT500.Exceptions;
 using BDOT500.Model;
 using BDOT500.Services;
 using RenneVio.Decorators;

@@ -3,7 +3,6 @@ using BDOT500.Services;
 using RenneVio.Decorators;
 using ZwSoft.ZwCAD.DatabaseServices;
 using BDOT500.Model;
-using BDOT500.Logging;
 using BDOT500.DataModel.Geometry;
 
 namespace RenneVio.BDOT500

@@ -4,6 +4,8 @@ using RenneVio.services.Drawers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using RenneVio.Decorators;
 using BDOT500.Services;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
+using RenneVio.services;
 
 namespace RenneVio.BDOT500
 {

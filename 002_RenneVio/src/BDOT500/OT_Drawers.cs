@@ -9,6 +9,7 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
 using Surface = BDOT500.DataModel.Geometry.Surface;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
 
 namespace RenneVio.BDOT500
 {

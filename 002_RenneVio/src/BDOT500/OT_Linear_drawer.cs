@@ -10,7 +10,7 @@ using System.Linq;
 using ZwSoft.ZwCAD.Runtime;
 using ZwSoft.ZwCAD.Colors;
 using System.Collections.Generic;
-using GeoAPI.Geometries;
+using Coordinate = NetTopologySuite.Geometries.Coordinate;
 using RenneVio.services.CRC;
 using Curve = BDOT500.DataModel.Geometry.Curve;
 using Surface = BDOT500.DataModel.Geometry.Surface;

@@ -5,6 +5,7 @@ namespace RenneVio.BDOT500
     using global::BDOT500.Services.FeaturesProviders;
     using RenneVio.Decorators;
     using RenneVio.services;
+    using RenneVio.services.Drawers;
     using ZwSoft.ZwCAD.DatabaseServices;
 
     abstract class OT_PG_drawer : Complex_PG_drawer

@@ -7,7 +7,6 @@ namespace RenneVio.BDOT500
     using ZwSoft.ZwCAD.DatabaseServices;
     using ZwSoft.ZwCAD.Runtime;
     using ZWLibrary;
-    using L = RenneVio.log4net.ZewLogger;
 
     abstract class OT_Skarpa_PG_drawer : Complex_PG_drawer
     {

@@ -4,7 +4,6 @@ namespace RenneVio.BDOT500
     using ZwSoft.ZwCAD.DatabaseServices;
     using ZwSoft.ZwCAD.Runtime;
     using ZWLibrary;
-    using L = RenneVio.log4net.ZewLogger;
 
     abstract class OT_Skarpa_drawer : OT_Linear_drawer
     {

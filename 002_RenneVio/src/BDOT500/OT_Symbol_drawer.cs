@@ -12,7 +12,6 @@ namespace RenneVio.BDOT500
     using ZwSoft.ZwCAD.Geometry;
     using ZwSoft.ZwCAD.Runtime;
     using ZWLibrary;
-    using L = RenneVio.log4net.ZewLogger;
 
     abstract class OT_Symbol_drawer : FeatureDrawer
     {

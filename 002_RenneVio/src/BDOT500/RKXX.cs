@@ -7,7 +7,7 @@ namespace RenneVio.BDOT500
     /// <summary>
     /// Data labels for the OTK group and OTRN; only the returned code differs between them.
     /// </summary>
-    class DeDataLabelOtka : DeDataLabel
+    class DeDataLabelOtka : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -19,7 +19,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtka() : base() { }
     }
 
-    class DeDataLabelOtkc : DeDataLabel
+    class DeDataLabelOtkc : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -31,7 +31,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtkc() : base() { }
     }
 
-    class DeDataLabelOtkg : DeDataLabel
+    class DeDataLabelOtkg : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -43,7 +43,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtkg() : base() { }
     }
 
-    class DeDataLabelOtki : DeDataLabel
+    class DeDataLabelOtki : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -55,7 +55,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtki() : base() { }
     }
 
-    class DeDataLabelOtkj : DeDataLabel
+    class DeDataLabelOtkj : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -67,7 +67,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtkj() : base() { }
     }
 
-    class DeDataLabelOtkn : DeDataLabel
+    class DeDataLabelOtkn : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -79,7 +79,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtkn() : base() { }
     }
 
-    class DeDataLabelOtkr : DeDataLabel
+    class DeDataLabelOtkr : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -91,7 +91,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtkr() : base() { }
     }
 
-    class DeDataLabelOtku : DeDataLabel
+    class DeDataLabelOtku : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -103,7 +103,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtku() : base() { }
     }
 
-    class DeDataLabelOtrn : DeDataLabel
+    class DeDataLabelOtrn : DeDataLabel_OT
     {
         protected override string kod
         {

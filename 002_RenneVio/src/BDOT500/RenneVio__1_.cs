@@ -5,7 +5,6 @@ using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
 using System.Windows.Forms;
-using System.Windows.Media;
 using System.Windows;
 
 using Color = ZwSoft.ZwCAD.Colors.Color;
@@ -22,8 +21,6 @@ using RenneVio.services;
 using RenneVio.Decorators;
 using netLine2D = NetTopologySuite.Geometries.LineSegment;
 using RenneVio.services.CRC;
-using ZwSoft.ZwCAD.BoundaryRepresentation;
-using ZwSoft.ZwCAD.DatabaseServices.Filters;
 using ZWLibrary;
 
 namespace RenneVio.BDOT500

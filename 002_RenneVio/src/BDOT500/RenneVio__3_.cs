@@ -6,7 +6,6 @@ using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
 using System.Windows.Forms;
-using System.Windows.Media;
 using System.Windows;
 
 using Color = ZwSoft.ZwCAD.Colors.Color;
@@ -17,7 +16,6 @@ using BDOT500.GUI;
 using BDOT500.DataModel.Geometry;
 using BDOT500.DataModel.EGIB;
 using BDOT500.Services;
-using BDOT500.KSNG;
 using NetTopologySuite.Geometries;
 using Point = BDOT500.DataModel.Geometry.Point;
 using RenneVio.services;

@@ -10,6 +10,7 @@ using BDOT500.DataModel.Geometry;
 using RenneVio.BDOT500.EGIB;
 using RenneVio.Decorators;
 using ZWLibrary;
+using ZwSoft.ZwCAD.Runtime;
 
 namespace RenneVio.BDOT500
 {
@@ -60,7 +61,7 @@ namespace RenneVio.BDOT500
         internal void SetDirection(GeometryBase geometria)
         {
             var ls = (geometria as global::BDOT500.DataModel.Geometry.Curve).Segments[0];
-            SetDirection(ls.Coordinates[0].Get(), ls.Coordinates[1].Get());
+            SetDirection(CoordinatesUnificator.Get(ls.Coordinates[0]), CoordinatesUnificator.Get(ls.Coordinates[1]));
         }
 
         protected override string SymbolName

@@ -22,7 +22,7 @@ namespace RenneVio.BDOT500
 
         public DeSucp(global::BDOT500.DataModel.PrezentacjaGraficzna feature) : this(new DeDataFixed_GES_PrezentacjaGraficzna(feature, "SUCP")) { }
 
-        public DeSucp(DeData data) : base(kod: "SUCP", lineWeight: LineWeight.LineWeight018, data: data) { Add(new DeSUCxColor()); }
+        public DeSucp(DeData data) : base(code: "SUCP", lineWeight: LineWeight.LineWeight018, data: data) { Add(new DeSUCxColor()); }
     }
 
     class DeSucpDouble : DeGESUTDoubleLine

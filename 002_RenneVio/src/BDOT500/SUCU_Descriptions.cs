@@ -14,8 +14,8 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeSucu : DeGESUTPoligon
     {
-        public DeSucu() : this(new DeDataGESSUCx(GES_RodzajUrzadzCiepl.kolektorCieplowniczy, "SUCU")) { }
-        public DeSucu(DeData data) : base(kod: "SUCU", lineWeight: LineWeight.LineWeight018, data: data) { Add(new DeSUCxColor()); }
+        public DeSucu() : this(new DeDataGESSUCx(GES_RodzajUrzadzCiepl.urzadzenieTechniczne, "SUCU")) { }
+        public DeSucu(DeData data) : base(code: "SUCU", lineWeight: LineWeight.LineWeight018, data: data) { Add(new DeSUCxColor()); }
         public DeSucu(GES_UrzadzeniaSiecCieplownicza feature) : this(new DeDataFixedGESSUC(feature, "SUCU")) { }
         public DeSucu(global::BDOT500.DataModel.PrezentacjaGraficzna pg) : this(new DeDataFixed_PG(pg, "SUCU")) { }
     }
@@ -49,7 +49,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSucu : DeDataGESSUCx
     {
-        public DeDataSucu() : base(GES_RodzajUrzadzCiepl.kolektorCieplowniczy, "SUCU") { }
+        public DeDataSucu() : base(GES_RodzajUrzadzCiepl.urzadzenieTechniczne, "SUCU") { }
         protected override string kod { get { return "SUCU"; } }
 
 

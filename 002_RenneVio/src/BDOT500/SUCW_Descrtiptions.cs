@@ -26,7 +26,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSucw : DeDataGESSUCx
     {
-        public DeDataSucw() : base(GES_RodzajUrzadzCiepl.wieza, "SUCW") { }
+        public DeDataSucw() : base(GES_RodzajUrzadzCiepl.zasuwaZawor, "SUCW") { }
         protected override string kod { get { return "SUCW"; } }
 
         /// <summary>

@@ -15,8 +15,8 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeSuea : DeGESUTPoligon
     {
-        public DeSuea() : this(new DeDataGESSUE(GES_RodzajUrzadzElektr.stacjaAzotowa, "SUEA")) { }
-        public DeSuea(DeData data) : base(kod: "SUEA", lineWeight: LineWeight.LineWeight018, data: data) { Add(new DeColor(0, 0, 0)); }
+        public DeSuea() : this(new DeDataGESSUE(GES_RodzajUrzadzElektr.turbinaWiatrowa, "SUEA")) { }
+        public DeSuea(DeData data) : base(code: "SUEA", lineWeight: LineWeight.LineWeight018, data: data) { Add(new DeColor(0, 0, 0)); }
         public DeSuea(GES_UrzadzeniaSiecElektroenergetyczna feature) : this(new DeDataFixedGESSUE(feature, "SUEA")) { }
         public DeSuea(global::BDOT500.DataModel.PrezentacjaGraficzna pg) : this(new DeDataFixed_PG(pg, "SUEA")) { }
     }
@@ -53,7 +53,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSuea : DeDataGESSUE
     {
-        public DeDataSuea() : base(GES_RodzajUrzadzElektr.stacjaAzotowa, "SUEA") { }
+        public DeDataSuea() : base(GES_RodzajUrzadzElektr.turbinaWiatrowa, "SUEA") { }
         protected override string kod { get { return "SUEA"; } }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSuel : DeDataGESSUE
     {
-        public DeDataSuel() : base(GES_RodzajUrzadzElektr.stacjaPlazmowoSmarowa, "SUEL") { }
+        public DeDataSuel() : base(GES_RodzajUrzadzElektr.stacjaLadowaniaPojazdowElektr, "SUEL") { }
         protected override string kod { get { return "SUEL"; } }
 
         /// <summary>

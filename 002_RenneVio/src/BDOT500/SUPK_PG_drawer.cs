@@ -5,7 +5,6 @@ using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using GES = BDOT500.DataModel.GESUT;
-using GESA = RenneVio.services.GESUTAdditionals;
 
 namespace RenneVio.BDOT500
 {
@@ -41,21 +40,21 @@ namespace RenneVio.BDOT500
 
                 switch (urzadzenie.rodzajSieci[0])
                 {
-                    case GES.GES_RodzajSieci.cieplownicza:
+                    case GES.GES_RodzajSieci.siecCieplownicza:
                         return new DeSUCxColor();
-                    case GES.GES_RodzajSieci.elektroenergetyczna:
+                    case GES.GES_RodzajSieci.siecElektroenergetyczna:
                         return new DeSUExColor();
-                    case GES.GES_RodzajSieci.gazowa:
+                    case GES.GES_RodzajSieci.siecGazowa:
                         return new DeSUGxColor();
-                    case GES.GES_RodzajSieci.kanalizacyjna:
+                    case GES.GES_RodzajSieci.siecKanalizacyjna:
                         return new DeSUKxColor();
-                    case GES.GES_RodzajSieci.naftowa:
+                    case GES.GES_RodzajSieci.siecNiezidentyfikowana:
                         return new DeSUNxColor();
-                    case GES.GES_RodzajSieci.specjalna:
+                    case GES.GES_RodzajSieci.siecSpecjalna:
                         return new DeSUSxColor();
-                    case GES.GES_RodzajSieci.telekomunikacyjna:
+                    case GES.GES_RodzajSieci.siecTelekomunikacyjna:
                         return new DeSUTxColor();
-                    case GES.GES_RodzajSieci.wodociagowa:
+                    case GES.GES_RodzajSieci.siecWodaciagowa:
                         return new DeSUWxColor();
                     default:
                         return new DeColor(0, 0, 0);

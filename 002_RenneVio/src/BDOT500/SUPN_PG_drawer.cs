@@ -5,7 +5,6 @@ using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using GES = BDOT500.DataModel.GESUT;
-using GESA = RenneVio.services.GESUTAdditionals;
 
 namespace RenneVio.BDOT500
 {

@@ -8,7 +8,6 @@ using RenneVio.services.Drawers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Runtime;
 using GES = BDOT500.DataModel.GESUT;
-using GESA = RenneVio.services.GESUTAdditionals;
 
 namespace RenneVio.BDOT500
 {

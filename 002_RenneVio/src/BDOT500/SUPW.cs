@@ -9,9 +9,7 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
 using RenneVio.services;
-using RenneVio.Codes;
 using RenneVio.services.Drawers;
-using RenneVio.common;
 using RenneVio;
 
 namespace RenneVio.BDOT500
@@ -28,9 +26,9 @@ namespace RenneVio.BDOT500
         /// </summary>
         protected override Decorator format => (urzadzenie.ksztaltUrzadzenia) switch
         {
-            GES_KsztaltUrzadz.Okragly => new DeSupwOkragly(urzadzenie),
-            GES_KsztaltUrzadz.Kwadratowy => new DeSupwkwadratowy(urzadzenie),
-            GES_KsztaltUrzadz.Prostokatny => new DeSupwProstokatny(urzadzenie),
+            GES_KsztaltUrzadz.okragly => new DeSupwOkragly(urzadzenie),
+            GES_KsztaltUrzadz.kwadratowy => new DeSupwkwadratowy(urzadzenie),
+            GES_KsztaltUrzadz.prostokatny => new DeSupwProstokatny(urzadzenie),
             _ => new DeSupw(urzadzenie),
         };
 
@@ -65,9 +63,9 @@ namespace RenneVio.BDOT500
                 // recognised shape yields a null decorator.
                 return f.ksztaltUrzadzenia switch
                 {
-                    GES_KsztaltUrzadz.Okragly => new DeSupwOkragly(f),
-                    GES_KsztaltUrzadz.Kwadratowy => new DeSupwkwadratowy(f),
-                    GES_KsztaltUrzadz.Prostokatny => new DeSupwProstokatny(f),
+                    GES_KsztaltUrzadz.okragly => new DeSupwOkragly(f),
+                    GES_KsztaltUrzadz.kwadratowy => new DeSupwkwadratowy(f),
+                    GES_KsztaltUrzadz.prostokatny => new DeSupwProstokatny(f),
                     _ => null,
                 };
             }

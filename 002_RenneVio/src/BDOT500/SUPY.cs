@@ -8,10 +8,7 @@ using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
 using ZwSoft.ZwCAD.Runtime;
 using RenneVio.services;
-using Decorators = RenneVio.Decorators.descriptions.geom;
-using RenneVio.Codes;
 using RenneVio.services.Drawers;
-using RenneVio.common;
 
 namespace RenneVio.BDOT500
 {
@@ -39,7 +36,7 @@ namespace RenneVio.BDOT500
 
     class DeDataSupy : DeDataGESSUPx
     {
-        public DeDataSupy() : base(GES_RodzajInneUrzadzTow.SieWodociagowa, "SUPY")
+        public DeDataSupy() : base(GES_RodzajInneUrzadzTow.slupTrakcyjny, "SUPY")
         {
         }
 

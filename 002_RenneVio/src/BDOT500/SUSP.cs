@@ -1,5 +1,4 @@
 using RenneVio.Decorators;
-using RenneVio.Decorators.descriptions.geom;
 using BDOT500.DataModel.GESUT;
 
 using BDOT500.DataModel.Geometry;
@@ -8,13 +7,9 @@ using BDOT500.Services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using BDOT500.DataModel;
-using RenneVio.Decorators.descriptions.dimensions;
 using ZwSoft.ZwCAD.Runtime;
 using RenneVio.services;
-using Decorators = RenneVio.Decorators.descriptions.geom;
-using RenneVio.Codes;
 using RenneVio.services.Drawers;
-using RenneVio.common;
 
 namespace RenneVio.BDOT500
 {
@@ -48,6 +43,16 @@ namespace RenneVio.BDOT500
         {
             // The decorators are set up again explicitly after the base constructor so that this
             // override, which adds the colour, takes effect.
+            initDecorators();
+        }
+
+        /// <summary>
+        /// For a stored pipe: its diameter in cm, as millimetres times the map scale (as the
+        /// command computes it), with the feature kept as fixed data.
+        /// </summary>
+        public DeSuspDouble(GES_PrzewodSpecjalny feature)
+            : base(LineWeight.LineWeight018, (feature.srednica ?? 0) * 10 * global::BDOT500.ProjektMapy.RenneVio_project.Settings.ScaleDigit, "SUSP", new DeDataFixedGESSUSP(feature, "SUSP"))
+        {
             initDecorators();
         }
 

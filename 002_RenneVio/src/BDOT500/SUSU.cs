@@ -5,18 +5,15 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.Decorators;
 using BDOT500.Model;
-using RenneVio.Decorators.descriptions; using ZwSoft.ZwCAD.Runtime;
+using ZwSoft.ZwCAD.Runtime;
 using RenneVio.services;
-using Decorators = RenneVio.Decorators.descriptions.geom;
-using RenneVio.Codes;
 using RenneVio.services.Drawers;
-using RenneVio.common;
 
 namespace RenneVio.BDOT500
 {
     class DeSusu : DeGESUTPoligon
     {
-        public DeSusu() : this(new DeDataGESSUSx(GES_RodzajUrzadzSpecj.Urzadzenie, "SUSU"))
+        public DeSusu() : this(new DeDataGESSUSx(GES_RodzajUrzadzSpecj.urzadzenieTechniczne, "SUSU"))
         {
         }
         /// <summary>
@@ -93,7 +90,7 @@ namespace RenneVio.BDOT500
 
     class DeDataSusu : DeDataGESSUSx
     {
-        public DeDataSusu() : base(GES_RodzajUrzadzSpecj.Urzadzenie, "SUSU")
+        public DeDataSusu() : base(GES_RodzajUrzadzSpecj.urzadzenieTechniczne, "SUSU")
         {
         }
 

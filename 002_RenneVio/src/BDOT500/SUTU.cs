@@ -5,14 +5,10 @@ using BDOT500.Services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using RenneVio.Decorators;
 using BDOT500.Model;
-using RenneVio.Decorators.descriptions; using ZWLibrary.Technical.Zoomer;
 using ZwSoft.ZwCAD.Runtime;
 using RenneVio.services;
-using Decorators = RenneVio.Decorators.descriptions.geom;
-using RenneVio.Codes;
 using RenneVio.services.Drawers;
 using ZwSoft.ZwCAD.Geometry;
-using RenneVio.common;
 
 namespace RenneVio.BDOT500
 {
@@ -72,7 +68,7 @@ namespace RenneVio.BDOT500
         /// <summary>
         /// The base constructor has already added DeSUTxColor, so this line adds it a second time.
         /// </summary>
-        public DeSutu() : base(GES_RodzajUrzadzTelekom.Urzadzenie, "SUTU")
+        public DeSutu() : base(GES_RodzajUrzadzTelekom.urzadzenieTechniczne, "SUTU")
         {
             Add(new DeSUTxColor());
         }
@@ -120,7 +116,7 @@ namespace RenneVio.BDOT500
 
     class DeDataSutu : DeDataGESSUTx
     {
-        public DeDataSutu() : base(GES_RodzajUrzadzTelekom.Urzadzenie, "SUTU")
+        public DeDataSutu() : base(GES_RodzajUrzadzTelekom.urzadzenieTechniczne, "SUTU")
         {
         }
 
@@ -195,7 +191,7 @@ namespace RenneVio.BDOT500
         /// <summary>
         /// SUTS is the telecom duct variant. It shares DeSut and differs only in its type and code.
         /// </summary>
-        public DeSuts() : base(GES_RodzajUrzadzTelekom.Sciezka, "SUTS")
+        public DeSuts() : base(GES_RodzajUrzadzTelekom.szafaTelekomunikacyjnaKontener, "SUTS")
         {
         }
 

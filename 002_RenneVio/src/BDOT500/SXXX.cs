@@ -9,7 +9,7 @@ namespace RenneVio.BDOT500
     /// <summary>
     /// Data labels for OTRS and the OTS group; each returns its fixed code.
     /// </summary>
-    class DeDataLabelOtrs : DeDataLabel
+    class DeDataLabelOtrs : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -21,7 +21,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtrs() : base() { }
     }
 
-    class DeDataLabelOtsb: DeDataLabel
+    class DeDataLabelOtsb: DeDataLabel_OT
     {
         protected override string kod
         {
@@ -33,7 +33,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtsb() : base() { }
     }
 
-    class DeDataLabelOtsp: DeDataLabel
+    class DeDataLabelOtsp: DeDataLabel_OT
     {
         protected override string kod
         {
@@ -45,7 +45,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtsp() : base() { }
     }
 
-    class DeDataLabelOtsz: DeDataLabel
+    class DeDataLabelOtsz: DeDataLabel_OT
     {
         protected override string kod
         {

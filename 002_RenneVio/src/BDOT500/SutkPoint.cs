@@ -1,11 +1,9 @@
 using BDOT500.DataModel.GESUT;
 using BDOT500.Services;
 using RenneVio.Decorators;
-using RenneVio.Exceptions;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
-using BDOT500.Model.Services;
 using BDOT500.DataModel.Geometry;
 using BDOT500.DataModel;
 
@@ -44,7 +42,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSutk : DeDataGESSUTx
     {
-        public DeDataSutk() : base(GES_RodzajUrzadzTelekom.TelekomunikacyjnaKabloweWód, "SUTK") { }
+        public DeDataSutk() : base(GES_RodzajUrzadzTelekom.slupekTelekomunikacyjny, "SUTK") { }
 
         // need to set in final concrete class
         protected override string kod => "SUTK";

@@ -1,10 +1,8 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.DataModel.GESUT;
-using BDOT500.Model.Services;
 using BDOT500.Services;
 using RenneVio.Decorators;
-using RenneVio.Exceptions;
 using RenneVio.services;
 using RenneVio.services.Drawers;
 using ZwSoft.ZwCAD.DatabaseServices;
@@ -34,7 +32,7 @@ namespace RenneVio.BDOT500
 
     class DeDataSuts : DeDataGESSUTx
     {
-        public DeDataSuts() : base(GES_RodzajUrzadzTelekom.Słup, "SUTS") { }
+        public DeDataSuts() : base(GES_RodzajUrzadzTelekom.szafaTelekomunikacyjnaKontener, "SUTS") { }
 
         // need to set in final concrete class
         protected override string kod => "SUTS";

@@ -1,10 +1,8 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.DataModel.GESUT;
-using BDOT500.Model.Services;
 using BDOT500.Services;
 using RenneVio.Decorators;
-using RenneVio.Exceptions;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 
@@ -16,7 +14,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeSutw: DeSut
     {
-        public DeSutw() : base(GES_RodzajUrzadzTelekom.ZasilCentralneKoliste, "SUTW")
+        public DeSutw() : base(GES_RodzajUrzadzTelekom.wiezaTelekomunikacyjna, "SUTW")
         {
             Add(new DeColor(0, 0, 0));
         }
@@ -68,7 +66,7 @@ namespace RenneVio.BDOT500
     }
     class DeDataSutw : DeDataGESSUTx
     {
-        public DeDataSutw() : base(GES_RodzajUrzadzTelekom.ZasilCentralneKoliste, "SUTW") { }
+        public DeDataSutw() : base(GES_RodzajUrzadzTelekom.wiezaTelekomunikacyjna, "SUTW") { }
 
         // need to set in final concrete class
         protected override string kod => "SUTW";

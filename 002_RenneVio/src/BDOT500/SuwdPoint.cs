@@ -1,9 +1,7 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
-using BDOT500.Model.Services;
 using BDOT500.Services;
 using RenneVio.Decorators;
-using RenneVio.Exceptions;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
@@ -45,7 +43,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSuwd : DeDataGESSUWx
     {
-        public DeDataSuwd() : base(GES_RodzajUrzadzWod.ZasławKolektorRadialnyGravelWell, "SUWD") { }
+        public DeDataSuwd() : base(GES_RodzajUrzadzWod.zdrojUliczny, "SUWD") { }
 
         // need to set in final concrete class
         protected override string kod => "SUWD";

@@ -1,9 +1,7 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
-using BDOT500.Model.Services;
 using BDOT500.Services;
 using RenneVio.Decorators;
-using RenneVio.Exceptions;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
@@ -44,7 +42,7 @@ namespace RenneVio.BDOT500
     /// </summary>
     class DeDataSuwg : DeDataGESSUWx
     {
-        public DeDataSuwg() : base(GES_RodzajUrzadzWod.ZasławKolektorERanneyegoFiltra, "SUWG") { }
+        public DeDataSuwg() : base(GES_RodzajUrzadzWod.studniaGlebinowa, "SUWG") { }
 
         // need to set in final concrete class
         protected override string kod => "SUWG";

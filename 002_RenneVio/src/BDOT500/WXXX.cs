@@ -9,7 +9,7 @@ namespace RenneVio.BDOT500
     /// <summary>
     /// Data labels for the OTW group; each returns its fixed code.
     /// </summary>
-    class DeDataLabelOtwi : DeDataLabel
+    class DeDataLabelOtwi : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -21,7 +21,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtwi() : base() { }
     }
 
-    class DeDataLabelOtwj : DeDataLabel
+    class DeDataLabelOtwj : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -33,7 +33,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtwj() : base() { }
     }
 
-    class DeDataLabelOtwl : DeDataLabel
+    class DeDataLabelOtwl : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -45,7 +45,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtwl() : base() { }
     }
 
-    class DeDataLabelOtwm : DeDataLabel
+    class DeDataLabelOtwm : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -57,7 +57,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtwm() : base() { }
     }
 
-    class DeDataLabelOtwo : DeDataLabel
+    class DeDataLabelOtwo : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -69,7 +69,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtwo() : base() { }
     }
 
-    class DeDataLabelOtwp : DeDataLabel
+    class DeDataLabelOtwp : DeDataLabel_OT
     {
         protected override string kod
         {
@@ -81,7 +81,7 @@ namespace RenneVio.BDOT500
         public DeDataLabelOtwp() : base() { }
     }
 
-    class DeDataLabelOtws : DeDataLabel
+    class DeDataLabelOtws : DeDataLabel_OT
     {
         protected override string kod
         {

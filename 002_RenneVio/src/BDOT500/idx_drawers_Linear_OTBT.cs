@@ -20,7 +20,7 @@ namespace RenneVio.BDOT500
         /// from that file.
         /// </summary>
         public DeOtbz(string linpath) 
-            : this(linpath, new DeDataOTBuB(OT_RodzajBloku.OTBZ, "OTBZ"))
+            : this(linpath, new DeDataOTBuB(OT_RodzajBloku.przejazdPrzezBudynek, "OTBZ"))
         {
 
         }

@@ -1,6 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
-using GeoAPI.Geometries;
+using Coordinate = NetTopologySuite.Geometries.Coordinate;
 using System;
 using RenneVio.Decorators;
 using RenneVio.services;
@@ -21,7 +21,7 @@ namespace RenneVio.BDOT500
     internal class DeOtbs : DeStairs
     {
         public DeOtbs()
-            : this(new DeDataOTZwB(OT_RodzajObiektuZwiazanegoZBudynkiem.OTBS, "OTBS"),
+            : this(new DeDataOTZwB(OT_RodzajObiektuZwiazanegoZBudynkiem.schody, "OTBS"),
                   new HatchByPattern("ANSI31"))
         {
         }
@@ -174,7 +174,7 @@ namespace RenneVio.BDOT500
     {
         public DeData data;
         public DeOtbt()
-            : this(new DeDataOTZwB(OT_RodzajObiektuZwiazanegoZBudynkiem.OTBT, "OTBT"))
+            : this(new DeDataOTZwB(OT_RodzajObiektuZwiazanegoZBudynkiem.taras, "OTBT"))
         {
 
         }
@@ -278,7 +278,7 @@ namespace RenneVio.BDOT500
         public DeData data;
 
         public DeOtbw(string linpath)
-            : this(linpath, new DeDataOTZwB(OT_RodzajObiektuZwiazanegoZBudynkiem.OTBW, "OTBW"))
+            : this(linpath, new DeDataOTZwB(OT_RodzajObiektuZwiazanegoZBudynkiem.werandaGanek, "OTBW"))
         {
         }
         public DeOtbw(string linpath, DeData data)
@@ -362,7 +362,7 @@ namespace RenneVio.BDOT500
     class DeOtby : DeBDOT500Poligon
     {
         public DeOtby()
-            :this(new DeDataOTBuB(OT_RodzajBloku.OTBY, "OTBY"))
+            :this(new DeDataOTBuB(OT_RodzajBloku.inny, "OTBY"))
         {
 
         }

@@ -24,7 +24,7 @@ namespace RenneVio.BDOT500
     {
         public RenneVio.Decorators.DeItemsJoinAsBlock asBlock;
 
-        public DeOtda(string linpath) : this(linpath, new DeDataOTRdzB(OT_RodzajBudowli.OTDA, "OTDA")) { }
+        public DeOtda(string linpath) : this(linpath, new DeDataOTRdzB(OT_RodzajBudowli.wiata, "OTDA")) { }
         /// <summary>
         /// The base gets a null data object, so the data is saved once, by the block handler, and
         /// not by the polygon itself.

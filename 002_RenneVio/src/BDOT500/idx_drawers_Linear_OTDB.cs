@@ -11,7 +11,7 @@ namespace RenneVio.BDOT500
 {
     class DeOtdb : DeBDOT500Poligon
     {
-        public DeOtdb() : this(new DeDataOTRdzB(OT_RodzajBudowli.OTDB, "OTDB"))
+        public DeOtdb() : this(new DeDataOTRdzB(OT_RodzajBudowli.zbiornikSilos, "OTDB"))
         {
 
         }

@@ -5,7 +5,6 @@ namespace RenneVio.BDOT500
     using global::BDOT500.DataModel.Geometry;
     using global::BDOT500.ProjektMapy;
     using RenneVio.Decorators;
-    using RenneVio.rysowniki;
     using RenneVio.services;
     using ZWLibrary;
     using ZwSoft.ZwCAD.DatabaseServices;
@@ -82,7 +81,7 @@ namespace RenneVio.BDOT500
     internal class DeDataSugu : DeDataGESSUGx
     {
         public DeDataSugu()
-            : base(GES_RodzajUrzadzGaz.soGazociag_niskiego_cisnienia, "SUGU")
+            : base(GES_RodzajUrzadzGaz.urzadzenieTechniczne, "SUGU")
         {
         }
 

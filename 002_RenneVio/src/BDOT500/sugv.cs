@@ -5,7 +5,6 @@ namespace RenneVio.BDOT500
     using global::BDOT500.DataModel.Geometry;
     using global::BDOT500.ProjektMapy;
     using RenneVio.Decorators;
-    using RenneVio.rysowniki;
     using RenneVio.services;
     using ZWLibrary;
     using ZwSoft.ZwCAD.DatabaseServices;
@@ -19,7 +18,7 @@ namespace RenneVio.BDOT500
     internal class DeSugv : DeSug
     {
         public DeSugv()
-            : base(GES_RodzajUrzadzGaz.soGazociag_wysokiego_cisnienia, "SUGV")
+            : base(GES_RodzajUrzadzGaz.zbiornikGazu, "SUGV")
         {
         }
 

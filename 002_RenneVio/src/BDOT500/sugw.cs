@@ -66,7 +66,7 @@ namespace RenneVio.BDOT500
     internal class DeDataSugw : DeDataGESSUGx
     {
         public DeDataSugw()
-            : base(GES_RodzajUrzadzGaz.soGazociag_sredniego_cisnienia, "SUGW")
+            : base(GES_RodzajUrzadzGaz.zasuwaZawor, "SUGW")
         {
         }
 

@@ -14,7 +14,7 @@ namespace RenneVio.BDOT500
     internal class DeSukd : DeGESUTPoligon
     {
         public DeSukd()
-            : this(new DeDataGESSUKx(GES_RodzajUrzadzKanal.soKanalDeszczowy, "SUKD"))
+            : this(new DeDataGESSUKx(GES_RodzajUrzadzKanal.przydomowaOczyszczalniaSciekow, "SUKD"))
         {
         }
 

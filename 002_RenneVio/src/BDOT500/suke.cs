@@ -5,7 +5,6 @@ namespace RenneVio.BDOT500
     using global::BDOT500.DataModel.Geometry;
     using global::BDOT500.ProjektMapy;
     using RenneVio.Decorators;
-    using RenneVio.rysowniki;
     using RenneVio.services;
     using ZWLibrary;
     using ZwSoft.ZwCAD.DatabaseServices;
@@ -44,7 +43,7 @@ namespace RenneVio.BDOT500
     internal class DeDataSuke :DeDataGESSUKx
     {
         public DeDataSuke()
-            : base(GES_RodzajUrzadzKanal.soStudzienkaKanalizacyjna, "SUKE")
+            : base(GES_RodzajUrzadzKanal.wylotKanalu, "SUKE")
         {
         }
 

@@ -15,7 +15,7 @@ namespace RenneVio.BDOT500
     internal class DeSukk : DeGESUTPoligon
     {
         public DeSukk()
-            : this(new DeDataGESSUKx(GES_RodzajUrzadzKanal.soKolektorSciekowy, "SUKK"))
+            : this(new DeDataGESSUKx(GES_RodzajUrzadzKanal.kratkaSciekowa, "SUKK"))
         {
         }
 
@@ -97,7 +97,7 @@ namespace RenneVio.BDOT500
     internal class DeDataSukk : DeDataGESSUKx
     {
         public DeDataSukk()
-            : base(GES_RodzajUrzadzKanal.soKolektorSciekowy, "SUKK")
+            : base(GES_RodzajUrzadzKanal.kratkaSciekowa, "SUKK")
         {
         }
 

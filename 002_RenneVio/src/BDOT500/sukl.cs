@@ -8,6 +8,7 @@ namespace RenneVio.BDOT500
     using RenneVio.services;
     using ZWLibrary;
     using ZwSoft.ZwCAD.DatabaseServices;
+    using ZwSoft.ZwCAD.Runtime;
 
     /// <summary>
     /// Connecting collector (SUKL) drawn as a fence-style linetype; the pieces are joined into one
@@ -120,7 +121,7 @@ namespace RenneVio.BDOT500
     internal class DeDataSukl : DeDataGESSUKx
     {
         public DeDataSukl()
-            : base(GES_RodzajUrzadzKanal.soKolektorLaczacy, "SUKL")
+            : base(GES_RodzajUrzadzKanal.odwodnienieLiniowe, "SUKL")
         {
         }
 

@@ -3,7 +3,6 @@ using Library;
 using System;
 using RenneVio.Decorators;
 using RenneVio.services;
-using RenneVio.services.BDOT10k;
 using ZWLibrary;
 using ZwSoft.ZwCAD.Runtime;
 
@@ -56,7 +55,7 @@ namespace RenneVio.Commands
             if (ev == null)
                 return;
 
-            budynek.Level = ev.level;
+            budynek.budData.liczbaKondygnacjiNadziemnych = ev.level;
         }
 
         protected override Decorator decorator
@@ -85,7 +84,7 @@ namespace RenneVio.Commands
             {
                 return ErrorStatus.UserBreak;
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 ZWPrinter.Print(e);
             }

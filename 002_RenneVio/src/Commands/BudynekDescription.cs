@@ -28,7 +28,7 @@ namespace RenneVio.Commands
         internal void WybranyRodzaj(object sender, EventArgs eventInfo)
         {
             RodzajBudynkuEventArgs r = eventInfo as RodzajBudynkuEventArgs;
-            Rodzaj = r.RodzajZnak.ZZnaku();
+            Rodzaj = OT_RodzajWgKSTExtensions.ZZnaku(r.RodzajZnak);
         }
 
         internal void SetLevel(LevelEventArgs eventInfo)
@@ -52,7 +52,7 @@ namespace RenneVio.Commands
         {
             get
             {
-                if (NaziemnyPodziemny == NadPodZiemny.pod)
+                if (NaziemnyPodziemny == NadPodZiemny.Podziemny)
                     return "-";
                 else
                     return "";

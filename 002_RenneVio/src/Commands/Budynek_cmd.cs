@@ -57,7 +57,7 @@ namespace RenneVio.Commands
                 return;
             // nadziemPodziem keeps its default value until nadpodSelector.Select succeeds, so
             // without that step counts are stored under that default.
-            if (nadpodSelector.nadziemPodziem == NadPodZiemny.NadZiemia)
+            if (nadpodSelector.nadziemPodziem == NadPodZiemny.Naziemny)
                 budynek.liczbaKondygnacjiNadziemnych = eargs.level;
             else
                 budynek.liczbaKondygnacjiPodziemnych = eargs.level;
@@ -142,7 +142,7 @@ namespace RenneVio.Commands
     /// </summary>
     public class LevelSelector {
         readonly ITextProvider txts;
-        internal NadPodZiemny Mode = NadPodZiemny.NadZiemia;
+        internal NadPodZiemny Mode = NadPodZiemny.Naziemny;
         public EventHandler<LevelEventArgs> LevelSelected;
 
         public LevelSelector( ITextProvider txts ) {
@@ -183,7 +183,7 @@ namespace RenneVio.Commands
         string promptKondygnacji {
             get {
                 return 
-                    Mode == NadPodZiemny.NadZiemia ?
+                    Mode == NadPodZiemny.Naziemny ?
                     txts.get( "IDS_Egbu_desc_topLevel_Prompt" ) :
                     txts.get( "IDS_Egbu_desc_bottomLevel_Prompt" );
             }
@@ -242,7 +242,7 @@ namespace RenneVio.Commands
             // Anything but a keyword, including Esc, is reported as a cancel and raises no event.
             if (response.Status != ZwSoft.ZwCAD.EditorInput.PromptStatus.Keyword)
                 return ErrorStatus.UserRequestedCancel;
-            nadziemPodziem = (response.StringResult == naziemny) ? NadPodZiemny.NadZiemia : NadPodZiemny.PodZiemia;
+            nadziemPodziem = (response.StringResult == naziemny) ? NadPodZiemny.Naziemny : NadPodZiemny.Podziemny;
             NadziemPodziemSelected?.Invoke( this, new NadPodEvenArgs( nadziemPodziem ) );
             return ErrorStatus.OK;
         }
@@ -320,7 +320,7 @@ namespace RenneVio.Commands
         public RodzajWgKST Rodzaj;
 
         public RodzajBudynkuEventArgs( string r ) {
-            Rodzaj = r.ZZnaku();
+            Rodzaj = RodzajWgKSTExtensions.ZZnaku(r);
         }
 
         public string RodzajZnak {

@@ -1,6 +1,5 @@
 using BDOT500;
 using RenneVio.BDOT500;
-using RenneVio.BDOT500.DataModel;
 using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.ApplicationServices;

@@ -9,9 +9,7 @@ using ZwSoft.ZwCAD.Runtime;
 using BDOT500;
 using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.ApplicationServices;
-using RenneVio.BDOT500.DataModel;
 using ZwSoft.ZwCAD.Colors;
-using RenneVio.services.DrawRectangle;
 
 namespace RenneVio.Commands
 {

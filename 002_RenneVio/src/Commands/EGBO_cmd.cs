@@ -1,7 +1,7 @@
 using RenneVio.BDOT500;
 using RenneVio.Decorators;
 using RenneVio.services;
-using RenneVio.services.DrawRectangle;
+using static RenneVio.services.DrawRectangle;
 using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Runtime;

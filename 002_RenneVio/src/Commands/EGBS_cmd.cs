@@ -5,7 +5,6 @@ using ZwSoft.ZwCAD.Runtime;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.EditorInput;
-using RenneVio.BDOT500.DataModel;
 using RenneVio.services.Stairs;
 
 namespace RenneVio.Commands

@@ -1,13 +1,12 @@
 using BDOT500.DataModel;
 using RenneVio.BDOT500;
-using RenneVio.BDOT500.DataModel;
-using RenneVio.DecorationData;
 using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
+using EGBU_DescriptionText = RenneVio.BDOT500.EGBU_DescriptionText;
 
 namespace RenneVio.Commands
 {
@@ -46,7 +45,7 @@ namespace RenneVio.Commands
         /// </summary>
         protected override void CreateSymbol(NadPodZiemny m)
         {
-            if (m == NadPodZiemny.naziemny)
+            if (m == NadPodZiemny.Naziemny)
             {
                 egbu = new DeEgbu_naziemny();
             }

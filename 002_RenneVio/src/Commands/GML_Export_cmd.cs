@@ -189,7 +189,7 @@ namespace RenneVio.Commands
     private void ReadData() {
       foreach (ObjectId item in _selected) {
         Map_DataStoreByXRecord store = new Map_DataStoreByXRecord(item, _tr);
-        FeatureBase[] features = store.GetAllFeatures();
+        var features = store.GetAllFeatures();
         foreach (FeatureBase feature in features) {
           if (feature == null) continue;
           // Graphic presentations go into the same file as the objects of their dataset.

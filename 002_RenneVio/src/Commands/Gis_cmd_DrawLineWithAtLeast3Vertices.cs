@@ -2,7 +2,6 @@ using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Runtime;
 using Library;
-using RenneVio.services.BlockDef.Common;
 using RenneVio.Decorators;
 using ZWLibrary;
 

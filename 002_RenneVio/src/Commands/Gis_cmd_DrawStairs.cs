@@ -1,6 +1,5 @@
 using ZwSoft.ZwCAD.DatabaseServices;
 
-using RenneVio.Exceptions;
 using RenneVio.Decorators;
 using RenneVio.model;
 using RenneVio.BDOT500;
@@ -11,7 +10,6 @@ using ZwSoft.ZwCAD.Runtime;
 using System.Windows.Forms;
 
 using ZWLibrary;
-using RenneVio.Exceptions.ZW_Wrong;
 using ZwSoft.ZwCAD.ApplicationServices;
 
 namespace RenneVio.Commands

@@ -4,7 +4,6 @@ using BDOT500.DataModel.GESUT;
 using BDOT500.ProjektMapy;
 
 using RenneVio.Decorators;
-using RenneVio.Exceptions;
 using RenneVio.services;
 using RenneVio.model;
 using RenneVio.Commands.GESUT;
@@ -344,6 +343,32 @@ namespace RenneVio.Commands
         {
             // This returns the block reference made by the join, not the polygon.
             get { return reference; }
+        }
+
+        /// <summary>
+        /// Copies the polygon and the point into a new pseudo-anonymous block named from
+        /// NamePrefix, inserts it at the origin in the polygon's space and erases the originals.
+        /// </summary>
+        private ErrorStatus JoinAsBlock()
+        {
+            Transactionable transactionable = new Transactionable(debuglog);
+            transactionable.StartTransaction();
+            Transaction tr = transactionable.Tr;
+            BlockTableRecord bt = BlockFactory.CreatePseudoAnonymous(NamePrefix, tr);
+            new BlockDef(bt.ObjectId).Insert(items, tr);
+            Entity polygon = tr.GetObject(_entity, OpenMode.ForRead) as Entity;
+            var blockReference = new BlockReference(ZwSoft.ZwCAD.Geometry.Point3d.Origin, bt.ObjectId);
+            ErrorStatus error = new BlockInserter(blockReference, polygon.BlockId, tr).Insert();
+            if (error != ErrorStatus.OK)
+            {
+                tr.Dispose();
+                return error;
+            }
+            foreach (ObjectId id in items)
+                tr.GetObject(id, OpenMode.ForWrite).Erase();
+            reference = blockReference.ObjectId;
+            transactionable.CommitTransaction();
+            return ErrorStatus.OK;
         }
     }
 

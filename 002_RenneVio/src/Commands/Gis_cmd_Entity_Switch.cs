@@ -4,7 +4,6 @@ using BDOT500.DataModel.GESUT;
 using BDOT500.ProjektMapy;
 
 using RenneVio.Decorators;
-using RenneVio.Exceptions;
 using RenneVio.services;
 using RenneVio.model;
 
@@ -53,6 +52,51 @@ namespace RenneVio.Commands
         {
             FormatWillStart?.Invoke(this, new EntityEventArgs(entity, ref tr));
             return decorator.Decorate(entity, ref tr);
+        }
+
+        /// <summary>
+        /// Formats the entity the subclass has drawn or picked (_entity) in one transaction. It is
+        /// kept only when the decorator returns OK; a missing entity gives InvalidInput.
+        /// </summary>
+        public override ErrorStatus Draw()
+        {
+            if (_entity.IsNull || !_entity.IsValid)
+                return ErrorStatus.InvalidInput;
+            Transactionable transactionable = new Transactionable(debuglog);
+            transactionable.StartTransaction();
+            Transaction tr = transactionable.Tr;
+            try
+            {
+                Entity entity = tr.GetObject(_entity, OpenMode.ForWrite) as Entity;
+                ErrorStatus result = Format(entity, ref tr);
+                if (result == ErrorStatus.OK)
+                    transactionable.CommitTransaction();
+                return result;
+            }
+            finally
+            {
+                // Not committed means dropped: a failed decoration leaves no half-made objects.
+                if (!tr.IsDisposed) tr.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// True when _entity is a polyline with three or more vertices. eraseIfLess erases a
+        /// polyline that has fewer, for one the switch has just drawn.
+        /// </summary>
+        protected bool hasAtLeast3Vertices(bool eraseIfLess)
+        {
+            Transactionable transactionable = new Transactionable(debuglog);
+            transactionable.StartTransaction();
+            Polyline polyline = transactionable.Tr.GetObject(_entity, OpenMode.ForRead) as Polyline;
+            bool result = polyline != null && polyline.NumberOfVertices >= 3;
+            if (!result && eraseIfLess && polyline != null)
+            {
+                polyline.UpgradeOpen();
+                polyline.Erase();
+            }
+            transactionable.CommitTransaction();
+            return result;
         }
     }
 }

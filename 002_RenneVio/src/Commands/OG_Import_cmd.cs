@@ -1,7 +1,4 @@
-using BDOT500.DataModel.Geometry.PointOrCurve;
 using BDOT500.DataModel.OG;
-using BDOT500.GML.Common.classes;
-using BDOT500.GML.OG;
 using BDOT500.Services;
 using Library;
 using System.Collections.Generic;
@@ -14,8 +11,6 @@ using ZwSoft.ZwCAD.Runtime;
 
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
-using BDOT500.GML.Common.DataModel;
-using GeoAPI.Geometries;
 
 namespace RenneVio.Commands
 {

@@ -4,7 +4,6 @@ using ZwSoft.ZwCAD.Runtime;
 
 using BDOT500.DataModel;
 
-using Budynek = BDOT500.Model.BDOT10k_Budynek;
 
 using ZWLibrary;
 using RenneVio.Decorators;
@@ -64,7 +63,7 @@ namespace RenneVio.Commands
             {
                 return ErrorStatus.Cancel;
             }
-            catch (Exception err)
+            catch (System.Exception err)
             {
                 ZWPrinter.Print(err);
             }

@@ -20,7 +20,7 @@ namespace RenneVio.Commands
             contents = new OTBxMaxLevelAttributeText();
             // The prompt is fixed to the above-ground text because the mode is set here and this
             // class never calls SetMode.
-            levelSelector = new LevelSelector( NadPodZiemny.NadZiemia,txts );
+            levelSelector = new LevelSelector( NadPodZiemny.Naziemny,txts );
             levelSelector.LevelSelected += SetLevel;
             // The label template path depends on the command name.
             _etykieta = new DeOtbn_Etykieta( PlugInApplication.pointsRepo.TemplatePath( cmdname() ), contents );

@@ -19,7 +19,7 @@ namespace RenneVio.Commands
             otbp = new DeOtbp( PlugInApplication.Appdata.LinetypesPath );
             contents = new OTBxMinLevelAttributeText();
             // The mode is fixed to below ground, so only the underground prompt is shown.
-            levelSelector = new LevelSelector( NadPodZiemny.PodZiemia,txts );
+            levelSelector = new LevelSelector( NadPodZiemny.Podziemny,txts );
             levelSelector.LevelSelected += SetLevel;
             _etykieta = new DeOtbp_Etykieta( contents );
         }

@@ -5,7 +5,6 @@ using ZwSoftAcad = ZwSoft.ZwCAD;
 
 using BDOT500.DataModel;
 
-using Budynek = BDOT500.Model.BDOT10k_Budynek;
 
 using ZWLibrary;
 using RenneVio.Decorators;
@@ -48,7 +47,7 @@ namespace RenneVio.Commands
         {
             // The label template path comes from pointsRepo, so it must be loaded before the
             // command is constructed.
-            if (PlugInApplication.pointsRepo == null) { throw new Exception("PlugInApplication.pointsRepo is null"); }
+            if (PlugInApplication.pointsRepo == null) { throw new System.Exception("PlugInApplication.pointsRepo is null"); }
             contents = new OTBUDescriptionText();           
             _etykieta = new DeOtbu_Etykieta( PlugInApplication.pointsRepo.TemplatePath("OTBU"), contents);
 

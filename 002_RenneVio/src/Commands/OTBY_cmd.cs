@@ -4,6 +4,7 @@ using RenneVio.services;
 using ZWLibrary;
 using ZwSoft.ZwCAD.Runtime;
 using System;
+using Library;
 
 namespace RenneVio.Commands
 {

@@ -11,6 +11,7 @@ namespace RenneVio.Commands {
   using ZwSoft.ZwCAD.DatabaseServices;
   using ZwSoft.ZwCAD.EditorInput;
   using ZwSoft.ZwCAD.Runtime;
+  using ZWLibrary;
 
   
   /// <summary>
@@ -77,6 +78,22 @@ namespace RenneVio.Commands {
     /// </summary>
     private void onReferencedSelected(object sender, ReferencedEventArgs e) {
       otBuBData.OnBudynekSelected(sender, e);
+    }
+
+    /// <summary>
+    /// While no building is referenced yet, a point picked during drawing that lies inside a
+    /// building raises ReferencedBuildingFound, so AskForBudynek no longer has to ask.
+    /// </summary>
+    protected void onPointSelected(object sender, EventArgs e) {
+      PointEventArgs pe = e as PointEventArgs;
+      if (pe == null || string.IsNullOrEmpty(otBuBData.Referenced) == false) return;
+      Database db = HostApplicationServices.WorkingDatabase;
+      using (Transaction tr = db.TransactionManager.StartTransaction()) {
+        ObjectId building = OTBx_cmd.BuildingAt(pe.Point, db.CurrentSpaceId, tr);
+        if (!building.IsNull)
+          ReferencedBuildingFound?.Invoke(this, new ReferencedEventArgs(building, tr));
+        tr.Commit();
+      }
     }
   }
 }

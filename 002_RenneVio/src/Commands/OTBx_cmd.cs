@@ -73,5 +73,41 @@
     private void onReferencedSelected(object sender, ReferencedEventArgs e) {
       data.Referenced = e.Odniesienie;
     }
+
+    /// <summary>
+    /// While no building is referenced yet, a point picked during drawing that lies inside a
+    /// building raises ReferencedBuildingFound, so AskForBudynek no longer has to ask.
+    /// </summary>
+    protected void onPointSelected(object sender, EventArgs e) {
+      PointEventArgs pe = e as PointEventArgs;
+      if (pe == null || string.IsNullOrEmpty(data.Referenced) == false) return;
+      Database db = HostApplicationServices.WorkingDatabase;
+      using (Transaction tr = db.TransactionManager.StartTransaction()) {
+        ObjectId building = BuildingAt(pe.Point, db.CurrentSpaceId, tr);
+        if (!building.IsNull)
+          ReferencedBuildingFound?.Invoke(this, new ReferencedEventArgs(building, tr));
+        tr.Commit();
+      }
+    }
+
+    /// <summary>
+    /// The first closed polyline of the space that carries map data and has the point inside
+    /// (even-odd rule on its vertices), or ObjectId.Null.
+    /// </summary>
+    internal static ObjectId BuildingAt(Point3d point, ObjectId spaceId, Transaction tr) {
+      BlockTableRecord space = tr.GetObject(spaceId, OpenMode.ForRead) as BlockTableRecord;
+      foreach (ObjectId id in space) {
+        Polyline p = tr.GetObject(id, OpenMode.ForRead) as Polyline;
+        if (p == null || !p.Closed || p.NumberOfVertices < 3) continue;
+        bool inside = false;
+        for (int i = 0, j = p.NumberOfVertices - 1; i < p.NumberOfVertices; j = i++) {
+          Point2d a = p.GetPoint2dAt(i), b = p.GetPoint2dAt(j);
+          if ((a.Y > point.Y) != (b.Y > point.Y) && point.X < (b.X - a.X) * (point.Y - a.Y) / (b.Y - a.Y) + a.X)
+            inside = !inside;
+        }
+        if (inside && model.ZW_Feature.HasFeatures(id, tr)) return id;
+      }
+      return ObjectId.Null;
+    }
   }
 }

@@ -7,7 +7,7 @@ using RenneVio.BDOT500;
 namespace RenneVio.Commands
 {
     /// <summary>
-    /// Functional-building command; its attribute record is saved when the polygon decoration
+    /// Shelter (wiata) command; its attribute record is saved when the polygon decoration
     /// completes.
     /// </summary>
     class OTDA_cmd:OTDx_cmd
@@ -16,7 +16,7 @@ namespace RenneVio.Commands
         protected OTDA_cmd():base()
         {
             otda = new DeOtda(PlugInApplication.Appdata.LinetypesPath);
-            data = new DeDataOTRdzB(global::BDOT500.DataModel.OT_RodzajBudowli.OT_BudynekFunkcjonalny, cmdname());
+            data = new DeDataOTRdzB(global::BDOT500.DataModel.OT_RodzajBudowli.wiata, cmdname());
             // Without this subscription the OT_BudynekFunkcjonalny record built above is never
             // saved after drawing.
             otda.DecorationComplete += this.data.Save;

@@ -6,7 +6,7 @@ using RenneVio.BDOT500;
 namespace RenneVio.Commands
 {
     /// <summary>
-    /// Tower command; data is created here but not subscribed to DecorationComplete, unlike OTDA
+    /// Water-tower command; data is created here but not subscribed to DecorationComplete, unlike OTDA
     /// and OTDO.
     /// </summary>
     class OTDC_cmd:OTDx_cmd
@@ -15,7 +15,7 @@ namespace RenneVio.Commands
         protected OTDC_cmd():base()
         {
             otdc = new DeOtdc();
-            data = new DeDataOTRdzB(global::BDOT500.DataModel.OT_RodzajBudowli.OT_WiezaSzczyt, cmdname());
+            data = new DeDataOTRdzB(global::BDOT500.DataModel.OT_RodzajBudowli.wiezaCisnien, cmdname());
         }
         [ZwSoft.ZwCAD.Runtime.CommandMethod("OTDC")]
         public static void OTDC()

@@ -1,8 +1,7 @@
 using Library;
 using RenneVio.Decorators;
 using RenneVio.services;
-using RenneVio.services.DrawRectangle;
-using RenneVio.services.DrawPolygon;
+using static RenneVio.services.DrawRectangle;
 using ZWLibrary;
 using RenneVio.BDOT500;
 namespace RenneVio.Commands

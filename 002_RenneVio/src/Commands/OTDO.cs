@@ -1,13 +1,12 @@
 using Library;
 using RenneVio.Decorators;
 using RenneVio.services;
-using RenneVio.services.DrawPolygon;
 using ZWLibrary;
 using RenneVio.BDOT500;
 namespace RenneVio.Commands
 {
     /// <summary>
-    /// Tower-building command; the OT_BudynekWiezowy record is saved when otdo completes.
+    /// Industrial-chimney command; the kominPrzemyslowy record is saved when otdo completes.
     /// </summary>
     class OTDO_cmd:OTDx_cmd
     {
@@ -15,7 +14,7 @@ namespace RenneVio.Commands
         protected OTDO_cmd():base()
         {
             otdo = new DeOtdo();
-            data = new DeDataOTRdzB(global::BDOT500.DataModel.OT_RodzajBudowli.OT_BudynekWiezowy, cmdname());
+            data = new DeDataOTRdzB(global::BDOT500.DataModel.OT_RodzajBudowli.kominPrzemyslowy, cmdname());
             otdo.DecorationComplete += this.data.Save;
         }
         [ZwSoft.ZwCAD.Runtime.CommandMethod("OTDO")]

@@ -6,7 +6,7 @@ using RenneVio.BDOT500;
 namespace RenneVio.Commands
 {
     /// <summary>
-    /// Underground-passage command; its record is saved on decoration complete, with A and B point
+    /// Fountain command; its record is saved on decoration complete, with A and B point
     /// variants.
     /// </summary>
     class OTDT_cmd:OTDx_cmd
@@ -15,7 +15,7 @@ namespace RenneVio.Commands
         OTDT_cmd():base()
         {
             otdt = new DeOtdt();
-            data = new DeDataOTRdzB(global::BDOT500.DataModel.OT_RodzajBudowli.OT_PodziemnyCiagKomunikacyjny, cmdname());
+            data = new DeDataOTRdzB(global::BDOT500.DataModel.OT_RodzajBudowli.fontanna, cmdname());
             // Without this subscription the OT_PodziemnyCiagKomunikacyjny record is never saved
             // after drawing.
             otdt.DecorationComplete += this.data.Save;

@@ -2,7 +2,6 @@ using RenneVio.BDOT500;
 using RenneVio.Decorators;
 using RenneVio.services;
 using ZwSoft.ZwCAD.Runtime;
-using RenneVio.services.DrawPolygon;
 namespace RenneVio.Commands
 {
     /// <summary>

@@ -7,7 +7,7 @@ using RenneVio.BDOT500;
 namespace RenneVio.Commands
 {
     /// <summary>
-    /// Railway-track command; the OT_Torowisko record is created here but not subscribed to save.
+    /// Elevated-road (estakada) command; the record is created here but not subscribed to save.
     /// </summary>
     class OTKE_cmd:OTKx_cmd
     {
@@ -15,7 +15,7 @@ namespace RenneVio.Commands
         protected OTKE_cmd():base()
         {
             otke = new DeOtke();
-            data = new DeDataOTKom(global::BDOT500.DataModel.OT_RodzajKomunikacja.OT_Torowisko, cmdname());
+            data = new DeDataOTKom(global::BDOT500.DataModel.OT_RodzajKomunikacja.estakada, cmdname());
         }
         [ZwSoft.ZwCAD.Runtime.CommandMethod("OTKE")]
         public static void OTKE()

@@ -7,7 +7,7 @@ using RenneVio.BDOT500;
 namespace RenneVio.Commands
 {
     /// <summary>
-    /// Railway command; the OT_Kolejowa record is saved when otkg completes.
+    /// Cycle-path command; the drogaRowerow record is saved when otkg completes.
     /// </summary>
     class OTKG_cmd:OTKx_POD_cmd
     {
@@ -15,7 +15,7 @@ namespace RenneVio.Commands
         protected OTKG_cmd() : base()
         {
             otkg = new DeOtkg(PlugInApplication.Appdata.LinetypesPath);
-            data = new DeDataOTKom(global::BDOT500.DataModel.OT_RodzajKomunikacja.OT_Kolejowa, cmdname());
+            data = new DeDataOTKom(global::BDOT500.DataModel.OT_RodzajKomunikacja.drogaRowerow, cmdname());
             this.otkg.DecorationComplete += this.data.Save;
         }
         [ZwSoft.ZwCAD.Runtime.CommandMethod("OTKG")]

@@ -3,7 +3,6 @@ using RenneVio.BDOT500;
 using RenneVio.Decorators;
 using RenneVio.services;
 using ZWLibrary;
-using RenneVio.services.DrawPolygon;
 namespace RenneVio.Commands
 {
     /// <summary>

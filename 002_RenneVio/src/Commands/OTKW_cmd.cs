@@ -8,7 +8,7 @@ using RenneVio.Decorators;
 namespace RenneVio.Commands
 {
     /// <summary>
-    /// Command that applies the DeOtkw decorator with data fixed to the CieknacyRuroprzewod
+    /// Command that applies the DeOtkw decorator with data fixed to the wiadukt (viaduct)
     /// communication kind.
     /// </summary>
     internal class OTKW_cmd : OTKx_cmd
@@ -19,7 +19,7 @@ namespace RenneVio.Commands
         {
             otkw = new DeOtkw();
             // The data carries the command name alongside the fixed kind.
-            data = new DeDataOTKom(OT_RodzajKomunikacja.CieknacyRuroprzewod, cmdname());
+            data = new DeDataOTKom(OT_RodzajKomunikacja.wiadukt, cmdname());
         }
 
         [CommandMethod("OTKW")]

@@ -3,7 +3,6 @@ using ZwSoft.ZwCAD.Runtime;
 using ZwSoft.ZwCAD.Geometry;
 
 using BDOT500.Model;
-using BDOT500.Enums;
 
 using ZWLibrary;
 using RenneVio.Decorators;

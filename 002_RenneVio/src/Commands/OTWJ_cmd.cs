@@ -6,7 +6,7 @@ using ZWLibrary;
 using RenneVio.Decorators;
 using RenneVio.BDOT500;
 using RenneVio.services;
-using RenneVio.services.DrawRectangle;
+using static RenneVio.services.DrawRectangle;
 
 
 namespace RenneVio.Commands

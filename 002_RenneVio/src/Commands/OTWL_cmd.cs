@@ -4,7 +4,7 @@ using RenneVio.Decorators;
 using RenneVio.BDOT500;
 using RenneVio.services;
 using BDOT500.DataModel;
-using RenneVio.services.DrawRectangle;
+using static RenneVio.services.DrawRectangle;
 
 namespace RenneVio.Commands
 {

@@ -1,13 +1,12 @@
 using ZwSoft.ZwCAD.Runtime;
 
 using BDOT500.Model;
-using BDOT500.Enums;
 
 using ZWLibrary;
 using RenneVio.Decorators;
 using RenneVio.BDOT500;
 using RenneVio.services;
-using RenneVio.services.DrawRectangle;
+using static RenneVio.services.DrawRectangle;
 
 namespace RenneVio.Commands
 {

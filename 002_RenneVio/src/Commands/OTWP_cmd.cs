@@ -1,19 +1,18 @@
 using ZwSoft.ZwCAD.Runtime;
 
 using BDOT500.Model;
-using BDOT500.Enums;
+using BDOT500.DataModel;
 
 using ZWLibrary;
 
 using RenneVio.Decorators;
 using RenneVio.BDOT500;
 using RenneVio.services;
-using RenneVio.BDOT500.EntityClassesExtensionMethods;
 
 namespace RenneVio.Commands
 {
     /// <summary>
-    /// Tidal water command whose label repeats the proper name entered for the feature.
+    /// Flowing water command whose label repeats the proper name entered for the feature.
     /// </summary>
     internal class OTWP_cmd : OTWx_cmd
     {
@@ -35,7 +34,7 @@ namespace RenneVio.Commands
             // The second argument is passed as true to the name prompt.
             nazwaWlasna = new UserInputText(txts.get("IDS_OTWx_Nazwa_prompt"), true);
 
-            otwp = new DeOtwp(new DeDataOTWx(OT_RodzajWody.Plywowy, "OTWP", nazwaWlasna));
+            otwp = new DeOtwp(new DeDataOTWx(OT_RodzajWody.wodaPlynaca, "OTWP", nazwaWlasna));
             // After the drawing completes, the label text picks up the entered name.
             otwp.DecorationComplete += bc.Update;
 

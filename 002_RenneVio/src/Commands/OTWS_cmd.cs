@@ -17,11 +17,11 @@ namespace RenneVio.Commands
         }
         protected OTWS_cmd() : base()
         {
-            bc = new services.OTWxNazwaWlasnaAttributeText(services.OTWxNazwaWlasnaAttributeText.attName());
+            bc = new services.OTWxNazwaWlasnaAttributeText("");
             nazwaWlasna = new UserInputText(txts.get("IDS_OTWx_Nazwa_prompt"));
-            // The water kind is fixed to river here; the proper name comes from the user's text
+            // The water kind is fixed to standing water here; the proper name comes from the user's text
             // prompt.
-            otws = new DeOtws(new DeDataOTWx(OT_RodzajWody.rzeka, cmdname(), nazwaWlasna));
+            otws = new DeOtws(new DeDataOTWx(OT_RodzajWody.wodaStojaca, cmdname(), nazwaWlasna));
             // Refreshes the attribute text once the decoration finishes, so the label reads the
             // newest name.
             otws.DecorationComplete += bc.Update;

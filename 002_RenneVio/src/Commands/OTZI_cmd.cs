@@ -5,10 +5,10 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ErrorStatus = ZwSoft.ZwCAD.Runtime.ErrorStatus;
 using BDOT500.DataModel;
+using RenneVio.services;
 
 namespace RenneVio.Commands
 {
-    using PoleTrudnoscMaterialowe;
 
     class OTZI_cmd : OTZx_cmd
     {

@@ -1,9 +1,3 @@
-using ObiektMapy;
-using ObiektMapy.Atrybut;
-using ObiektMapy.Klasa;
-using ObiektMapy.Wyroznik;
-using PunktGraniczny;
-using TabelaInfo;
 using RenneVio.BDOT500;
 using RenneVio.Decorators;
 using RenneVio.services;
@@ -13,8 +7,7 @@ using ZwSoft.ZwCAD.Runtime;
 
 namespace RenneVio.Commands
 {
-    using BDOT500.DataModel;
-    using PoleTrudnoscMaterialowe;
+    using global::BDOT500.DataModel;
 
     class OTZL_cmd : Gis_Obiect_cmd
     {

@@ -3,7 +3,6 @@ using RenneVio.Decorators;
 using ZwSoft.ZwCAD.Runtime;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
-using services;
 
 namespace RenneVio.Commands
 {

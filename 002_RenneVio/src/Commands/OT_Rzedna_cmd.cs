@@ -34,7 +34,7 @@
     /// A break while entering the elevation aborts the whole command through UserBreakError.
     /// </summary>
     protected void OnSwitchActicated(object sender, EventArgs e) {
-      if((elevation as ElevationProvider.UserInputElevation).Ask() == ErrorStatus.UserBreak) throw new UserBreakError();
+      if((elevation as services.ElevationProvider.UserInputElevation).Ask() == ErrorStatus.UserBreak) throw new UserBreakError();
     }
 
     protected override ErrorStatus Initialize() {

@@ -60,6 +60,19 @@ namespace RenneVio.Commands
             return ErrorStatus.OK;
         }
 
+        /// <summary>
+        /// Erases the confirmed symbol and drops its features from the cache, which is keyed by
+        /// the entity handle.
+        /// </summary>
+        private void Erase(ObjectId id)
+        {
+            Transactionable transactionable = new Transactionable(debuglog);
+            transactionable.StartTransaction();
+            transactionable.Tr.GetObject(id, OpenMode.ForWrite).Erase();
+            services.Cache.FeaturesCacheServices.RemoveByKey(id.Handle.ToString());
+            transactionable.CommitTransaction();
+        }
+
         public override ErrorStatus Evaluate()
         {
             EntitySelector _selector = new EntitySelector(

@@ -1,6 +1,5 @@
 using ZWLibrary;
 using ZwSoft.ZwCAD.DatabaseServices;
-using ZwSoft.ZwCAD.Windows;
 
 #if ZWCAD
 using HostMgd.ApplicationServices;

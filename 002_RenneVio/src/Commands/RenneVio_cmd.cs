@@ -42,7 +42,7 @@ namespace RenneVio.Commands
                 return status;
             }
 
-            BDOT500.ProjektMapy.RenneVio_project.Initialize(PlugInApplication.Appdata.ConfigsPath);
+            global::BDOT500.ProjektMapy.RenneVio_project.Initialize(PlugInApplication.Appdata.ConfigsPath);
             if (Helps != null)
             {
                 // Help is registered under cmdname(), so each subclass must return a name that is

@@ -8,7 +8,7 @@ namespace RenneVio.Commands
     using RenneVio.services;
 
     /// <summary>
-    /// SUEM command: lamps of type Lampka, drawn by a LampDrawer using the SUEM sketch.
+    /// SUEM command: lighting masts (masztOswietleniowy), drawn by a LampDrawer using the SUEM sketch.
     /// </summary>
     internal class SUEM_cmd : Gis_cmd_Lamps
     {
@@ -25,7 +25,7 @@ namespace RenneVio.Commands
 
         #endregion Polecenia
 
-        public SUEM_cmd(ITextProvider txts) : base(new LampDrawer("SUEM", new SUEMSketch(), txts), txts, GES_RodzajUrzadzElektr.Lampka)
+        public SUEM_cmd(ITextProvider txts) : base(new LampDrawer("SUEM", new SUEMSketch(), txts), txts, GES_RodzajUrzadzElektr.masztOswietleniowy)
         {
             suem = new DeSuem();
             suemPoint = new DeSuemPunkt();

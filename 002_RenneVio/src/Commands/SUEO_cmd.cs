@@ -7,7 +7,7 @@ namespace RenneVio.Commands
     using RenneVio.services;
 
     /// <summary>
-    /// SUEO command: the same as SUEM except for the Lampa type, the SUEO sketch and its own
+    /// SUEO command: the same as SUEM except for the latarnia (street lamp) type, the SUEO sketch and its own
     /// decorators.
     /// </summary>
     internal class SUEO_cmd : Gis_cmd_Lamps
@@ -23,7 +23,7 @@ namespace RenneVio.Commands
         /// <summary>
         /// The sketch and type passed to the base constructor decide what is drawn.
         /// </summary>
-        public SUEO_cmd(ITextProvider txts) : base(new LampDrawer("SUEO", new SUEOSketch(), txts), txts, GES_RodzajUrzadzElektr.Lampa)
+        public SUEO_cmd(ITextProvider txts) : base(new LampDrawer("SUEO", new SUEOSketch(), txts), txts, GES_RodzajUrzadzElektr.latarnia)
         {
             sueo = new DeSueo();
             sueoPoint = new DeSueoPunkt();

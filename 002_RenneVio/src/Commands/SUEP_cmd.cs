@@ -59,7 +59,7 @@ namespace RenneVio.Commands
                 SelectedType = keywordsResult.StringResult;
                 return ErrorStatus.OK;
             }
-            catch (Exception)
+            catch (System.Exception)
             {
                 // Any exception while prompting is reported as a failure status instead of being
                 // thrown.

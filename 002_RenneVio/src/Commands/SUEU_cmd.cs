@@ -5,7 +5,7 @@ namespace RenneVio.Commands
     using RenneVio.Commands.GESUT;
     using RenneVio.Decorators;
     using RenneVio.BDOT500;
-    using RenneVio.services.DrawRectangle;
+    using static RenneVio.services.DrawRectangle;
     using RenneVio.services;
 
     /// <summary>

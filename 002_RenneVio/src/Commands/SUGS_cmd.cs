@@ -5,7 +5,7 @@ namespace RenneVio.Commands
     using RenneVio.BDOT500;
     using RenneVio.BDOT500.GESUT;
     using RenneVio.services;
-    using RenneVio.services.DrawRectangle;
+    using static RenneVio.services.DrawRectangle;
 
 
     /// <summary>

@@ -3,7 +3,7 @@ namespace RenneVio.Commands
     using RenneVio.BDOT500.GESUT;
     using Library;
     using RenneVio.BDOT500;
-    using RenneVio.services.DrawRectangle;
+    using static RenneVio.services.DrawRectangle;
 
     /// <summary>
     /// SUGV command: a gas feature drawn as a polygon or a 3 by 3 rectangle, with a description.

@@ -4,7 +4,7 @@ namespace RenneVio.Commands
     using Library;
     using RenneVio.BDOT500;
     using RenneVio.services;
-    using RenneVio.services.DrawRectangle;
+    using static RenneVio.services.DrawRectangle;
 
     /// <summary>
     /// SUKD command: wells drawn as a polygon, a 4 by 2 rectangle or a circle.

@@ -1,8 +1,6 @@
 using RenneVio.BDOT500;
-using RenneVio.Model;
-using RenneVio.Objects;
 using RenneVio.services;
-using RenneVio.services.DrawRectangle;
+using static RenneVio.services.DrawRectangle;
 using ZwSoft.ZwCAD.Runtime;
 
 namespace RenneVio.Commands
@@ -26,8 +24,8 @@ namespace RenneVio.Commands
             _switches.Add(new Gis_cmd_SelectPolygon(sukk, txts));
             _switches.Add(new Gis_cmd_InsertRotatedPoint(sukkPoint, txts));
             // Rectangle symbol of 2.1 by 1 drawing units, tagged "SUKK".
-            var rect = new RectangleSymbolParams(width: 2.1, height: 1, symbol: "SUKK");
-            _switches.Add(new Gis_cmd_Rectangle(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: sukk, txts: txts, parameters: rect));
+            var rect = new RectangleSymbolParams(defaultX: 2.1, defaultY: 1, prefix: "SUKK");
+            _switches.Add(new Gis_cmd_Rectangle(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: sukk, ts: txts, rectParams: rect));
             _switches.Add(new Gis_cmd_InsertDescription(sukkDescription, txts));
         }
 

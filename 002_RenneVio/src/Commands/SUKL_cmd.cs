@@ -1,7 +1,6 @@
 using RenneVio.Decorators;
-using RenneVio.Model;
-using RenneVio.Objects;
 using ZwSoft.ZwCAD.Runtime;
+using RenneVio.BDOT500;
 
 namespace RenneVio.Commands
 {
@@ -20,7 +19,7 @@ namespace RenneVio.Commands
         protected SUKL_cmd()
         {
             _switches.Add(new Gis_cmd_SelectPolygon(decorator, txts));
-            _switches.Add(new Gis_cmd_DrawLineBy2Points(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: decorator, txts: txts));
+            _switches.Add(new Gis_cmd_DrawLineBy2Points(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: decorator, ts: txts));
         }
         /// <summary>
         /// Virtual so a derived command can swap in another line style while keeping both switches.

@@ -1,8 +1,6 @@
 using RenneVio.BDOT500;
-using RenneVio.Model;
-using RenneVio.Objects;
 using RenneVio.services;
-using RenneVio.services.DrawRectangle;
+using static RenneVio.services.DrawRectangle;
 using ZwSoft.ZwCAD.Runtime;
 
 namespace RenneVio.Commands
@@ -24,7 +22,7 @@ namespace RenneVio.Commands
             _switches.Add(new Gis_cmd_InsertPoint(sukmPoint, txts));
             // Positional arguments are width 3, height 2, symbol "SUKM".
             var rect = new RectangleSymbolParams(3, 2, "SUKM");
-            _switches.Add(new Gis_cmd_Rectangle(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: sukm, txts: txts, parameters: rect));
+            _switches.Add(new Gis_cmd_Rectangle(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: sukm, ts: txts, rectParams: rect));
             _switches.Add(new Gis_cmd_InsertDescription(sukmDescription, txts));
         }
 

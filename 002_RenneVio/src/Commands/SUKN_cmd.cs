@@ -1,8 +1,6 @@
 using RenneVio.BDOT500;
-using RenneVio.Model;
-using RenneVio.Objects;
 using RenneVio.services;
-using RenneVio.services.DrawRectangle;
+using static RenneVio.services.DrawRectangle;
 using ZwSoft.ZwCAD.Runtime;
 
 namespace RenneVio.Commands
@@ -22,7 +20,7 @@ namespace RenneVio.Commands
         {
             _switches.Add(new Gis_cmd_SelectPolygon(sukn, txts));
             var rect = new RectangleSymbolParams(3, 3, "SUKN");
-            _switches.Add(new Gis_cmd_Rectangle(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: sukn, txts: txts, parameters: rect));
+            _switches.Add(new Gis_cmd_Rectangle(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: sukn, ts: txts, rectParams: rect));
             _switches.Add(new Gis_cmd_InsertDescription(suknDescription, txts));
         }
 

@@ -2,7 +2,6 @@ using BDOT500.ProjektMapy;
 using System.Collections.Generic;
 using RenneVio.BDOT500;
 using RenneVio.Decorators;
-using RenneVio.Model;
 using RenneVio.services;
 using ZwSoft.ZwCAD.Runtime;
 

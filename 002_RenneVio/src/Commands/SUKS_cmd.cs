@@ -1,7 +1,5 @@
 using RenneVio.BDOT500;
 using RenneVio.Decorators;
-using RenneVio.Model;
-using RenneVio.Objects;
 using ZwSoft.ZwCAD.Runtime;
 
 namespace RenneVio.Commands
@@ -20,9 +18,9 @@ namespace RenneVio.Commands
         protected override void initSwitches()
         {
             _switches.Add(new Gis_cmd_SelectPolygon(suks, txts));
-            _switches.Add(new Gis_cmd_InsertPoint(kword: txts.get("IDS_AsSymbol_KWORD"), decorator: suksPoint, txts: txts));
+            _switches.Add(new Gis_cmd_InsertPoint(kword: txts.get("IDS_AsSymbol_KWORD"), s: suksPoint, ts: txts));
             // Circle radius is fixed at 1 drawing unit.
-            _switches.Add(new Gis_cmd_DrawCircle(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: suks, txts: txts, radius: 1));
+            _switches.Add(new Gis_cmd_DrawCircle(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: suks, ts: txts, minR: 1));
             _switches.Add(new Gis_cmd_InsertDescription(suksDescription, txts));
         }
 

@@ -1,7 +1,5 @@
 using RenneVio.BDOT500;
 using RenneVio.Decorators;
-using RenneVio.Model;
-using RenneVio.Objects;
 using RenneVio.services;
 using ZwSoft.ZwCAD.Runtime;
 

@@ -1,6 +1,4 @@
 using RenneVio.BDOT500;
-using RenneVio.Model;
-using RenneVio.Objects;
 using ZwSoft.ZwCAD.Runtime;
 
 namespace RenneVio.Commands

@@ -1,6 +1,4 @@
 using RenneVio.BDOT500;
-using RenneVio.Model;
-using RenneVio.Objects;
 using RenneVio.services;
 using ZwSoft.ZwCAD.Runtime;
 
@@ -30,7 +28,7 @@ namespace RenneVio.Commands
         protected override void initSwitches()
         {
             _switches.Add(new Gis_cmd_SelectPolygon(supb, txts));
-            _switches.Add(new Gis_cmd_DrawPolygon(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: supb, txts: txts));
+            _switches.Add(new Gis_cmd_DrawPolygon(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: supb, ts: txts));
             _switches.Add(new Gis_cmd_InsertDescription(supbDescription, txts));
         }
     }

@@ -1,7 +1,5 @@
 using RenneVio.BDOT500;
 using RenneVio.Decorators;
-using RenneVio.Model;
-using RenneVio.Objects;
 using ZwSoft.ZwCAD.Runtime;
 
 namespace RenneVio.Commands

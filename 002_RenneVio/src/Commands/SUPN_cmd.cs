@@ -1,7 +1,6 @@
 using RenneVio.BDOT500;
-using RenneVio.Model;
-using RenneVio.Objects;
 using ZwSoft.ZwCAD.Runtime;
+using RenneVio.Decorators;
 
 namespace RenneVio.Commands
 {

@@ -1,8 +1,7 @@
 using RenneVio.BDOT500;
-using RenneVio.Model;
-using RenneVio.Objects;
 using RenneVio.services;
 using ZwSoft.ZwCAD.Runtime;
+using RenneVio.Decorators;
 
 namespace RenneVio.Commands
 {
@@ -31,7 +30,7 @@ namespace RenneVio.Commands
         protected override void initSwitches()
         {
             _switches.Add(new Gis_cmd_SelectPolygon(supw, txts));
-            _switches.Add(new Gis_cmd_DrawPolygon(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: supw, txts: txts));
+            _switches.Add(new Gis_cmd_DrawPolygon(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: supw, ts: txts));
             _switches.Add(new Gis_cmd_InsertPoint(txts.get("IDS_SUPW_Okragly_KWORD"), supwOkragly, txts));
             _switches.Add(new Gis_cmd_InsertPoint(txts.get("IDS_SUPW_Kwadratowy_KWORD"), supwkwadratowy, txts));
             _switches.Add(new Gis_cmd_InsertPoint(txts.get("IDS_SUPW_Prostokatny_KWORD"), supwProstokatny, txts));

@@ -1,7 +1,6 @@
 using BDOT500.ProjektMapy;
 using RenneVio.BDOT500;
 using RenneVio.Decorators;
-using RenneVio.Model;
 using RenneVio.services;
 using ZwSoft.ZwCAD.Runtime;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ZwSoft.ZwCAD.EditorInput;
-using RenneVio.Model;
-using RenneVio.Objects;
 using RenneVio.BDOT500;
 using RenneVio.Decorators;
 using ZwSoft.ZwCAD.ApplicationServices;

@@ -1,7 +1,5 @@
 using RenneVio.BDOT500;
-using RenneVio.Model;
-using RenneVio.Objects;
-using RenneVio.services.DrawRectangle;
+using static RenneVio.services.DrawRectangle;
 using ZwSoft.ZwCAD.Runtime;
 
 namespace RenneVio.Commands
@@ -27,7 +25,7 @@ namespace RenneVio.Commands
             _switches.Add(new Gis_cmd_SelectPolygon(suts, txts));
             _switches.Add(new Gis_cmd_InsertRotatedPoint(sutsPoint, txts));
             var rect = new RectangleSymbolParams(2, 1, "SUTS");
-            _switches.Add(new Gis_cmd_Rectangle(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: suts, txts: txts, parameters: rect));
+            _switches.Add(new Gis_cmd_Rectangle(kword: txts.get("IDS_DrawPolygon_KWORD"), decorator: suts, ts: txts, rectParams: rect));
             _switches.Add(new Gis_cmd_InsertDescription(sutsDescription, txts));
         }
 

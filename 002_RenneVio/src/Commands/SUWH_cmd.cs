@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using ZwSoft.ZwCAD.DatabaseServices;
 
-using RenneVio.Exceptions;
 using RenneVio.Decorators;
 using RenneVio.BDOT500;
 using RenneVio.model;

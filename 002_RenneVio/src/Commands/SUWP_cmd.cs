@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using ZwSoft.ZwCAD.DatabaseServices;
 
-using RenneVio.Exceptions;
 using RenneVio.Decorators;
 using RenneVio.BDOT500;
 using RenneVio.model;
@@ -75,9 +74,9 @@ namespace RenneVio.Commands
             // Any answer that matches neither keyword, a cancel included, leaves SelectedType
             // null, and drawing still goes on without a type.
             if (String.Equals(keyword, txts.get("IDS_SUWP_General")))
-            { SelectedType = GES_TypSUWP.GeneralContext; }
+            { SelectedType = GES_TypSUWP.ogolny; }
             else if (String.Equals(keyword, txts.get("IDS_SUWP_Local")))
-            { SelectedType = GES_TypSUWP.LocalHorizontalContext; }
+            { SelectedType = GES_TypSUWP.lokalny; }
             else
                 SelectedType = null;
         }

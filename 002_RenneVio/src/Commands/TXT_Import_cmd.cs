@@ -1,11 +1,7 @@
 using BDOT500.DataModel;
-using BDOT500.Drawers;
 using BDOT500.GML;
-using BDOT500.GML.Loaders;
-using BDOT500.GML.Readers;
 using BDOT500.Services.FeaturesProviders;
 using BDOT500.TXT;
-using BDOT500.XML;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -58,7 +54,7 @@ namespace RenneVio.Commands
             return _cmd;
         }
 
-        private List<BDOT500.DataModel.FeatureBase> data;
+        private List<global::BDOT500.DataModel.FeatureBase> data;
 
         public override ErrorStatus Evaluate()
         {

@@ -57,6 +57,26 @@ namespace RenneVio.Commands
             return ErrorStatus.OK;
         }
 
+        /// <summary>
+        /// Rewrites the features of the picked entity in the current format
+        /// (UpdateVersionGML.Update); a cancelled pick changes nothing.
+        /// </summary>
+        public override ErrorStatus Evaluate()
+        {
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            var entityOpt = new ZwSoft.ZwCAD.EditorInput.PromptEntityOptions("\n" + txts.get("IDS_UpdateVersion_Prompt"));
+            var entityRes = doc.Editor.GetEntity(entityOpt);
+            if (entityRes.Status != ZwSoft.ZwCAD.EditorInput.PromptStatus.OK)
+                return ErrorStatus.InvalidInput;
+            using (Transaction transaction = doc.Database.TransactionManager.StartTransaction())
+            {
+                ErrorStatus status = UpdateVersionGML.Update(entityRes.ObjectId, transaction);
+                if (status == ErrorStatus.OK)
+                    transaction.Commit();
+                return status;
+            }
+        }
+
         public override string cmdname()
         {
             return _cmd;

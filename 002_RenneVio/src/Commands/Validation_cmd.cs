@@ -87,7 +87,7 @@ namespace RenneVio.Commands
                 }
                 catch (UserBreakError)
                 {
-                    var dlg = new BDOT500.Validation.Control_dlg(ref controlList, _texts);
+                    var dlg = new global::BDOT500.Validation.Control_dlg(ref controlList, _texts);
                     dlg.ShowDialog();
                     ControlList.List = controlList;
                 }
@@ -152,6 +152,20 @@ namespace RenneVio.Commands
             }
 
             return ZwSoft.ZwCAD.Runtime.ErrorStatus.OK;
+        }
+
+        /// <summary>
+        /// Every feature stored on the selected entities, with the objects their presentations
+        /// point to (Map_DataStoreByXRecord.GetAllFeatures).
+        /// </summary>
+        private List<FeatureBase> GetFeatures(SelectionSet selection)
+        {
+            using (Transaction tr = HostApplicationServices.WorkingDatabase.TransactionManager.StartTransaction())
+            {
+                var features = Map_DataStoreByXRecord.GetFeatures(new ObjectIdCollection(selection.GetObjectIds()), tr);
+                tr.Commit();
+                return new List<FeatureBase>(features.Values);
+            }
         }
 
         private void selOptsCallBack(object sender, SelectionTextInputEventArgs e)

@@ -1,6 +1,5 @@
 using RenneVio.services;
 using RenneVio.services.Drawers;
-using RenneVio.services.Styles;
 using ZWLibrary;
 using ZwSoft.ZwCAD.Runtime;
 

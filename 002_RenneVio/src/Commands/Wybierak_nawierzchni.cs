@@ -39,7 +39,7 @@ namespace RenneVio.Commands
             string nieznak = select.Message;
             // The chosen keyword text is converted back to a surface kind before listeners are
             // notified.
-            Wybrany = nieznak.ZZnaku();
+            Wybrany = OT_RodzajNawierzchniExtensions.ZZnaku(nieznak);
             // With no subscribers nothing is raised, but Wybrany still holds the choice.
             SurfaceSelected?.Invoke(this, new NawierzchniaSelectedEventArgs(Wybrany));
             return ErrorStatus.OK;

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using BDOT500.DataModel;
 using RenneVio.services;
 using RenneVio.services.Drawers;
 using ZWLibrary;
@@ -19,7 +21,6 @@ using System.IO;
 
 using RenneVio;
 using RenneVio.Commands;
-using RenneVio.services.Decorators;
 
 
 #if NCAD
@@ -49,8 +50,38 @@ namespace RenneVio.Commands
             ErrorStatus status = AskForFileToLoadXML();
             // jeżeli nie wybrano pliku to opuszczamy
             if (status != ErrorStatus.OK) return status;
-            var importer = new services.Drawers.XML_Importer();
-            return importer.Execute(_filename, true);
+            List<FeatureBase> features = LoadFeatures(_filename);
+            // Without a reader of its own the file goes whole through the XML importer.
+            if (features == null)
+            {
+                var importer = new services.Drawers.XML_Importer();
+                return importer.Execute(_filename, true);
+            }
+            importCounter = 0;
+            ZWPrinter.Print($"\n{_texts.get("IDS_XML_ImportedObjects")} {features.Count}");
+            progressBar = new ZWLibrary.ProgressBar(ImporterTitle, features.Count);
+            DrawFeatures(features);
+            progressBar.Stop();
+            ZWPrinter.Print($"\n{_texts.get("IDS_XML_DrawedObjects")} {importCounter}");
+            return ErrorStatus.OK;
+        }
+
+        /// <summary>Title of the progress bar shown while the features are drawn.</summary>
+        protected virtual string ImporterTitle => "Import XML";
+
+        /// <summary>
+        /// The features of the file, or null when the subclass has no reader of its own and the
+        /// XML importer is to load and draw the file.
+        /// </summary>
+        protected virtual List<FeatureBase> LoadFeatures(string filename) => null;
+
+        protected virtual void DrawFeatures(List<FeatureBase> features) { }
+
+        /// <summary>Counts each drawn feature and steps the progress bar.</summary>
+        protected void OnFeatureDrawComplete(object sender, EventArgs e)
+        {
+            progressBar?.Step();
+            importCounter++;
         }
 
         protected ErrorStatus AskForFileToLoadXML()

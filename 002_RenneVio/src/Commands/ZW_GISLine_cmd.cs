@@ -45,6 +45,21 @@ namespace RenneVio.Commands
             return ErrorStatus.OK;
         }
 
+        /// <summary>
+        /// Draws the polyline, checks it with ValidateDrawed and formats it; a null id means the
+        /// user cancelled the drawing, so nothing is formatted.
+        /// </summary>
+        public override ErrorStatus Draw()
+        {
+            _entity = drawer.Get();
+            if (_entity.IsNull)
+                return ErrorStatus.UserBreak;
+            ErrorStatus error = ValidateDrawed();
+            if (error != ErrorStatus.OK)
+                return error;
+            return base.Draw();
+        }
+
     }
 
     /// <summary>

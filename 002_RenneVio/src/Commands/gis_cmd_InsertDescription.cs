@@ -5,7 +5,6 @@ using RenneVio.Decorators;
 using RenneVio.model;
 using RenneVio.services;
 using RenneVio.services.Cache;
-using RenneVio.services.MapsObjectCreator;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.Geometry;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using RenneVio.Decorators;
 using RenneVio.model;
 using RenneVio.services;
-using RenneVio.services.MapsObjectCreator;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.Geometry;

@@ -1,6 +1,7 @@
 using BDOT500.DataModel.Geometry;
-using GeoAPI.Geometries;
 using Library;
+using Coordinate = NetTopologySuite.Geometries.Coordinate;
+using RenneVio.services;
 
 namespace RenneVio.Decorators
 {

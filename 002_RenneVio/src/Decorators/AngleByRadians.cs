@@ -1,3 +1,4 @@
+using RenneVio.services;
 namespace RenneVio.Decorators
 {
     /// <summary>

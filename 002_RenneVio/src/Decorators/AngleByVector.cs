@@ -1,4 +1,5 @@
 using ZwSoft.ZwCAD.Geometry;
+using RenneVio.services;
 
 namespace RenneVio.Decorators
 {

@@ -1,7 +1,10 @@
 using BDOT500.DataModel;
+using RenneVio.services;
 
 namespace RenneVio.Decorators
 {
+    // Inside RenneVio, BDOT500 would name RenneVio.BDOT500; here it means the data model library.
+    using BDOT500 = global::BDOT500;
     /// <summary>
     /// Decorator data for utility network (GES) features whose code is fixed when the object is
     /// built, not derived from the feature.

@@ -10,7 +10,7 @@ namespace RenneVio.Decorators
     /// </summary>
     internal class DeDataSupk : DeDataGESSUPx
     {
-        public DeDataSupk() : base(GES_RodzajInneUrzadzTow.sUmocnieniaBrzegow, GESUTConstants.SUPK) { }
+        public DeDataSupk() : base(GES_RodzajInneUrzadzTow.komoraPodziemna, GESUTConstants.SUPK) { }
 
         protected override string kod => GESUTConstants.SUPK;
 

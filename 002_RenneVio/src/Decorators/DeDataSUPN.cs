@@ -6,11 +6,11 @@ using ZwSoft.ZwCAD.DatabaseServices;
 namespace RenneVio.Decorators
 {
     /// <summary>
-    /// Reads SUPN data of the above-ground kind back from a drawn entity.
+    /// Reads SUPN data of the cable support kind back from a drawn entity.
     /// </summary>
     internal class DeDataSupn : DeDataGESSUPx
     {
-        public DeDataSupn() : base(GES_RodzajInneUrzadzTow.sNaziemne, GESUTConstants.SUPN) { }
+        public DeDataSupn() : base(GES_RodzajInneUrzadzTow.podporaPrzewodow, GESUTConstants.SUPN) { }
 
         protected override string kod => GESUTConstants.SUPN;
 

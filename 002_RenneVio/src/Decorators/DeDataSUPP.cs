@@ -6,11 +6,11 @@ using ZwSoft.ZwCAD.DatabaseServices;
 namespace RenneVio.Decorators
 {
     /// <summary>
-    /// Reads SUPP data of the support kind back from a drawn entity.
+    /// Reads SUPP data of the overhead-line pole kind back from a drawn entity.
     /// </summary>
     internal class DeDataSupp : DeDataGESSUPx
     {
-        public DeDataSupp() : base(GES_RodzajInneUrzadzTow.sPodpory, GESUTConstants.SUPP) { }
+        public DeDataSupp() : base(GES_RodzajInneUrzadzTow.slupPrzewNapowietrznych, GESUTConstants.SUPP) { }
 
         protected override string kod => GESUTConstants.SUPP;
 

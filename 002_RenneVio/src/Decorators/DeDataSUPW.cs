@@ -2,7 +2,6 @@ using BDOT500.DataModel.GESUT;
 using BDOT500.DataModel.Geometry;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
-using GESA = RenneVio.services.GESUTAdditionals;
 
 namespace RenneVio.Decorators
 {
@@ -15,7 +14,7 @@ namespace RenneVio.Decorators
         /// The shape is stored after the base constructor runs, so it is unset while the base is
         /// being built.
         /// </summary>
-        public DeDataSupw(GES_KsztaltUrzadz ksztalt) : base(GES_RodzajInneUrzadzTow.sWiezyOslonowe, GESUTConstants.SUPW) { this.ksztalt = ksztalt; }
+        public DeDataSupw(GES_KsztaltUrzadz ksztalt) : base(GES_RodzajInneUrzadzTow.wlazDoKomoryKanalu, GESUTConstants.SUPW) { this.ksztalt = ksztalt; }
         protected override string kod
         {
             get

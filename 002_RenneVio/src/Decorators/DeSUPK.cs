@@ -2,7 +2,7 @@ using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
-using GESA = RenneVio.services.GESUTAdditionals;
+using RenneVio.BDOT500;
 
 namespace RenneVio.Decorators
 {
@@ -13,10 +13,10 @@ namespace RenneVio.Decorators
     {
 
         /// <summary>
-        /// The parameterless form reads SUPK data of the bank reinforcement kind from a drawn
+        /// The parameterless form reads SUPK data of the underground chamber kind from a drawn
         /// entity.
         /// </summary>
-        public DeSupk() : this(new DeDataGESSUPx(GES_RodzajInneUrzadzTow.sUmocnieniaBrzegow, GESUTConstants.SUPK))
+        public DeSupk() : this(new DeDataGESSUPx(GES_RodzajInneUrzadzTow.komoraPodziemna, GESUTConstants.SUPK))
         {
 
         }

@@ -2,7 +2,6 @@ using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
 using BDOT500.Model;
 using RenneVio.services;
-using GESA = RenneVio.services.GESUTAdditionals;
 
 namespace RenneVio.Decorators
 {

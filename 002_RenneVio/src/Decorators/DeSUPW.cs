@@ -2,7 +2,7 @@ using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
 using RenneVio.services;
 using ZwSoft.ZwCAD.DatabaseServices;
-using GESA = RenneVio.services.GESUTAdditionals;
+using RenneVio.BDOT500;
 
 namespace RenneVio.Decorators
 {
@@ -12,9 +12,9 @@ namespace RenneVio.Decorators
     internal class DeSupw : DeGESUTPoligon
     {
         /// <summary>
-        /// The parameterless form reads SUPW data of the tower-shield kind from a drawn entity.
+        /// The parameterless form reads SUPW data of the manhole kind from a drawn entity.
         /// </summary>
-        public DeSupw() : this(new DeDataGESSUPx(GES_RodzajInneUrzadzTow.sWiezyOslonowe, GESUTConstants.SUPW))
+        public DeSupw() : this(new DeDataGESSUPx(GES_RodzajInneUrzadzTow.wlazDoKomoryKanalu, GESUTConstants.SUPW))
         {
 
         }

@@ -1,7 +1,7 @@
 using BDOT500.DataModel.GESUT;
 using BDOT500.Model;
 using RenneVio.services;
-using GESA = RenneVio.services.GESUTAdditionals;
+using RenneVio.BDOT500;
 
 namespace RenneVio.Decorators
 {

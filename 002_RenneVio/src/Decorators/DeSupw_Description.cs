@@ -1,6 +1,6 @@
 using ZwSoft.ZwCAD.DatabaseServices;
-using GESA = RenneVio.services.GESUTAdditionals;
 using RenneVio.services;
+using RenneVio.BDOT500;
 
 namespace RenneVio.Decorators
 {

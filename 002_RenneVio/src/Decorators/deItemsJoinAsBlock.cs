@@ -4,7 +4,7 @@ using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZWLibrary;
-using ModelSheetsLibrary.dataProvider;
+using ZwSoft.ZwCAD.Runtime;
 
 namespace RenneVio.Decorators
 {

@@ -43,9 +43,10 @@ namespace RenneVio.Decorators
             return ErrorStatus.OK;
         }
 
-        public void Add(Decorator d)
+        public Decorators Add(Decorator d)
         {
             _decorators.Add(d);
+            return this;
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using BDOT500.Model;
-using BDOT500.Model.Names.EGiB;
 using BDOT500.DataModel.Geometry;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.DatabaseServices;
@@ -7,7 +6,6 @@ using RenneVio.services;
 using ZWLibrary;
 using BDOT500.DataModel;
 using ZwSoft.ZwCAD.Runtime;
-using BDOT500.Services.Geometry;
 using NetTopologySuite.Geometries;
 using RenneVio.Projections;
 

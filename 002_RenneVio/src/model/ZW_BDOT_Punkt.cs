@@ -1,6 +1,5 @@
 using BDOT500.Model;
 
-using GeoAPI.Geometries;
 
 using NetTopologySuite.Geometries;
 
@@ -43,7 +42,7 @@ namespace RenneVio.model
 			else if ((int)err == 379)
 			{
 				var importer = new BlockImporter();
-				err = importer.Import(punkt.Path, db, tr, ref recordId);
+				err = importer.Import(punkt.Path, db, tr, out recordId);
 				if (err != ErrorStatus.OK)
 				{
 					ZWPrinter.Print(err);

@@ -1,10 +1,7 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Model;
-using BDOT500.Model.Names.Datasets.PRNG;
-using BDOT500.Model.Names.EGiB;
 
-using GeoAPI.Geometries;
 
 using NetTopologySuite.Geometries;
 
@@ -17,7 +14,6 @@ using ZwSoft.ZwCAD.Runtime;
 using ZWLibrary;
 
 using RenneVio.services;
-using RenneVio.services.BlockDef.Common;
 
 namespace RenneVio.model
 {
@@ -89,9 +85,9 @@ namespace RenneVio.model
 				return;
 			pg.etykiety.ForEach(e =>
 			{
-				if ((e.geometria as BDOT500.DataModel.Geometry.Point).Geometry.Distance(oldpx) < 0.00001)
+				if ((e.geometria as global::BDOT500.DataModel.Geometry.Point).Geometry.Distance(oldpx) < 0.00001)
 				{
-					BDOT500.DataModel.Geometry.Point p = e.geometria as BDOT500.DataModel.Geometry.Point;
+					global::BDOT500.DataModel.Geometry.Point p = e.geometria as global::BDOT500.DataModel.Geometry.Point;
 
 					double x = position.X;
 					double y = position.Y;
@@ -109,7 +105,7 @@ namespace RenneVio.model
 		}
 		public string ReferencedId
 		{
-			get { return BDOT500.Services.ID_Reader.Get(DataStore.Get()); }
+			get { return global::BDOT500.Services.ID_Reader.Get(DataStore.Get()); }
 		}
 	}
 }

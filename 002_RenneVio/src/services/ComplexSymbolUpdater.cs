@@ -47,7 +47,7 @@ namespace RenneVio.services
         {
             // The marked axis polyline is the only entity kept. Everything else in the definition
             // is erased and then drawn again from it.
-            Polyline axis = BDOT500.DeBDOT500AxisMarker.FindIn(def, tr);
+            Polyline axis = RenneVio.BDOT500.DeBDOT500AxisMarker.FindIn(def, tr);
             // With no marked axis, nothing is erased, so a definition without a marker stays as it
             // was.
             if (axis == null) return;
@@ -62,32 +62,32 @@ namespace RenneVio.services
             // point.
             if (def.Name.Contains("OTDN"))
             {
-                new BDOT500.DeOtdnFormat().Decorate(axis, ref tr);
+                new RenneVio.BDOT500.DeOtdnFormat().Decorate(axis, ref tr);
                 return;
             }
             else if (def.Name.Contains("OTOO"))
             {
-                new BDOT500.DeOtooFence(PlugInApplication.Appdata.LinetypesPartsTemplates).Decorate(axis, ref tr);
+                new RenneVio.BDOT500.DeOtooFence(PlugInApplication.Appdata.LinetypesPartsTemplates).Decorate(axis, ref tr);
                 return;
             }
             else if (def.Name.Contains("OTKB"))
             {
-                new BDOT500.DeOtkbFence(PlugInApplication.Appdata.LinetypesPartsTemplates).Decorate(axis, ref tr);
+                new RenneVio.BDOT500.DeOtkbFence(PlugInApplication.Appdata.LinetypesPartsTemplates).Decorate(axis, ref tr);
                 return;
             }
             else if (def.Name.Contains("OTKY"))
             {
-                new BDOT500.DeOtkyFormat().Decorate(axis, ref tr);
+                new RenneVio.BDOT500.DeOtkyFormat().Decorate(axis, ref tr);
                 return;
             }
             else if (def.Name.Contains("OTKL"))
             {
-                new BDOT500.DeOtklFence(PlugInApplication.Appdata.LinetypesPartsTemplates).Decorate(axis, ref tr);
+                new RenneVio.BDOT500.DeOtklFence(PlugInApplication.Appdata.LinetypesPartsTemplates).Decorate(axis, ref tr);
                 return;
             }
             else if (def.Name.Contains("OTSW"))
             {
-                new BDOT500.DeOtswFence(PlugInApplication.Appdata.LinetypesPartsTemplates).Decorate(axis, ref tr);
+                new RenneVio.BDOT500.DeOtswFence(PlugInApplication.Appdata.LinetypesPartsTemplates).Decorate(axis, ref tr);
                 return;
             }
         }
@@ -108,7 +108,7 @@ namespace RenneVio.services
             {
                 if (_top == null)
                 {
-                    _top = new BDOT500.DeSlopeTopMarker().FindIn(def, tr);
+                    _top = new RenneVio.BDOT500.DeSlopeTopMarker().FindIn(def, tr);
                 }
                 return _top;
             }
@@ -120,7 +120,7 @@ namespace RenneVio.services
             {
                 if (_bottom == null)
                 {
-                    _bottom = new BDOT500.DeSlopeBottomMarker().FindIn(def, tr);
+                    _bottom = new RenneVio.BDOT500.DeSlopeBottomMarker().FindIn(def, tr);
                 }
                 return _bottom;
             }
@@ -137,7 +137,7 @@ namespace RenneVio.services
         /// </summary>
         internal override bool IsValid()
         {
-            if (!new BDOT500.DeSlopeMarker().IsMarked(id, tr)) return false;
+            if (!new RenneVio.BDOT500.DeSlopeMarker().IsMarked(id, tr)) return false;
             if (Top == null) return false;
             if (Bottom == null) return false;
             return true;
@@ -158,22 +158,22 @@ namespace RenneVio.services
             new Entities(toErase.ToArray()).Erase();
             if (def.Name.Contains("OTWW"))
             {
-                new BDOT500.DeOtww(PlugInApplication.Appdata.LinetypesPartsTemplates, new BDOT500.DeOtwwData(), null).Decorate(top, bottom, ref tr);
+                new RenneVio.BDOT500.DeOtww(PlugInApplication.Appdata.LinetypesPartsTemplates, new RenneVio.BDOT500.DeOtwwData(), null).Decorate(top, bottom, ref tr);
                 return;
             }
             else if (def.Name.Contains("OTWG"))
             {
-                new BDOT500.DeOtwg(PlugInApplication.Appdata.LinetypesPartsTemplates, new BDOT500.DeOtwgData(), null).Decorate(top, bottom, ref tr);
+                new RenneVio.BDOT500.DeOtwg(PlugInApplication.Appdata.LinetypesPartsTemplates, new RenneVio.BDOT500.DeOtwgData(), null).Decorate(top, bottom, ref tr);
                 return;
             }
             else if (def.Name.Contains("OTRU"))
             {
-                new BDOT500.DeOtru(new BDOT500.DeOtruData(), null).Decorate(top, bottom, ref tr);
+                new RenneVio.BDOT500.DeOtru(new RenneVio.BDOT500.DeOtruData(), null).Decorate(top, bottom, ref tr);
                 return;
             }
             else if (def.Name.Contains("OTRK"))
             {
-                new BDOT500.DeOtrk(PlugInApplication.Appdata.LinetypesPartsTemplates, new BDOT500.DeOtrkData(), null).Decorate(top, bottom, ref tr);
+                new RenneVio.BDOT500.DeOtrk(PlugInApplication.Appdata.LinetypesPartsTemplates, new RenneVio.BDOT500.DeOtrkData(), null).Decorate(top, bottom, ref tr);
                 return;
             }
         }

@@ -4,7 +4,6 @@ using ZwSoft.ZwCAD.Geometry;
 using BDOT500.DataModel;
 using BDOT500.Model;
 using RenneVio.BDOT500;
-using BDOT500.GML.BT;
 
 
 namespace RenneVio.services

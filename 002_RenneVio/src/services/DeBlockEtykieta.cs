@@ -1,5 +1,4 @@
 using BDOT500.DataModel;
-using BDOT500.DataModel.ExtendedData.Model.Structs;
 using Library.Exceptions;
 using RenneVio.Decorators;
 using ZM = ZWLibrary.Blocks;

@@ -2,6 +2,7 @@ using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
+using RenneVio.Decorators;
 
 namespace RenneVio.services
 {

@@ -5,6 +5,7 @@ using BDOT500.DataModel.Geometry;
 using ZWLibrary;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Runtime;
+using Curve = ZwSoft.ZwCAD.DatabaseServices.Curve;
 
 namespace RenneVio.services
 {

@@ -10,7 +10,7 @@ namespace RenneVio.services
     {
         public DeEgibDescription (double txtSize, TextProvider txt, DeDataLabel data, string kod) : base(txtSize, txt, data, kod)
         {
-            this.Add(new BDOT500.DeEGIBColor());
+            this.Add(new RenneVio.BDOT500.DeEGIBColor());
         }
     }
 }

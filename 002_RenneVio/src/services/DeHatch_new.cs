@@ -10,7 +10,6 @@ using RenneVio.BDOT500;
 using RenneVio.Decorators;
 using Exception = System.Exception;
 using F = Library.Functions;
-using utils = RenneVio.utils;
 
 namespace RenneVio.services
 {

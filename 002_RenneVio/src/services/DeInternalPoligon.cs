@@ -67,7 +67,7 @@ namespace RenneVio.services
                 // as success.
                 return 0;
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 return 0;
             }

@@ -1,9 +1,4 @@
-using BDOT500.DataModel.Attribute;
-using BDOT500.DataModel.Attribute.ENUM;
-using BDOT500.DataModel.Geometry.PointOrCurve;
 using BDOT500.DataModel.OG;
-using BDOT500.GML.Common.classes;
-using BDOT500.GML.Common.DataModel;
 
 using RenneVio.Decorators;
 

@@ -7,6 +7,7 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
+using Core = ZwSoft.ZwCAD.ApplicationServices.Core;
 
 namespace RenneVio.services
 {
@@ -14,7 +15,7 @@ namespace RenneVio.services
     /// Base for sketches drawn as a temporary block: Get runs the sketch and returns the first
     /// exploded entity.
     /// </summary>
-    abstract class DrawEntity : EntityProvider
+    abstract partial class DrawEntity : EntityProvider
     {
         protected ITextProvider txts;
         protected JigSketch sketch;

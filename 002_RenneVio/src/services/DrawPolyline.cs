@@ -6,6 +6,7 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
+using Core = ZwSoft.ZwCAD.ApplicationServices.Core;
 
 namespace RenneVio.services
 {
@@ -52,7 +53,7 @@ namespace RenneVio.services
 
                 return _result;
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 // Errors are printed and turned into ObjectId.Null, so callers see no exception.
                 ZWPrinter.Print(ex.Message);

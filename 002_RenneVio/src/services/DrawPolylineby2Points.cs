@@ -39,7 +39,7 @@ namespace RenneVio.services
 
                 return _result;
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 ZWPrinter.Print(ex.Message);
                 return ObjectId.Null;

@@ -7,6 +7,7 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
+using Core = ZwSoft.ZwCAD.ApplicationServices.Core;
 
 namespace RenneVio.services
 {

@@ -162,54 +162,54 @@ namespace RenneVio.services
 		}
 		FeatureDrawer Create( GES_InneUrzadzeniaTowarzyszace ut )
 		{
-			// Only the sewer and water kinds split on geometry. Every other kind uses one drawer
+			// Only the SUPK and SUPW kinds split on geometry. Every other kind uses one drawer
 			// whatever its geometry. Kinds not listed return null.
 			switch ( ut.rodzajUrzadzenia )
 			{
-				case GES_RodzajInneUrzadzTow.kanalizacyjna:
+				case GES_RodzajInneUrzadzTow.komoraPodziemna:
 					if ( ut.geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUPK_point_drawer( ut, _tr );
 					return new SUPK_drawer( ut, _tr );
-				case GES_RodzajInneUrzadzTow.wodociagowa:
+				case GES_RodzajInneUrzadzTow.wlazDoKomoryKanalu:
 					if ( ut.geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUPW_point_drawer( ut, _tr );
 					return new SUPW_drawer( ut, _tr );
-				case GES_RodzajInneUrzadzTow.gazowa:
+				case GES_RodzajInneUrzadzTow.slupPrzewNapowietrznych:
 					return new SUPP_drawer( ut, _tr );
-				case GES_RodzajInneUrzadzTow.elektroenergetyczna:
+				case GES_RodzajInneUrzadzTow.slupTrakcyjny:
 					return new SUPY_drawer( ut, _tr );
-				case GES_RodzajInneUrzadzTow.telekomunikacyjna:
+				case GES_RodzajInneUrzadzTow.podporaPrzewodow:
 					return new SUPN_drawer( ut, _tr );
-				case GES_RodzajInneUrzadzTow.srodekOchrony:
+				case GES_RodzajInneUrzadzTow.budowlaPodziemna:
 					return new SUPB_drawer( ut, _tr );
 			}
 			return null;
 		}
 		/// <summary>
-		/// Most water devices always get a point drawer. Only other water connections split on
+		/// Most water devices always get a point drawer. Only technical devices (SUWU) split on
 		/// geometry.
 		/// </summary>
 		FeatureDrawer Create( GES_UrzadzeniaSiecWodociagowa u )
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzajUrzadzWod.zbiorczyPomiarWodyPitnej:
+				case GES_RodzajUrzadzWod.zdrojUliczny:
 					return new SUWD_point_drawer( u, _tr );
-				case GES_RodzajUrzadzWod.hydrantPrzeciwpozarowy:
+				case GES_RodzajUrzadzWod.studniaGlebinowa:
 					return new SUWG_point_drawer( u, _tr );
-				case GES_RodzajUrzadzWod.studniaWodociagowa:
+				case GES_RodzajUrzadzWod.hydrant:
 					return new SUWH_point_drawer( u, _tr );
-				case GES_RodzajUrzadzWod.przyrzadPomiarowy:
+				case GES_RodzajUrzadzWod.hydrofonia:
 					return new SUWR_drawer( u, _tr );
-				case GES_RodzajUrzadzWod.zawor:
+				case GES_RodzajUrzadzWod.studniaZwykla:
 					return new SUWS_point_drawer( u, _tr );
-				case GES_RodzajUrzadzWod.inneZlaczeWodociagowe:
+				case GES_RodzajUrzadzWod.urzadzenieTechniczne:
 					// Point geometry gets the point drawer. Any other geometry, including null,
 					// gets the line/area drawer.
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUWU_point_drawer( u, _tr );
 					return new SUWU_drawer( u, _tr );
-				case GES_RodzajUrzadzWod.zestawOdwadniajacy:
+				case GES_RodzajUrzadzWod.zasuwaZawor:
 					return new SUWW_point_drawer( u, _tr );
 			}
 			return null;
@@ -221,15 +221,15 @@ namespace RenneVio.services
 		{
 			switch ( ug.rodzajUrzadzenia )
 			{
-				case GES_RodzajUrzadzGaz.inneZlaczeGazowe:
+				case GES_RodzajUrzadzGaz.urzadzenieTechniczne:
 					return new SUGU_drawer( ug, _tr );
-				case GES_RodzajUrzadzGaz.odwadniacz:
+				case GES_RodzajUrzadzGaz.zasuwaZawor:
 					return new SUGW_drawer( ug, _tr );
-				case GES_RodzajUrzadzGaz.stacja:
+				case GES_RodzajUrzadzGaz.szafaGazowaKontener:
 					return new SUGS_drawer( ug, _tr );
-				case GES_RodzajUrzadzGaz.szafka:
+				case GES_RodzajUrzadzGaz.stacjaGazowa:
 					return new SUGN_drawer( ug, _tr );
-				case GES_RodzajUrzadzGaz.zawor:
+				case GES_RodzajUrzadzGaz.zbiornikGazu:
 					return new SUGV_drawer( ug, _tr );
 			}
 			return null;
@@ -242,64 +242,64 @@ namespace RenneVio.services
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzajUrzadzKanal.inneZlaczeKanalizacyjne:
+				case GES_RodzajUrzadzKanal.urzadzenieTechniczne:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUKU_point_drawer( u, _tr );
 					return new SUKU_drawer( u, _tr );
-				case GES_RodzajUrzadzKanal.przelew:
+				case GES_RodzajUrzadzKanal.zasuwaZawor:
 					return new SUKW_point_drawer( u, _tr );
 				case GES_RodzajUrzadzKanal.studniaKanalizacyjna:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUKS_point_drawer( u, _tr );
 					return new SUKS_drawer( u, _tr );
-				case GES_RodzajUrzadzKanal.szachtOgrodzony:
+				case GES_RodzajUrzadzKanal.kratkaSciekowa:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUKK_point_drawer( u, _tr );
 					return new SUKK_drawer( u, _tr );
-				case GES_RodzajUrzadzKanal.cieczTechnologiczna:
+				case GES_RodzajUrzadzKanal.odwodnienieLiniowe:
 					return new SUKL_drawer( u, _tr );
-				case GES_RodzajUrzadzKanal.separator:
+				case GES_RodzajUrzadzKanal.osadnikSzambo:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUKM_point_drawer( u, _tr );
 					return new SUKM_drawer( u, _tr );
-				case GES_RodzajUrzadzKanal.studzienkaDeszczowa:
+				case GES_RodzajUrzadzKanal.przydomowaOczyszczalniaSciekow:
 					return new SUKD_drawer( u, _tr );
-				case GES_RodzajUrzadzKanal.zaworKanalizacji:
+				case GES_RodzajUrzadzKanal.wylotKanalu:
 					return new SUKE_point_drawer( u, _tr );
-				case GES_RodzajUrzadzKanal.zbiornikOczyszczalni:
+				case GES_RodzajUrzadzKanal.przepomopownia:
 					return new SUKN_drawer( u, _tr );
 			}
 			return null;
 		}
 		/// <summary>
-		/// Street lamps and measurement sources always get a point drawer. The other listed kinds
+		/// SUEL and SUET always get a point drawer. The other listed kinds
 		/// split on geometry.
 		/// </summary>
 		FeatureDrawer Create( GES_UrzadzeniaSiecElektroenergetyczna u )
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzajUrzadzElektr.anteny:
+				case GES_RodzajUrzadzElektr.turbinaWiatrowa:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUEA_point_drawer( u, _tr );
 					return new SUEA_drawer( u, _tr );
-				case GES_RodzajUrzadzElektr.lampaUliczna:
+				case GES_RodzajUrzadzElektr.stacjaLadowaniaPojazdowElektr:
 					return new SUEL_point_drawer( u, _tr );
-				case GES_RodzajUrzadzElektr.muf:
+				case GES_RodzajUrzadzElektr.masztOswietleniowy:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUEM_point_drawer( u, _tr );
 					return new SUEM_drawer( u, _tr );
-				case GES_RodzajUrzadzElektr.przyrzadPomiarowy:
+				case GES_RodzajUrzadzElektr.szafaElektroenergetycznaKontener:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUES_point_drawer( u, _tr );
 					return new SUES_drawer( u, _tr );
-				case GES_RodzajUrzadzElektr.skrzyzowanieZlaczUliczny:
+				case GES_RodzajUrzadzElektr.latarnia:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUEO_point_drawer( u, _tr );
 					return new SUEO_drawer( u, _tr );
-				case GES_RodzajUrzadzElektr.zrodloPomiarowe:
+				case GES_RodzajUrzadzElektr.stacjaTransformatorowa:
 					return new SUET_point_drawer( u, _tr );
-				case GES_RodzajUrzadzElektr.zlaczeElektroenergetyczne:
+				case GES_RodzajUrzadzElektr.urzadzenieTechniczne:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUEU_point_drawer( u, _tr );
 					return new SUEU_drawer( u, _tr );
@@ -315,36 +315,36 @@ namespace RenneVio.services
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzajUrzadzCiepl.zlaczeCieplownicze:
+				case GES_RodzajUrzadzCiepl.urzadzenieTechniczne:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUCU_point_drawer( u, _tr );
 					return new SUCU_drawer( u, _tr );
-				case GES_RodzajUrzadzCiepl.zawor:
+				case GES_RodzajUrzadzCiepl.zasuwaZawor:
 					return new SUCW_point_drawer( u, _tr );
 			}
 
 			return null;
 		}
 		/// <summary>
-		/// A telecom manhole always gets a point drawer. The other listed kinds split on geometry.
+		/// SUTK always gets a point drawer. The other listed kinds split on geometry.
 		/// </summary>
 		FeatureDrawer Create( GES_UrzadzeniaSiecTelekomunikacyjna u )
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzajUrzadzTelekom.inneZlaczeTelekomunikacyjne:
+				case GES_RodzajUrzadzTelekom.urzadzenieTechniczne:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUTU_point_drawer( u, _tr );
 					return new SUTU_drawer( u, _tr );
-				case GES_RodzajUrzadzTelekom.slupTelekomunikacji:
+				case GES_RodzajUrzadzTelekom.szafaTelekomunikacyjnaKontener:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUTS_point_drawer( u, _tr );
 					return new SUTS_drawer( u, _tr );
-				case GES_RodzajUrzadzTelekom.szafaUliczna:
+				case GES_RodzajUrzadzTelekom.wiezaTelekomunikacyjna:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUTW_point_drawer( u, _tr );
 					return new SUTW_drawer( u, _tr );
-				case GES_RodzajUrzadzTelekom.studzienkaTelekomunikacyjna:
+				case GES_RodzajUrzadzTelekom.slupekTelekomunikacyjny:
 					return new SUTK_point_drawer( u, _tr );
 			}
 
@@ -359,7 +359,7 @@ namespace RenneVio.services
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzajUrzadzSpecj.zlaczeSpecjalne:
+				case GES_RodzajUrzadzSpecj.urzadzenieTechniczne:
 					if ( ( (GES_UrzadzenieZwiazaneZPrzewodami)u ).geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new SUSU_point_drawer( u, _tr );
 					return new SUSU_drawer( u, _tr );
@@ -375,9 +375,9 @@ namespace RenneVio.services
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzUrzadzTowLiniowe.linia:
+				case GES_RodzUrzadzTowLiniowe.kanalTechnologiczny:
 					return new SULL_drawer( u, _tr );
-				case GES_RodzUrzadzTowLiniowe.osWiazki:
+				case GES_RodzUrzadzTowLiniowe.obudowaOchronna:
 					return new SULO_drawer( u, _tr );
 			}
 
@@ -424,58 +424,58 @@ namespace RenneVio.services
 		{
 			switch ( budowla.rodzajBudowli )
 			{
-				case OT_RodzajBudowli.OTDK_basen:
+				case OT_RodzajBudowli.chlodniaKominowa:
 					return new OTDK_drawer( budowla, _tr );
-				case OT_RodzajBudowli.OTDO_obiekt:
+				case OT_RodzajBudowli.kominPrzemyslowy:
 					return new OTDO_drawer( budowla, _tr );
-				case OT_RodzajBudowli.OTDC_cmentarz:
+				case OT_RodzajBudowli.wiezaCisnien:
 					return new OTDC_drawer( budowla, _tr );
-				case OT_RodzajBudowli.OTDZ_zbiornik:
+				case OT_RodzajBudowli.wiezaPrzeciwpozarowa:
 					return new OTDZ_drawer( budowla, _tr );
-				case OT_RodzajBudowli.OTDS_mur:
+				case OT_RodzajBudowli.wiezaSzybuKopalnianego:
 					return new OTDS_drawer( budowla, _tr );
-				case OT_RodzajBudowli.OTDW_tama:
+				case OT_RodzajBudowli.wiezaWidokowa:
 					return new OTDW_drawer( budowla, _tr );
-				case OT_RodzajBudowli.OTDB_szyb:
+				case OT_RodzajBudowli.zbiornikSilos:
 					return new OTDB_drawer( budowla, _tr );
-				case OT_RodzajBudowli.OTDA_schody:
+				case OT_RodzajBudowli.wiata:
 					return new OTDA_drawer( budowla, _tr );
-				case OT_RodzajBudowli.OTDM_jezdnia:
+				case OT_RodzajBudowli.smietnik:
 					return new OTDM_drawer( budowla, _tr );
-				case OT_RodzajBudowli.OTDF_fontanna:
+				case OT_RodzajBudowli.figuraKrzyz:
 					return new OTDF_point_drawer( budowla, _tr );
-				case OT_RodzajBudowli.OTDT_reklama:
+				case OT_RodzajBudowli.fontanna:
 					return new OTDT_drawer( budowla, _tr );
-				case OT_RodzajBudowli.OTDP_park:
+				case OT_RodzajBudowli.pomnik:
 					return new OTDP_drawer( budowla, _tr );
-				case OT_RodzajBudowli.OTDR_perony:
-					// The platform drawer is the only one here that receives the linetype path
+				case OT_RodzajBudowli.ruinaZabytkowa:
+					// The OTDR drawer is the only one here that receives the linetype path
 					// given to the constructor.
 					return new OTDR_drawer( linetypesPath, budowla, _tr );
-				case OT_RodzajBudowli.OTDN_zadaszenie:
-					// Drawer selection for roofing is delegated to a separate factory.
+				case OT_RodzajBudowli.scianaOporowa:
+					// Drawer selection for OTDN is delegated to a separate factory.
 					return OTDN_drawersFactory.Create( budowla, _tr );
-				case OT_RodzajBudowli.OTDD_dach:
-					// A roof with Point geometry gets the point drawer. Any other geometry gets
+				case OT_RodzajBudowli.podpora:
+					// An OTDD object with Point geometry gets the point drawer. Any other geometry gets
 					// the area drawer.
 					if ( budowla.geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new OTDD_point_drawer( budowla, _tr );
 					return new OTDD_drawer( budowla, _tr );
-				case OT_RodzajBudowli.OTDI_lozaWielopoziomowe:
+				case OT_RodzajBudowli.innaBudowla:
 					return new OTDI_drawer( budowla, _tr );
 			}
 			return null;
 		}
 
 		/// <summary>
-		/// Only registered buildings and buildings under construction are drawn. Any other status
+		/// Only existing buildings and buildings under construction are drawn. Any other status
 		/// returns null.
 		/// </summary>
 		FeatureDrawer Create( OT_BudynekNiewykazanyWEGIB budynek )
 		{
 			switch ( budynek.status )
 			{
-				case OT_StatusBudynku.zewidencjonowany:
+				case OT_StatusBudynku.istniejacy:
 					return new OTBU_drawer( budynek, _tr );
 				case OT_StatusBudynku.wBudowie:
 					return new OTBB_drawer( budynek, _tr );
@@ -487,17 +487,17 @@ namespace RenneVio.services
 		{
 			switch ( blok.rodzajBloku )
 			{
-				case OT_RodzajBloku.OTBN_budynekMieszkalny:
+				case OT_RodzajBloku.kondygnacjeNadziemne:
 					return new OTBN_drawer( blok, _tr );
-				case OT_RodzajBloku.OTBP_budynekPrzemyslowy:
+				case OT_RodzajBloku.kondygnacjePodziemne:
 					return new OTBP_drawer( blok, _tr );
-				case OT_RodzajBloku.OTBL_budynekLeczenia:
+				case OT_RodzajBloku.lacznik:
 					return new OTBL_drawer( blok, _tr );
-				case OT_RodzajBloku.OTBA_budynekWystepowaniaLubWychowywaniaZwierzat:
+				case OT_RodzajBloku.nawis:
 					return new OTBA_drawer( blok, _tr );
-				case OT_RodzajBloku.OTBZ_budynekBezpieczenstwa:
+				case OT_RodzajBloku.przejazdPrzezBudynek:
 					return new OTBZ_drawer( blok, _tr );
-				case OT_RodzajBloku.OTBY_budynekWielofunkcyjny:
+				case OT_RodzajBloku.inny:
 					return new OTBY_drawer( blok, _tr );
 			}
 			return null;
@@ -507,40 +507,40 @@ namespace RenneVio.services
 		{
 			switch ( komunikacja.rodzajObiektu )
 			{
-				case OT_RodzajKomunikacja.OTKJ_kolej:
+				case OT_RodzajKomunikacja.jezdnia:
 					return new OTKJ_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKC_chodnik:
+				case OT_RodzajKomunikacja.chodnik:
 					return new OTKC_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKA_drogaPodJezdnia:
+				case OT_RodzajKomunikacja.rampa:
 					return new OTKA_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKR_przystanekKomunikacyjny:
+				case OT_RodzajKomunikacja.rowPrzydrozny:
 					return new OTKR_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKB_trawnik:
+				case OT_RodzajKomunikacja.barieraOchronna:
 					return new OTKB_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKE_placPostojowy:
+				case OT_RodzajKomunikacja.estakada:
 					return new OTKE_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKG_drogaGruntowa:
+				case OT_RodzajKomunikacja.drogaRowerow:
 					return new OTKG_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKI_park:
+				case OT_RodzajKomunikacja.innyObiektKomunikacyjny:
 					return new OTKI_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKK_przejazd:
+				case OT_RodzajKomunikacja.kraweznik:
 					return new OTKK_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKM_sciezkaRowerowa:
+				case OT_RodzajKomunikacja.most:
 					return new OTKM_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKN_niezdefiniowanyObiektKomunikacyjny:
+				case OT_RodzajKomunikacja.peron:
 					return new OTKN_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKT_torowisko:
+				case OT_RodzajKomunikacja.tor:
 					return new OTKT_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKS_przebiegTrasyNaPrzeprawieMostowC:
+				case OT_RodzajKomunikacja.schodyWCiaguKomunikacyjnym:
 					return new OTKS_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKU_promenada:
+				case OT_RodzajKomunikacja.obszarUtwardzony:
 					return new OTKU_drawer( komunikacja, _tr );
-				// Stairs and promenade are built with the same drawer class.
-				case OT_RodzajKomunikacja.OTKW_schody:
+				// OTKU and OTKW are built with the same drawer class.
+				case OT_RodzajKomunikacja.wiadukt:
 					return new OTKU_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKY_sciezka:
+				case OT_RodzajKomunikacja.ekranAkustyczny:
 					return new OTKY_drawer( komunikacja, _tr );
-				case OT_RodzajKomunikacja.OTKZ_dojscie:
+				case OT_RodzajKomunikacja.przepust:
 					return new OTKZ_drawer( komunikacja, _tr );
 			}
 			return null;
@@ -550,25 +550,25 @@ namespace RenneVio.services
 		{
 			switch ( obiektZwiazany.rodzajObiektu )
 			{
-				case OT_RodzajObiektuZwiazanegoZBudynkiem.OTBT_okap:
+				case OT_RodzajObiektuZwiazanegoZBudynkiem.taras:
 					return new OTBT_drawer( obiektZwiazany, _tr );
-				case OT_RodzajObiektuZwiazanegoZBudynkiem.OTBW_schody:
+				case OT_RodzajObiektuZwiazanegoZBudynkiem.werandaGanek:
 					return new OTBW_drawer( obiektZwiazany, _tr );
-				case OT_RodzajObiektuZwiazanegoZBudynkiem.OTBI_insolacja:
+				case OT_RodzajObiektuZwiazanegoZBudynkiem.wiatrolap:
 					return new OTBI_drawer( obiektZwiazany, _tr );
-				case OT_RodzajObiektuZwiazanegoZBudynkiem.OTBS_schodyGeodezyjne:
+				case OT_RodzajObiektuZwiazanegoZBudynkiem.schody:
 					return new OTBS_drawer( obiektZwiazany, _tr );
-				case OT_RodzajObiektuZwiazanegoZBudynkiem.OTBO_obiektTrwaleZwiazany:
+				case OT_RodzajObiektuZwiazanegoZBudynkiem.podporaZwiazanaZBudynkiem:
 					// A point object gets the point drawer. Any other geometry gets the general
 					// drawer.
 					if ( obiektZwiazany.geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new OTBO_Point_drawer( obiektZwiazany, _tr );
 					return new OTBO_drawer( obiektZwiazany, _tr );
-				case OT_RodzajObiektuZwiazanegoZBudynkiem.OTBR_taras:
+				case OT_RodzajObiektuZwiazanegoZBudynkiem.rampa:
 					return new OTBR_drawer( obiektZwiazany, _tr );
-				case OT_RodzajObiektuZwiazanegoZBudynkiem.OTBJ_niszaOkienna:
+				case OT_RodzajObiektuZwiazanegoZBudynkiem.wjazdDoPodziemia:
 					return new OTBJ_drawer( obiektZwiazany, _tr );
-				case OT_RodzajObiektuZwiazanegoZBudynkiem.OTBD_daszek:
+				case OT_RodzajObiektuZwiazanegoZBudynkiem.podjazdDlaOsobNiepelnosprawnych:
 					return new OTBD_drawer( obiektZwiazany, _tr );
 			}
 			return null;
@@ -578,11 +578,11 @@ namespace RenneVio.services
 		{
 			switch ( ogrodzenie.rodzaj )
 			{
-				case OT_RodzajOgrodzenia.OTOO_ogrodzenie:
+				case OT_RodzajOgrodzenia.ogrodzenieTrwale:
 					return new OTOO_drawer( ogrodzenie, _tr );
-				case OT_RodzajOgrodzenia.OTOF_slupek:
+				case OT_RodzajOgrodzenia.furtka:
 					return new OTOF_drawer( ogrodzenie, _tr );
-				case OT_RodzajOgrodzenia.OTOB_bramaWjazdowa:
+				case OT_RodzajOgrodzenia.brama:
 					return new OTOB_drawer( ogrodzenie, _tr );
 			}
 			return null;
@@ -592,9 +592,9 @@ namespace RenneVio.services
 		{
 			switch ( rzedna.rodzajRzednej )
 			{
-				case OT_RodzajRzednej.OTRN_rzednaTerenu:
+				case OT_RodzajRzednej.rzednaNaturalna:
 					return new OTRN_drawer( rzedna, _tr );
-				case OT_RodzajRzednej.OTRS_rzednaWody:
+				case OT_RodzajRzednej.rzednaSztuczna:
 					return new OTRS_drawer( rzedna, _tr );
 			}
 			return null;
@@ -604,9 +604,9 @@ namespace RenneVio.services
 		{
 			switch ( skarpa.rodzajSkarpy )
 			{
-				case OT_RodzajSkarpy.OTRU_urwisko:
+				case OT_RodzajSkarpy.skarpaUmocniona:
 					return new OTRU_drawer( skarpa, _tr );
-				case OT_RodzajSkarpy.OTRK_skarpa:
+				case OT_RodzajSkarpy.skarpaNieumocniona:
 					// The slope drawer takes the linetype path from application-wide data, not
 					// from the path given to this factory.
 					return new OTRK_drawer( PlugInApplication.Appdata.LinetypesPath, skarpa, _tr );
@@ -618,15 +618,15 @@ namespace RenneVio.services
 		{
 			switch ( sport.RodzajObiektu )
 			{
-				case OT_RodzajObiektuSport.OTSB_bieznia:
+				case OT_RodzajObiektuSport.basenOdkryty:
 					return new OTSB_drawer( sport, _tr );
-				case OT_RodzajObiektuSport.OTSP_boiskoSportowe:
+				case OT_RodzajObiektuSport.placSportowy:
 					return new OTSP_drawer( sport, _tr );
-				case OT_RodzajObiektuSport.OTSZ_terenZabaw:
+				case OT_RodzajObiektuSport.placGierIZabaw:
 					return new OTSZ_drawer( sport, _tr );
-				case OT_RodzajObiektuSport.OTSW_oczkoWodne:
+				case OT_RodzajObiektuSport.wyciagNarciarski:
 					return new OTSW_drawer( sport, _tr );
-				case OT_RodzajObiektuSport.OTSI_obiektSportowyLiniowyPowierzchniowy:
+				case OT_RodzajObiektuSport.innyObiektSportowy:
 					return new OTSI_drawer( sport, _tr );
 			}
 			return null;
@@ -636,29 +636,29 @@ namespace RenneVio.services
 		{
 			switch ( wody.rodzajObiektu )
 			{
-				case OT_RodzajWody.OTWP_kanal:
+				case OT_RodzajWody.wodaPlynaca:
 					return new OTWP_drawer( wody, _tr );
-				case OT_RodzajWody.OTWI_linie:
-					// For line-type water objects, a point gets the point drawer and any other
+				case OT_RodzajWody.innyObiekt:
+					// For OTWI objects, a point gets the point drawer and any other
 					// geometry gets the line drawer.
 					if ( wody.geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new OTWI_Point_drawer( wody, _tr );
 					return new OTWI_drawer( wody, _tr );
-				case OT_RodzajWody.OTWJ_oczkoWodne:
+				case OT_RodzajWody.jaz:
 					return new OTWJ_drawer( wody, _tr );
-				case OT_RodzajWody.OTWL_rzeka:
+				case OT_RodzajWody.sluza:
 					return new OTWL_drawer( wody, _tr );
-				case OT_RodzajWody.OTWM_malaWodaE:
+				case OT_RodzajWody.rowMelioracyjny:
 					return new OTWM_drawer( wody, _tr );
-				case OT_RodzajWody.OTWO_wodaStojacaNiewyrPowierzchniowo:
+				case OT_RodzajWody.pomostMolo:
 					return new OTWO_drawer( wody, _tr );
-				case OT_RodzajWody.OTWS_morze:
+				case OT_RodzajWody.wodaStojaca:
 					return new OTWS_drawer( wody, _tr );
-				case OT_RodzajWody.OTWT_woda:
+				case OT_RodzajWody.ostroga:
 					return new OTWT_drawer( wody, _tr );
-				case OT_RodzajWody.OTWW_wodaStojacaWyrPowierzchniowo:
+				case OT_RodzajWody.walPrzeciwpowodziowy:
 					return new OTWW_drawer( wody, _tr );
-				case OT_RodzajWody.OTWZ_zbiornikPrzemyslowy:
+				case OT_RodzajWody.zapora:
 					return new OTWZ_drawer( wody, _tr );
 			}
 			return null;
@@ -668,20 +668,20 @@ namespace RenneVio.services
 		{
 			switch ( zagospodarowanie.rodzaj )
 			{
-				case OT_RodzajZagospod.OTZZ_ogrod:
+				case OT_RodzajZagospod.terenZalesiony:
 					return new OTZZ_drawer( zagospodarowanie, _tr );
-				case OT_RodzajZagospod.OTZK_granicaPunktowa:
+				case OT_RodzajZagospod.zadrzewienieZakrzewienie:
 					return new OTZK_drawer( zagospodarowanie, _tr );
-				case OT_RodzajZagospod.OTZC_sadowniczy:
+				case OT_RodzajZagospod.cmentarz:
 					return new OTZC_drawer( zagospodarowanie, _tr );
-				case OT_RodzajZagospod.OTZT_obiektTechnologiczny:
+				case OT_RodzajZagospod.trawnik:
 					return new OTZT_drawer( zagospodarowanie, _tr );
-				case OT_RodzajZagospod.OTZL_obiektLiniowy:
+				case OT_RodzajZagospod.drzewoLisciaste:
 					return new OTZL_drawer( zagospodarowanie, _tr );
-				case OT_RodzajZagospod.OTZG_pozostalyObiektGeodezyjny:
+				case OT_RodzajZagospod.drzewoIglaste:
 					return new OTZG_drawer( zagospodarowanie, _tr );
-				case OT_RodzajZagospod.OTZI_pomnik:
-					// A monument with Point geometry gets the point drawer. Any other geometry
+				case OT_RodzajZagospod.inneZagospodarowanie:
+					// An OTZI object with Point geometry gets the point drawer. Any other geometry
 					// gets the area drawer.
 					if ( zagospodarowanie.geometria is global::BDOT500.DataModel.Geometry.Point )
 						return new OTZI_Point_drawer( zagospodarowanie, _tr );
@@ -799,19 +799,19 @@ namespace RenneVio.services
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzajUrzadzWod.inneZlaczeWodociagowe:
+				case GES_RodzajUrzadzWod.urzadzenieTechniczne:
 					return new SUWU_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzWod.zestawOdwadniajacy:
+				case GES_RodzajUrzadzWod.zasuwaZawor:
 					return new SUWW_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzWod.przyrzadPomiarowy:
+				case GES_RodzajUrzadzWod.hydrofonia:
 					return new SUWR_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzWod.studniaWodociagowa:
+				case GES_RodzajUrzadzWod.hydrant:
 					return new SUWH_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzWod.zbiorczyPomiarWodyPitnej:
+				case GES_RodzajUrzadzWod.zdrojUliczny:
 					return new SUWD_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzWod.zawor:
+				case GES_RodzajUrzadzWod.studniaZwykla:
 					return new SUWS_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzWod.hydrantPrzeciwpozarowy:
+				case GES_RodzajUrzadzWod.studniaGlebinowa:
 					return new SUWG_PG_drawer( pg, _tr, featureFinder );
 			}
 			return null;
@@ -820,24 +820,24 @@ namespace RenneVio.services
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzajUrzadzKanal.inneZlaczeKanalizacyjne:
+				case GES_RodzajUrzadzKanal.urzadzenieTechniczne:
 					return new SUKU_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzKanal.przelew:
+				case GES_RodzajUrzadzKanal.zasuwaZawor:
 					return new SUKW_PG_drawer( pg, _tr, featureFinder );
 				case GES_RodzajUrzadzKanal.studniaKanalizacyjna:
 					return new SUKS_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzKanal.szachtOgrodzony:
+				case GES_RodzajUrzadzKanal.kratkaSciekowa:
 					// These two label drawers receive null instead of the finder.
 					return new SUKK_PG_drawer( pg, _tr, null );
-				case GES_RodzajUrzadzKanal.cieczTechnologiczna:
+				case GES_RodzajUrzadzKanal.odwodnienieLiniowe:
 					return new SUKL_PG_drawer( pg, _tr, null );
-				case GES_RodzajUrzadzKanal.separator:
+				case GES_RodzajUrzadzKanal.osadnikSzambo:
 					return new SUKM_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzKanal.studzienkaDeszczowa:
+				case GES_RodzajUrzadzKanal.przydomowaOczyszczalniaSciekow:
 					return new SUKD_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzKanal.zaworKanalizacji:
+				case GES_RodzajUrzadzKanal.wylotKanalu:
 					return new SUKE_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzKanal.zbiornikOczyszczalni:
+				case GES_RodzajUrzadzKanal.przepomopownia:
 					return new SUKN_PG_drawer( pg, _tr, featureFinder );
 			}
 			return null;
@@ -846,19 +846,19 @@ namespace RenneVio.services
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzajUrzadzElektr.zlaczeElektroenergetyczne:
+				case GES_RodzajUrzadzElektr.urzadzenieTechniczne:
 					return new SUEU_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzElektr.przyrzadPomiarowy:
+				case GES_RodzajUrzadzElektr.szafaElektroenergetycznaKontener:
 					return new SUES_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzElektr.zrodloPomiarowe:
+				case GES_RodzajUrzadzElektr.stacjaTransformatorowa:
 					return new SUET_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzElektr.skrzyzowanieZlaczUliczny:
+				case GES_RodzajUrzadzElektr.latarnia:
 					return new SUEO_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzElektr.muf:
+				case GES_RodzajUrzadzElektr.masztOswietleniowy:
 					return new SUEM_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzElektr.anteny:
+				case GES_RodzajUrzadzElektr.turbinaWiatrowa:
 					return new SUEA_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzElektr.lampaUliczna:
+				case GES_RodzajUrzadzElektr.stacjaLadowaniaPojazdowElektr:
 					return new SUEL_PG_drawer( pg, _tr, featureFinder );
 			}
 			return null;
@@ -867,17 +867,17 @@ namespace RenneVio.services
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzajUrzadzGaz.inneZlaczeGazowe:
+				case GES_RodzajUrzadzGaz.urzadzenieTechniczne:
 					return new SUGU_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzGaz.odwadniacz:
+				case GES_RodzajUrzadzGaz.zasuwaZawor:
 					// All gas label drawers except the one for other connections receive null
 					// instead of the finder.
 					return new SUGW_PG_drawer( pg, _tr, null );
-				case GES_RodzajUrzadzGaz.stacja:
+				case GES_RodzajUrzadzGaz.szafaGazowaKontener:
 					return new SUGS_PG_drawer( pg, _tr, null );
-				case GES_RodzajUrzadzGaz.szafka:
+				case GES_RodzajUrzadzGaz.stacjaGazowa:
 					return new SUGN_PG_drawer( pg, _tr, null );
-				case GES_RodzajUrzadzGaz.zawor:
+				case GES_RodzajUrzadzGaz.zbiornikGazu:
 					return new SUGV_PG_drawer( pg, _tr, null );
 			}
 			return null;
@@ -886,9 +886,9 @@ namespace RenneVio.services
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzajUrzadzCiepl.zlaczeCieplownicze:
+				case GES_RodzajUrzadzCiepl.urzadzenieTechniczne:
 					return new SUCU_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzCiepl.zawor:
+				case GES_RodzajUrzadzCiepl.zasuwaZawor:
 					return new SUCW_PG_drawer( pg, _tr, featureFinder );
 			}
 			return null;
@@ -897,13 +897,13 @@ namespace RenneVio.services
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzajUrzadzTelekom.inneZlaczeTelekomunikacyjne:
+				case GES_RodzajUrzadzTelekom.urzadzenieTechniczne:
 					return new SUTU_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzTelekom.slupTelekomunikacji:
+				case GES_RodzajUrzadzTelekom.szafaTelekomunikacyjnaKontener:
 					return new SUTS_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzTelekom.szafaUliczna:
+				case GES_RodzajUrzadzTelekom.wiezaTelekomunikacyjna:
 					return new SUTW_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajUrzadzTelekom.studzienkaTelekomunikacyjna:
+				case GES_RodzajUrzadzTelekom.slupekTelekomunikacyjny:
 					return new SUTK_PG_drawer( pg, _tr, featureFinder );
 			}
 
@@ -913,9 +913,9 @@ namespace RenneVio.services
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzUrzadzTowLiniowe.linia:
+				case GES_RodzUrzadzTowLiniowe.kanalTechnologiczny:
 					return new SULL_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzUrzadzTowLiniowe.osWiazki:
+				case GES_RodzUrzadzTowLiniowe.obudowaOchronna:
 					return new SULO_PG_drawer( pg, _tr, featureFinder );
 			}
 			return null;
@@ -925,17 +925,17 @@ namespace RenneVio.services
 		{
 			switch ( u.rodzajUrzadzenia )
 			{
-				case GES_RodzajInneUrzadzTow.kanalizacyjna:
+				case GES_RodzajInneUrzadzTow.komoraPodziemna:
 					return new SUPK_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajInneUrzadzTow.wodociagowa:
+				case GES_RodzajInneUrzadzTow.wlazDoKomoryKanalu:
 					return new SUPW_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajInneUrzadzTow.gazowa:
+				case GES_RodzajInneUrzadzTow.slupPrzewNapowietrznych:
 					return new SUPP_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajInneUrzadzTow.elektroenergetyczna:
+				case GES_RodzajInneUrzadzTow.slupTrakcyjny:
 					return new SUPY_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajInneUrzadzTow.telekomunikacyjna:
+				case GES_RodzajInneUrzadzTow.podporaPrzewodow:
 					return new SUPN_PG_drawer( pg, _tr, featureFinder );
-				case GES_RodzajInneUrzadzTow.srodekOchrony:
+				case GES_RodzajInneUrzadzTow.budowlaPodziemna:
 					return new SUPB_PG_drawer( pg, _tr, featureFinder );
 			}
 			return null;
@@ -944,19 +944,19 @@ namespace RenneVio.services
 		{
 			switch ( zagospodarowanie.rodzaj )
 			{
-				case OT_RodzajZagospod.OTZZ_ogrod:
+				case OT_RodzajZagospod.terenZalesiony:
 					return new OTZZ_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajZagospod.OTZK_granicaPunktowa:
+				case OT_RodzajZagospod.zadrzewienieZakrzewienie:
 					return new OTZK_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajZagospod.OTZC_sadowniczy:
+				case OT_RodzajZagospod.cmentarz:
 					return new OTZC_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajZagospod.OTZT_obiektTechnologiczny:
+				case OT_RodzajZagospod.trawnik:
 					return new OTZT_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajZagospod.OTZL_obiektLiniowy:
+				case OT_RodzajZagospod.drzewoLisciaste:
 					return new OTZL_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajZagospod.OTZG_pozostalyObiektGeodezyjny:
+				case OT_RodzajZagospod.drzewoIglaste:
 					return new OTZG_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajZagospod.OTZI_pomnik:
+				case OT_RodzajZagospod.inneZagospodarowanie:
 					return new OTZI_PG_drawer( pg, _tr, featureFinder );
 			}
 			return null;
@@ -965,29 +965,29 @@ namespace RenneVio.services
 		{
 			switch ( wody.rodzajObiektu )
 			{
-				case OT_RodzajWody.OTWP_kanal:
+				case OT_RodzajWody.wodaPlynaca:
 					return new OTWP_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajWody.OTWS_morze:
+				case OT_RodzajWody.wodaStojaca:
 					return new OTWS_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajWody.OTWW_wodaStojacaWyrPowierzchniowo:
+				case OT_RodzajWody.walPrzeciwpowodziowy:
 					return new OTWW_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajWody.OTWM_malaWodaE:
+				case OT_RodzajWody.rowMelioracyjny:
 					return new OTWM_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajWody.OTWJ_oczkoWodne:
+				case OT_RodzajWody.jaz:
 					return new OTWJ_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajWody.OTWL_rzeka:
+				case OT_RodzajWody.sluza:
 					return new OTWL_PG_drawer( pg, _tr, featureFinder );
-				// Glacier has a label drawer here, but the feature switch for water objects has no
-				// glacier case.
-				case OT_RodzajWody.OTWG_lodowiec:
+				// OTWG has a label drawer here, but the feature switch for water objects has no
+				// OTWG case.
+				case OT_RodzajWody.grobla:
 					return new OTWG_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajWody.OTWZ_zbiornikPrzemyslowy:
+				case OT_RodzajWody.zapora:
 					return new OTWZ_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajWody.OTWT_woda:
+				case OT_RodzajWody.ostroga:
 					return new OTWT_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajWody.OTWO_wodaStojacaNiewyrPowierzchniowo:
+				case OT_RodzajWody.pomostMolo:
 					return new OTWO_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajWody.OTWI_linie:
+				case OT_RodzajWody.innyObiekt:
 					return new OTWI_PG_drawer( pg, _tr, featureFinder );
 			}
 			return null;
@@ -996,15 +996,15 @@ namespace RenneVio.services
 		{
 			switch ( sport.RodzajObiektu )
 			{
-				case OT_RodzajObiektuSport.OTSB_bieznia:
+				case OT_RodzajObiektuSport.basenOdkryty:
 					return new OTSB_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajObiektuSport.OTSP_boiskoSportowe:
+				case OT_RodzajObiektuSport.placSportowy:
 					return new OTSP_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajObiektuSport.OTSZ_terenZabaw:
+				case OT_RodzajObiektuSport.placGierIZabaw:
 					return new OTSZ_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajObiektuSport.OTSW_oczkoWodne:
+				case OT_RodzajObiektuSport.wyciagNarciarski:
 					return new OTSW_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajObiektuSport.OTSI_obiektSportowyLiniowyPowierzchniowy:
+				case OT_RodzajObiektuSport.innyObiektSportowy:
 					return new OTSI_PG_drawer( pg, _tr, featureFinder );
 			}
 			return null;
@@ -1013,73 +1013,73 @@ namespace RenneVio.services
 		{
 			switch ( komunikacja.rodzajObiektu )
 			{
-				case OT_RodzajKomunikacja.OTKJ_kolej:
+				case OT_RodzajKomunikacja.jezdnia:
 					return new OTKJ_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKK_przejazd:
+				case OT_RodzajKomunikacja.kraweznik:
 					return new OTKK_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKC_chodnik:
+				case OT_RodzajKomunikacja.chodnik:
 					return new OTKC_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKG_drogaGruntowa:
+				case OT_RodzajKomunikacja.drogaRowerow:
 					return new OTKG_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKU_promenada:
+				case OT_RodzajKomunikacja.obszarUtwardzony:
 					return new OTKU_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKR_przystanekKomunikacyjny:
-					// The stop label drawer receives null instead of the finder.
+				case OT_RodzajKomunikacja.rowPrzydrozny:
+					// The OTKR label drawer receives null instead of the finder.
 					return new OTKR_PG_drawer( pg, _tr, null );
-				case OT_RodzajKomunikacja.OTKS_przebiegTrasyNaPrzeprawieMostowC:
+				case OT_RodzajKomunikacja.schodyWCiaguKomunikacyjnym:
 					return new OTKS_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKM_sciezkaRowerowa:
+				case OT_RodzajKomunikacja.most:
 					return new OTKM_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKZ_dojscie:
+				case OT_RodzajKomunikacja.przepust:
 					return new OTKZ_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKW_schody:
+				case OT_RodzajKomunikacja.wiadukt:
 					return new OTKW_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKE_placPostojowy:
+				case OT_RodzajKomunikacja.estakada:
 					return new OTKE_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKB_trawnik:
+				case OT_RodzajKomunikacja.barieraOchronna:
 					return new OTKB_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKY_sciezka:
+				case OT_RodzajKomunikacja.ekranAkustyczny:
 					return new OTKY_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKT_torowisko:
+				case OT_RodzajKomunikacja.tor:
 					return new OTKT_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKN_niezdefiniowanyObiektKomunikacyjny:
+				case OT_RodzajKomunikacja.peron:
 					return new OTKN_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKA_drogaPodJezdnia:
+				case OT_RodzajKomunikacja.rampa:
 					return new OTKA_PG_drawer( pg, _tr, featureFinder );
-				// Disused railway lines have a label drawer here, but the feature switch for
+				// OTKL has a label drawer here, but the feature switch for
 				// communication objects has no such case.
-				case OT_RodzajKomunikacja.OTKL_liniaKolejowaNieczynna:
+				case OT_RodzajKomunikacja.kolejLinowa:
 					return new OTKL_PG_drawer( pg, _tr, featureFinder );
-				case OT_RodzajKomunikacja.OTKI_park:
+				case OT_RodzajKomunikacja.innyObiektKomunikacyjny:
 					return new OTKI_PG_drawer( pg, _tr, featureFinder );
 			}
 			return null;
 		}
 		/// <summary>
 		/// Every building-structure label drawer receives null instead of the finder. Kinds not
-		/// listed, such as pools and fountains, return null.
+		/// listed, such as OTDK and OTDF, return null.
 		/// </summary>
 		FeatureDrawer Create( PrezentacjaGraficzna pg, OT_Budowle budowla )
 		{
 			switch ( budowla.rodzajBudowli )
 			{
-				case OT_RodzajBudowli.OTDM_jezdnia:
+				case OT_RodzajBudowli.smietnik:
 					return new OTDM_PG_drawer( pg, _tr, null );
-				case OT_RodzajBudowli.OTDC_cmentarz:
+				case OT_RodzajBudowli.wiezaCisnien:
 					return new OTDC_PG_drawer( pg, _tr, null );
-				case OT_RodzajBudowli.OTDZ_zbiornik:
+				case OT_RodzajBudowli.wiezaPrzeciwpozarowa:
 					return new OTDZ_PG_drawer( pg, _tr, null );
-				case OT_RodzajBudowli.OTDS_mur:
+				case OT_RodzajBudowli.wiezaSzybuKopalnianego:
 					return new OTDS_PG_drawer( pg, _tr, null );
-				case OT_RodzajBudowli.OTDW_tama:
+				case OT_RodzajBudowli.wiezaWidokowa:
 					return new OTDW_PG_drawer( pg, _tr, null );
-				case OT_RodzajBudowli.OTDB_szyb:
+				case OT_RodzajBudowli.zbiornikSilos:
 					return new OTDB_PG_drawer( pg, _tr, null );
-				case OT_RodzajBudowli.OTDR_perony:
+				case OT_RodzajBudowli.ruinaZabytkowa:
 					return new OTDR_PG_drawer( pg, _tr, null );
-				case OT_RodzajBudowli.OTDN_zadaszenie:
+				case OT_RodzajBudowli.scianaOporowa:
 					return new OTDN_PG_drawer( pg, _tr, null );
-				case OT_RodzajBudowli.OTDI_lozaWielopoziomowe:
+				case OT_RodzajBudowli.innaBudowla:
 					return new OTDI_PG_drawer( pg, _tr, null );
 			}
 			return null;
@@ -1095,18 +1095,18 @@ namespace RenneVio.services
 		{
 			switch ( blok.rodzajBloku )
 			{
-				case EGB_RodzajBloku.EGBN_budynekMieszkalny:
+				case EGB_RodzajBloku.kondygnacjeNadziemne:
 					return new EGBN_PG_drawer( pg, _tr, featureFinder );
-				case EGB_RodzajBloku.EGBP_budynekPrzemyslowy:
+				case EGB_RodzajBloku.kondygnacjePodziemne:
 					return new EGBP_PG_drawer( pg, _tr, featureFinder );
-				case EGB_RodzajBloku.EGBL_budynekLeczenia:
+				case EGB_RodzajBloku.lacznik:
 					return new EGBL_PG_drawer( pg, _tr, featureFinder );
-				case EGB_RodzajBloku.EGBA_budynekWystepowaniaLubWychowywaniaZwierzat:
+				case EGB_RodzajBloku.nawis:
 					return new EGBA_PG_drawer( pg, _tr, featureFinder );
-				case EGB_RodzajBloku.EGBZ_budynekBezpieczenstwa:
+				case EGB_RodzajBloku.przejazdPrzezBudynek:
 					return new EGBZ_PG_drawer( pg, _tr, featureFinder );
-				case EGB_RodzajBloku.EGBY_budynekWielofunkcyjny:
-					// The multi-purpose block label drawer receives null instead of the finder.
+				case EGB_RodzajBloku.inny:
+					// The EGBY label drawer receives null instead of the finder.
 					return new EGBY_PG_drawer( pg, _tr, null );
 			}
 			return null;
@@ -1115,22 +1115,22 @@ namespace RenneVio.services
 		{
 			switch ( otz.rodzaj )
 			{
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBT_okap:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.taras:
 					return new EGBT_PG_drawer( pg, _tr, featureFinder );
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBW_schody:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.werandaGanek:
 					return new EGBW_PG_drawer( pg, _tr, featureFinder );
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBI_insolacja:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.wiatrolap:
 					return new EGBI_PG_drawer( pg, _tr, featureFinder );
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBS_schodyGeodezyjne:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.schody:
 					return new EGBS_PG_drawer( pg, _tr, featureFinder );
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBR_taras:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.rampa:
 					return new EGBR_PG_drawer( pg, _tr, featureFinder );
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBO_obiektTrwaleZwiazany:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.podpora:
 					return new EGBO_PG_drawer( pg, _tr, featureFinder );
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBJ_niszaOkienna:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.wjazdDoPodziemia:
 					return new EGBJ_PG_drawer( pg, _tr, featureFinder );
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBD_daszek:
-					// The canopy label drawer receives null instead of the finder.
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.podjazdDlaOsobNiepelnosprawnych:
+					// The EGBD label drawer receives null instead of the finder.
 					return new EGBD_PG_drawer( pg, _tr, null );
 			}
 			return null;
@@ -1169,15 +1169,15 @@ namespace RenneVio.services
 		{
 			switch ( otz.rodzaj )
 			{
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBT_okap:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.taras:
 					return new EGBT_drawer( otz, _tr );
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBW_schody:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.werandaGanek:
 					return new EGBW_drawer( otz, _tr );
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBI_insolacja:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.wiatrolap:
 					return new EGBI_drawer( otz, _tr );
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBS_schodyGeodezyjne:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.schody:
 					return new EGBS_drawer( otz, _tr );
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBO_obiektTrwaleZwiazany:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.podpora:
 					// For this kind only Point and Polygon geometry have drawers. Any other
 					// geometry, including null, breaks out of the switch and returns null.
 					if ( otz.geometria is global::BDOT500.DataModel.Geometry.Point )
@@ -1185,11 +1185,11 @@ namespace RenneVio.services
 					if ( otz.geometria is global::BDOT500.DataModel.Geometry.Polygon )
 						return new EGBO_Polygon_drawer( otz, _tr );
 					break;
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBR_taras:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.rampa:
 					return new EGBR_drawer( otz, _tr );
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBJ_niszaOkienna:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.wjazdDoPodziemia:
 					return new EGBJ_drawer( otz, _tr );
-				case EGB_RodzajObiektuZwiazanegoZBudynkiem.EGBD_daszek:
+				case EGB_RodzajObiektuZwiazanegoZBudynkiem.podjazdDlaOsobNiepelnosprawnych:
 					return new EGBD_drawer( otz, _tr );
 			}
 			return null;
@@ -1202,17 +1202,17 @@ namespace RenneVio.services
 		{
 			switch ( bb.rodzajBloku )
 			{
-				case EGB_RodzajBloku.EGBN_budynekMieszkalny:
+				case EGB_RodzajBloku.kondygnacjeNadziemne:
 					return new EGBN_drawer( bb, _tr );
-				case EGB_RodzajBloku.EGBP_budynekPrzemyslowy:
+				case EGB_RodzajBloku.kondygnacjePodziemne:
 					return new EGBP_drawer( bb, _tr );
-				case EGB_RodzajBloku.EGBL_budynekLeczenia:
+				case EGB_RodzajBloku.lacznik:
 					return new EGBL_drawer( bb, _tr );
-				case EGB_RodzajBloku.EGBA_budynekWystepowaniaLubWychowywaniaZwierzat:
+				case EGB_RodzajBloku.nawis:
 					return new EGBA_drawer( bb, _tr );
-				case EGB_RodzajBloku.EGBZ_budynekBezpieczenstwa:
+				case EGB_RodzajBloku.przejazdPrzezBudynek:
 					return new EGBZ_drawer( bb, _tr );
-				case EGB_RodzajBloku.EGBY_budynekWielofunkcyjny:
+				case EGB_RodzajBloku.inny:
 					return new EGBY_drawer( bb, _tr );
 			}
 			return null;

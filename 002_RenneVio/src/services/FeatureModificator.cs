@@ -6,6 +6,7 @@ using ZWLibrary;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
 namespace RenneVio.services
 {
     /// <summary>

@@ -16,7 +16,8 @@ namespace RenneVio.services
         protected override bool isValid(ObjectId selected)
         {
 			// Only entities that already carry map features can be chosen as the reference.
-			return ZW_Feature.HasFeatures(selected);
+			using (Transaction t = selected.Database.TransactionManager.StartTransaction())
+				return ZW_Feature.HasFeatures(selected, t);
         }
 	}
 }

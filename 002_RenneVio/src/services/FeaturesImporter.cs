@@ -12,6 +12,7 @@ using ZwSoft.ZwCAD.ApplicationServices.Core;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Runtime;
 using ZWLibrary;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
 
 namespace RenneVio.services
 {

@@ -33,7 +33,7 @@ namespace RenneVio.services
         /// </summary>
         /// <param name="coords"></param>
         /// <returns></returns>
-        protected virtual List<Point2d> Coordinates(GeoAPI.Geometries.Coordinate[] coords)
+        protected virtual List<Point2d> Coordinates(NetTopologySuite.Geometries.Coordinate[] coords)
         {
             return CoordinatesUnificator.Get2D(coords);
         }
@@ -46,7 +46,7 @@ namespace RenneVio.services
         {
             // The list is treated as a list of coordinates to copy them into an array for the
             // array overload.
-            var coords = ((List<GeoAPI.Geometries.Coordinate>)line).ToArray();
+            var coords = ((List<NetTopologySuite.Geometries.Coordinate>)line).ToArray();
             return Coordinates(coords);
         }
         /// <summary>

@@ -1,7 +1,6 @@
 using BDOT500.DataModel.Geometry;
 using System;
 using System.Collections.Generic;
-using GeoAPI.Geometries;
 using NetTopologySuite.Geometries;
 using RenneVio.services.CRC;
 using ZwSoft.ZwCAD.DatabaseServices;
@@ -10,6 +9,7 @@ using BDOT500.DataModel;
 using RenneVio.Projections.services;
 using ZWLibrary;
 using System.Linq;
+using LinearRing = NetTopologySuite.Geometries.LinearRing;
 
 namespace RenneVio.services
 {
@@ -83,7 +83,7 @@ namespace RenneVio.services
                 double y = pt.Y;
                 CoordinatesUnificator.Unify(ref x, ref y);
 
-                coords.Add(new Coordinate(x, y, pt.Z));
+                coords.Add(new CoordinateZ(x, y, pt.Z));
 
                 currentDistance += stepDistance;
             }
@@ -131,7 +131,7 @@ namespace RenneVio.services
                 double x = p3d.X;
                 double y = p3d.Y;
                 CoordinatesUnificator.Unify(ref x, ref y);
-                coords.Add(new Coordinate(x, y, p3d.Z));
+                coords.Add(new CoordinateZ(x, y, p3d.Z));
             }
 
             return coords;
@@ -149,7 +149,7 @@ namespace RenneVio.services
                 double x = p3d.X;
                 double y = p3d.Y;
                 CoordinatesUnificator.Unify(ref x, ref y);
-                coords.Add(new Coordinate(x, y, p3d.Z));
+                coords.Add(new CoordinateZ(x, y, p3d.Z));
             }
 
             return coords;
@@ -167,11 +167,11 @@ namespace RenneVio.services
             double startPointX = sp.X;
             double startPointY = sp.Y;
             CoordinatesUnificator.Unify(ref startPointX, ref startPointY);
-            coords.Add(new Coordinate(startPointX, startPointY, sp.Z));
+            coords.Add(new CoordinateZ(startPointX, startPointY, sp.Z));
             double endPointX = ep.X;
             double endPointY = ep.Y;
             CoordinatesUnificator.Unify(ref endPointX, ref endPointY);
-            coords.Add(new Coordinate(endPointX, endPointY, ep.Z));
+            coords.Add(new CoordinateZ(endPointX, endPointY, ep.Z));
             return base.Line(coords);
         }
 
@@ -312,8 +312,8 @@ namespace RenneVio.services
             BlockTableRecord bTR = tr.GetObject(reference.BlockTableRecord, OpenMode.ForRead) as BlockTableRecord;
             // Top and Bottom may come back null when a marker is missing, and Slope(Polyline,
             // Polyline, Transaction) does not check for that.
-            Polyline Top = new BDOT500.DeSlopeTopMarker().FindIn(bTR, tr);
-            Polyline Bottom = new BDOT500.DeSlopeBottomMarker().FindIn(bTR, tr);
+            Polyline Top = new RenneVio.BDOT500.DeSlopeTopMarker().FindIn(bTR, tr);
+            Polyline Bottom = new RenneVio.BDOT500.DeSlopeBottomMarker().FindIn(bTR, tr);
 
             return Slope(Top, Bottom, tr);
         }

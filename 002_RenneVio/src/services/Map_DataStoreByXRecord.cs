@@ -139,11 +139,15 @@ namespace RenneVio.services
             return ErrorStatus.OK;
         }
 
+        /// <summary>
+        /// Read right after a save: the saved feature is the last one stored on the object, so the
+        /// key is "&lt;handle&gt;_&lt;index&gt;", the same form as GetFeatures and the feature cache.
+        /// </summary>
         protected virtual string ID
         {
             get
             {
-                return dbObj.Handle.ToString();
+                return dbObj.Handle.ToString() + "_" + (GetFeaturesPlytko().Count - 1);
             }
         }
 

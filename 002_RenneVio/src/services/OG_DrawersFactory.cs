@@ -9,7 +9,6 @@ using System.Xml.Linq;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.services.Drawers;
-using ZW_RWMaps.services;
 
 namespace RenneVio.services
 {

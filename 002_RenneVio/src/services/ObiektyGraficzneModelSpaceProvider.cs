@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.DatabaseServices;
 using BDOT500.DataModel;
 using BDOT500.GUI.Views;
+using BDOT500.DataModel.EGIB;
+using ZwSoft.ZwCAD.EditorInput;
+using ZwSoft.ZwCAD.Runtime;
 
 namespace RenneVio.services
 {
@@ -70,6 +74,56 @@ namespace RenneVio.services
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Every object of type T stored on the entities of model space.
+        /// </summary>
+        public List<T> GetAll<T>() where T : EGB_OgolnyObiekt
+        {
+            return Odczytaj<T>(tr => (tr.GetObject(ZWLibrary.Blocks.ModelSpace(tr), OpenMode.ForRead) as BlockTableRecord).Cast<ObjectId>());
+        }
+
+        /// <summary>
+        /// The objects of type T on the entities the user selects; an empty list when the
+        /// selection is cancelled.
+        /// </summary>
+        public List<T> WskazWieleZRysunku<T>() where T : EGB_OgolnyObiekt
+        {
+            var ss = new ZWLibrary.SSGet();
+            if (ss.AskForAnyEntities() != PromptStatus.OK)
+                return new List<T>();
+            return Odczytaj<T>(tr => ss.Items.Cast<ObjectId>());
+        }
+
+        /// <summary>
+        /// The first object of type T on the entity the user picks; null when the pick is
+        /// cancelled or the entity holds no such object.
+        /// </summary>
+        public T WskazJedenZRysunku<T>() where T : EGB_OgolnyObiekt
+        {
+            var selector = new ZWLibrary.EntitySelector("Wskaż obiekt na rysunku", "");
+            if (selector.AskForEntity() != ErrorStatus.OK)
+                return null;
+            return Odczytaj<T>(tr => new[] { selector.Selected }).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Reads only the objects stored on each entity (GetFeaturesPlytko), under a document lock
+        /// because the pickers run from a modeless property grid.
+        /// </summary>
+        private static List<T> Odczytaj<T>(Func<Transaction, IEnumerable<ObjectId>> ids) where T : EGB_OgolnyObiekt
+        {
+            var wynik = new List<T>();
+            Document doc = ZwSoft.ZwCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+            using (doc.LockDocument())
+            using (Transaction tr = doc.Database.TransactionManager.StartTransaction())
+            {
+                foreach (ObjectId id in ids(tr))
+                    wynik.AddRange(new Map_DataStoreByXRecord(id, tr).GetFeaturesPlytko().OfType<T>());
+                tr.Commit();
+            }
+            return wynik;
         }
     }
 

@@ -304,10 +304,10 @@ namespace RenneVio.services
                 case "SUGS":
                     return new SUGS_PG_drawer(pg, _tr, featureFinder);
                 // This drawer is named with its full namespace, so that this code binds to the
-                // class in BDOT500.GESUT and not to a type of the same name reachable through the
+                // class in RenneVio.BDOT500.GESUT and not to a type of the same name reachable through the
                 // using directives.
                 case "SUGN":
-                    return new BDOT500.GESUT.SUGN_PG_drawer(pg, _tr, featureFinder);
+                    return new RenneVio.BDOT500.GESUT.SUGN_PG_drawer(pg, _tr, featureFinder);
                 case "SUGV":
                     return new SUGV_PG_drawer(pg, _tr, featureFinder);
                 case "SUCP":

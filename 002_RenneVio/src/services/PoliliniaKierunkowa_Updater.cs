@@ -11,7 +11,9 @@ using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
 using ZWLibrary;
 using Library;
-using GeoAPI.Geometries;
+using Coordinate = NetTopologySuite.Geometries.Coordinate;
+using Curve = BDOT500.DataModel.Geometry.Curve;
+using IDirectionable = BDOT500.DataModel.IDirectionable;
 
 namespace RenneVio.services
 {
@@ -91,7 +93,7 @@ namespace RenneVio.services
         /// </summary>
         public static GeometryBase Update(GeometryBase geometria , Point3d sp,Point3d ep)
         {
-            var start = new GeoAPI.Geometries.Coordinate(sp.X, sp.Y);
+            var start = new NetTopologySuite.Geometries.Coordinate(sp.X, sp.Y);
             // Picked points go through CoordinatesUnificator so they follow the same rules as the
             // rest of the stored geometry.
             CoordinatesUnificator.Unify(ref start);

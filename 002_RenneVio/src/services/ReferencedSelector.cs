@@ -49,10 +49,13 @@ namespace RenneVio.services
                 continue;
             }
             this.Selected = selector.Selected;
-            // ReferencedEventArgs has no ObjectId-only constructor, so Selected goes to the gml_id
-            // string constructor through ObjectId's implicit string conversion, not through the
-            // XRecord lookup.
-            this.ReferencedSelected?.Invoke(this,new ReferencedEventArgs(Selected));
+            // The (ObjectId, Transaction) constructor fills both Id (read by the axis description)
+            // and Odniesienie (the LocalID of a map object, else the handle, read as a building id).
+            using (Transaction t = Selected.Database.TransactionManager.StartTransaction())
+            {
+                this.ReferencedSelected?.Invoke(this, new ReferencedEventArgs(Selected, t));
+                t.Commit();
+            }
             return ErrorStatus.OK;
         }
 

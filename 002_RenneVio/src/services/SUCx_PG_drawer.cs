@@ -6,6 +6,7 @@ using RenneVio.Decorators;
 using RenneVio.services.CRC;
 using RenneVio.services.Drawers;
 using ZwSoft.ZwCAD.DatabaseServices;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
 
 namespace RenneVio.services
 {

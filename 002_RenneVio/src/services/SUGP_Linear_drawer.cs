@@ -1,7 +1,6 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
 using BDOT500.DataModel.Geometry;
-using RenneVio.Layers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Runtime;
 using Curve = BDOT500.DataModel.Geometry.Curve;
@@ -11,7 +10,7 @@ namespace RenneVio.services
     /// <summary>
     /// Base for drawers that render a gas pipe as a line. Only line and curve geometry is accepted.
     /// </summary>
-    internal abstract class SUGP_Linear_drawer : BDOT500.OT_Linear_drawer
+    internal abstract class SUGP_Linear_drawer : RenneVio.BDOT500.OT_Linear_drawer
     {
         protected SUGP_Linear_drawer(FeatureBase feature, Transaction tr) : base(feature, tr)
         {

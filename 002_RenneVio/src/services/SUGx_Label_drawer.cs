@@ -5,8 +5,8 @@ using BDOT500.Services;
 using BDOT500.Services.FeaturesProviders;
 using RenneVio.Decorators;
 using ZwSoft.ZwCAD.DatabaseServices;
-using RenneVio.Layers;
 using RenneVio.services.Drawers;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
 
 namespace RenneVio.services
 {

@@ -2,7 +2,6 @@ using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
-using RenneVio.Layers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
@@ -12,7 +11,7 @@ using Surface = BDOT500.DataModel.Geometry.Surface;
 
 namespace RenneVio.services
 {
-    internal abstract class SUKx_Linear_drawer: BDOT500.OT_Linear_drawer
+    internal abstract class SUKx_Linear_drawer: RenneVio.BDOT500.OT_Linear_drawer
     {
         protected SUKx_Linear_drawer(FeatureBase feature, Transaction tr) : base(feature, tr)
         {

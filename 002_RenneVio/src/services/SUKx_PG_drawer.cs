@@ -6,7 +6,7 @@ using BDOT500.Services.FeaturesProviders;
 using RenneVio.Decorators;
 using RenneVio.services.Drawers;
 using ZwSoft.ZwCAD.DatabaseServices;
-using RenneVio.Layers;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
 
 namespace RenneVio.services
 {

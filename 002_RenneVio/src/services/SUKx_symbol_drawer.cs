@@ -2,14 +2,13 @@ using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
-using RenneVio.Layers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Runtime;
 using RenneVio.services.Drawers;
 
 namespace RenneVio.services
 {
-    internal abstract class SUKx_Symbol_drawer : BDOT500.OT_Symbol_drawer
+    internal abstract class SUKx_Symbol_drawer : RenneVio.BDOT500.OT_Symbol_drawer
     {
         protected SUKx_Symbol_drawer(FeatureBase feature, Transaction tr) : base(feature, tr)
         {

@@ -1,13 +1,12 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
-using RenneVio.Layers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Runtime;
 using Curve = BDOT500.DataModel.Geometry.Curve;
 
 namespace RenneVio.services
 {
-    internal abstract class SULx_Linear_drawer : BDOT500.OT_Linear_drawer
+    internal abstract class SULx_Linear_drawer : RenneVio.BDOT500.OT_Linear_drawer
     {
         protected SULx_Linear_drawer(FeatureBase feature, Transaction tr) : base(feature, tr)
         {

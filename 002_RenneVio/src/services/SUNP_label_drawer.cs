@@ -3,7 +3,6 @@ using BDOT500.DataModel.GESUT;
 using BDOT500.DataModel.Geometry;
 using BDOT500.Services;
 using BDOT500.Services.FeaturesProviders;
-using RenneVio.Layers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;

@@ -1,6 +1,5 @@
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
-using RenneVio.Layers;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Runtime;
 using Curve = BDOT500.DataModel.Geometry.Curve;
@@ -8,7 +7,7 @@ using Surface = BDOT500.DataModel.Geometry.Surface;
 
 namespace RenneVio.services
 {
-    internal abstract class SUNx_Linear_drawer : BDOT500.OT_Linear_drawer
+    internal abstract class SUNx_Linear_drawer : RenneVio.BDOT500.OT_Linear_drawer
     {
         protected SUNx_Linear_drawer(FeatureBase feature, Transaction tr) : base(feature, tr)
         {

@@ -6,7 +6,7 @@ using ZwSoft.ZwCAD.Runtime;
 
 namespace RenneVio.services
 {
-    internal abstract class SUPx_Symbol_drawer : BDOT500.OT_Symbol_drawer
+    internal abstract class SUPx_Symbol_drawer : RenneVio.BDOT500.OT_Symbol_drawer
     {
         protected SUPx_Symbol_drawer(FeatureBase feature, Transaction tr) : base(feature, tr)
         {

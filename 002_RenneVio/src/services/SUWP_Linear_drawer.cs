@@ -4,6 +4,7 @@ using RenneVio.BDOT500;
 using ZwSoft.ZwCAD.Runtime;
 using ZwSoft.ZwCAD.DatabaseServices;
 using BDOT500.DataModel;
+using Curve = BDOT500.DataModel.Geometry.Curve;
 
 namespace RenneVio.services
 {

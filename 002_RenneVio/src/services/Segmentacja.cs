@@ -8,7 +8,6 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.ApplicationServices;
 using BDOT500.DataModel;
 using BDOT500.GUI;
-using BDOT500.IO;
 using ZWLibrary;
 
 using Application = ZwSoft.ZwCAD.ApplicationServices.Core.Application;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using BDOT500.DataModel;
-using BDOT500.IO;
-using RenneVio.worldfile;
 using ZWLibrary;
 using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.DatabaseServices;

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System;
 using BDOT500.Services;
 using BDOT500.DataModel.Geometry;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
 
 namespace RenneVio.services
 {

@@ -15,7 +15,7 @@ namespace RenneVio.services
                 // Rewrites every feature on the entity in the current format inside the caller's
                 // transaction. The caller must commit it.
                 Map_DataStoreByXRecord dataStore = new Map_DataStoreByXRecord(tr.GetObject(source, OpenMode.ForRead) as Entity, tr);
-                List<BDOT500.DataModel.FeatureBase> list_datas = dataStore.GetAllFeatures();
+                List<global::BDOT500.DataModel.FeatureBase> list_datas = dataStore.GetAllFeatures();
                 foreach(var f in list_datas)
                 {
                     f.updateVersion();

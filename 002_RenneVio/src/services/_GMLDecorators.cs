@@ -5,13 +5,8 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.BDOT500;
 using RenneVio.Decorators;
-using RenneVio.Decorators.TextSymbols;
 using RenneVio.model;
-using RenneVio.services.AttributeProviders;
-using RenneVio.services.PointProviders;
-using RenneVio.services.TextProviders;
 using ZWLibrary;
-using ZWLibrary.Polylines;
 
 namespace RenneVio.services
 {

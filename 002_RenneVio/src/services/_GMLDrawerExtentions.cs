@@ -41,11 +41,12 @@ namespace RenneVio.services
 
         /// <summary>
         /// Builds the symbol code from the type letter and the first character of the class name.
-        /// With no class it gives "OSS" + typ, for example "OSSG".
+        /// With no class (the enum's zero value, which a record without a class also gets) it gives
+        /// "OSS" + typ, for example "OSSG".
         /// </summary>
         internal static string GetKod(string typ, KlasaOsnowy klasa)
         {
-            if (klasa == KlasaOsnowy.bez_klasy)
+            if (klasa == 0)
                 return "OSS" + typ;
 
             // Only the first letter of the enum name is used, so two classes whose names begin

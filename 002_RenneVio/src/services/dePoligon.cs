@@ -1,6 +1,5 @@
 using System;
 using RenneVio.Decorators;
-using RenneVio.execute.utils;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;

@@ -3,9 +3,6 @@ using System.Reflection;
 using ZWTests;
 
 using ZwSoft.ZwCAD.Runtime;
-using BDOT500.Reader;
-using BDOT500.Upload;
-using BDOT500.MessageParsers;
 
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZWLibrary;

@@ -1,7 +1,6 @@
 using ZWTests;
 
 using BDOT500.DataModel;
-using BDOT500.GML.OG;
 using BDOT500.Services;
 
 using ZwSoft.ZwCAD.Runtime;
@@ -25,7 +24,7 @@ namespace RenneVio.tests
                 test.Evaluate();
                 test.Finalize();
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 throw e;
             }

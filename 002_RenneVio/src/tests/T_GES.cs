@@ -1,9 +1,6 @@
 using ZWTests;
 using ZwSoft.ZwCAD.Runtime;
-using BDOT500.Reader;
 using BDOT500.GML.GESUT;
-using BDOT500.GML.Readers;
-using BDOT500.GML.Loaders;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZWLibrary;
 using RenneVio.Commands;

@@ -4,12 +4,10 @@ using ZwSoft.ZwCAD.ApplicationServices;
 using RenneVio.BDOT500;
 using RenneVio.Commands;
 using RenneVio.services;
-using RenneVio.services.FeatureBaseProvider;
 using ZWTests;
 using ZwSoft.ZwCAD.Geometry;
 using ZWLibrary.Commands;
 using ZwSoft.ZwCAD.Colors;
-using ZwSoft.ZwCAD.DatabaseServices.Filters;
 
 namespace RenneVio.tests
 {

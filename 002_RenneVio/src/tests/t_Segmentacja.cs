@@ -16,8 +16,6 @@ using Exception = System.Exception;
 using ZwSoft.ZwCAD.Runtime;
 using Region = ZwSoft.ZwCAD.DatabaseServices.Region;
 using RenneVio.BDOT500;
-using ZwSoft.Windows;
-using ZwSoft.ApplicationServices;
 using RenneVio.services;
 using RenneVio.services.CRC;
 

@@ -1,4 +1,3 @@
-using RenneVio.Drawers.PRG.Szczegóły;
 using BDOT500.DataModel;
 using BDOT500.GML;
 using System;
@@ -19,13 +18,13 @@ namespace RenneVio.tests
         {
             // Under EPSG 2177 the axes are swapped, so coordinate (10, 20) becomes point (20, 10).
             CoordinatesUnificator.SetEPSG(2177);
-            ZWAssert.Equals(CoordinatesUnificator.Get(new GeoAPI.Geometries.Coordinate(10, 20)),
+            ZWAssert.Equals(CoordinatesUnificator.Get(new NetTopologySuite.Geometries.Coordinate(10, 20)),
                             new Point3d(20, 10, 0));
 
             // Under EPSG 3857 the order is kept, so (10, 20) stays (10, 20). The EPSG setting is
             // global state, so the order of these steps matters.
             CoordinatesUnificator.SetEPSG(3857);
-            ZWAssert.Equals(CoordinatesUnificator.Get(new GeoAPI.Geometries.Coordinate(10, 20)),
+            ZWAssert.Equals(CoordinatesUnificator.Get(new NetTopologySuite.Geometries.Coordinate(10, 20)),
                             new Point3d(10, 20, 0));
         }
     }

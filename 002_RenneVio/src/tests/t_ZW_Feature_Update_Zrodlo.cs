@@ -10,7 +10,6 @@ using ZWTests;
 using ZWLibrary;
 using RenneVio.BDOT500;
 using RenneVio.services;
-using RenneVio.services.BDOT;
 using RenneVio.model;
 using ZwSoft.ZwCAD.Runtime;
 using ZwSoft.ZwCAD.ApplicationServices;
@@ -57,7 +56,7 @@ namespace RenneVio.tests
             OT_ObiektBDOT500 refered = store.Get() as OT_ObiektBDOT500;
             // Assumes the stored object is an OT_ObiektBDOT500. Otherwise the `as` cast yields
             // null and this line throws.
-            refered.zrodlo = OT_Zrodlo.inny; // Force refered change
+            refered.zrodlo = OT_Zrodlo.inne; // Force refered change
             store.Save(refered);
             tr.Commit();
             return ErrorStatus.OK;
@@ -71,7 +70,7 @@ namespace RenneVio.tests
                 ZWAssert.Equals(
                 (new Map_DataStoreByXRecord(curr.GetObject(referenceId, OpenMode.ForRead) as Entity, curr)
                     .Get() as OT_ObiektBDOT500)
-                    .zrodlo, OT_Zrodlo.inny);
+                    .zrodlo, OT_Zrodlo.inne);
                 curr.Commit();
             }
         }

@@ -10,12 +10,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BDOT500.DataModel;
-using BDOT500.Drawers;
 using BDOT500.GML.GESUT;
-using BDOT500.GML.Loaders;
-using BDOT500.GML.Readers;
 using BDOT500.Services.FeaturesProviders;
-using BDOT500.XML;
 using RenneVio.Commands;
 using ZWLibrary;
 using ZwSoft.ZwCAD.DatabaseServices;
@@ -69,14 +65,14 @@ namespace RenneVio.tests
         public override void Evaluate()
         {
             startTransaction();
-            var features_rec = new List<BDOT500.DataModel.FeatureBase>();
+            var features_rec = new List<global::BDOT500.DataModel.FeatureBase>();
             try
             {
                 // Only the first drawn item is read. If nothing was drawn, items[0] throws, the
                 // catch swallows it, and the count assertion below fails.
                 var reader = new services.Map_DataStoreByXRecord(items[0], tr);
                 features_rec = reader.GetAllFeatures();
-                var r = features_rec.OfType<BDOT500.DataModel.EGIB.EGB_PrezentacjaGraficzna>().FirstOrDefault();
+                var r = features_rec.OfType<global::BDOT500.DataModel.EGIB.EGB_PrezentacjaGraficzna>().FirstOrDefault();
             }
             catch (System.Exception ex)
             {

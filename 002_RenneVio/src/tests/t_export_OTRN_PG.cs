@@ -23,8 +23,8 @@ namespace RenneVio.tests
             // The transaction is committed before the assertions, so a failed assertion never
             // leaves it open.
             tr.Commit();
-            var rzedna = r.OfType<BDOT500.DataModel.OT_Rzedna>().FirstOrDefault();
-            var graf = r.OfType<BDOT500.DataModel.OT_PrezentacjaGraficzna>().FirstOrDefault();
+            var rzedna = r.OfType<global::BDOT500.DataModel.OT_Rzedna>().FirstOrDefault();
+            var graf = r.OfType<global::BDOT500.DataModel.OT_PrezentacjaGraficzna>().FirstOrDefault();
             ZWAssert.NotNull(rzedna);
             ZWAssert.NotNull(graf);
             // The value is compared within a tolerance of 1.0, so anything from 345.5 to 347.5

@@ -196,7 +196,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public void WblockCloneObjects(ObjectIdCollection identifiers, ObjectId id, IdMapping mapping, DuplicateRecordCloning cloning, bool deferTranslation)
         {
             Database dest = id.db;
-            var table = (SymbolTable)dest.Lookup(id.handle);
+            var table = dest.Lookup(id.handle) as SymbolTable;
             foreach (ObjectId srcId in identifiers)
             {
                 var src = Lookup(srcId.handle);

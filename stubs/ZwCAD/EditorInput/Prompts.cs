@@ -125,7 +125,7 @@ namespace ZwSoft.ZwCAD.EditorInput
 
         public bool AllowNone { get; set; }
 
-        public void AddAllowedClass(Type type, bool match) => allowed.Add((type, match));
+        public void AddAllowedClass(Type type, bool exactMatch) => allowed.Add((type, exactMatch));
         public void SetRejectMessage(string message) => rejectMessage = message;
 
         internal bool Allows(DBObject obj) =>

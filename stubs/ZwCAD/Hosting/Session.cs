@@ -26,7 +26,15 @@ namespace ZwSoft.ZwCAD.Hosting
             return s;
         }
 
-        internal static void Write(string text) => Out.Write(text);
+        internal static void Write(string text)
+        {
+            if (text.Length == 0) return;
+            Out.Write(text);
+            AtLineStart = text[text.Length - 1] == '\n';
+        }
+
+        /// <summary>True when the last text written ended its line, as a new command prompt needs.</summary>
+        internal static bool AtLineStart { get; private set; } = true;
 
         /// <summary>Queues typed text after what is queued: a space or a new line ends each answer.</summary>
         internal static void Queue(string text)

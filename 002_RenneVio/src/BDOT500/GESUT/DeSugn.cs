@@ -13,7 +13,7 @@ namespace RenneVio.BDOT500.GESUT
     /// </summary>
     class DeSugn : DeSug
     {
-        public DeSugn() : base(GES_RodzajUrzadzGaz.sieciNiskiegoCisnieniaZRegulatoremCisnienia, "SUGN") { }
+        public DeSugn() : base(GES_RodzajUrzadzGaz.stacjaGazowa, "SUGN") { }
         public DeSugn(DeData data) : base(data, "SUGN") { }
         public DeSugn(GES_UrzadzeniaSiecGazowa urzadzenie) : this(new DeDataFixedGESSUG(urzadzenie, "SUGN")) { }
         public DeSugn(global::BDOT500.DataModel.PrezentacjaGraficzna pg) : this(new DeDataFixed_GES_PrezentacjaGraficzna(pg, "SUGN")) { }

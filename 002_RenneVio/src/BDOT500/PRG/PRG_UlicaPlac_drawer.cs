@@ -23,7 +23,7 @@ namespace RenneVio.BDOT500.PRG
         {
             get
             {
-                if (_ulica.typObiektu == PRG_TypUlicyPlacu.plac) return new DePrgPlac(PlugInApplication.Appdata.LinetypesPath, _ulica);
+                if (_ulica.typObiektu == PRG_TypUlicyPlacu.Plac) return new DePrgPlac(PlugInApplication.Appdata.LinetypesPath, _ulica);
                 return new DePrgUlica(PlugInApplication.Appdata.LinetypesPath, _ulica);
             }
         }

@@ -27,12 +27,12 @@ namespace RenneVio.BDOT500.PRG
             {
                 switch (_typ)
                 {
-                    case PRG_TypJednostki.gmina: return new DeGrpl(PlugInApplication.Appdata.LinetypesPath, this.JednostkaAdministracyjna);
-                    case PRG_TypJednostki.miasto: return new DeGrww(PlugInApplication.Appdata.LinetypesPath, this.JednostkaAdministracyjna);
-                    case PRG_TypJednostki.powiat: return new DeGrpp(PlugInApplication.Appdata.LinetypesPath, this.JednostkaAdministracyjna);
-                    case PRG_TypJednostki.wojewodztwo: return new DeGrgg(PlugInApplication.Appdata.LinetypesPath, this.JednostkaAdministracyjna);
-                    case PRG_TypJednostki.dzielnica: return new DePrje(PlugInApplication.Appdata.LinetypesPath, this.JednostkaAdministracyjna);
-                    case PRG_TypJednostki.delegatura: return new DeProe(PlugInApplication.Appdata.LinetypesPath, this.JednostkaAdministracyjna);
+                    case PRG_TypJednostki.Państwo: return new DeGrpl(PlugInApplication.Appdata.LinetypesPath, this.JednostkaAdministracyjna);
+                    case PRG_TypJednostki.Województwo: return new DeGrww(PlugInApplication.Appdata.LinetypesPath, this.JednostkaAdministracyjna);
+                    case PRG_TypJednostki.Powiat: return new DeGrpp(PlugInApplication.Appdata.LinetypesPath, this.JednostkaAdministracyjna);
+                    case PRG_TypJednostki.Gmina: return new DeGrgg(PlugInApplication.Appdata.LinetypesPath, this.JednostkaAdministracyjna);
+                    case PRG_TypJednostki.JednostkaEwidencyjna: return new DePrje(PlugInApplication.Appdata.LinetypesPath, this.JednostkaAdministracyjna);
+                    case PRG_TypJednostki.ObrebEwidencyjny: return new DeProe(PlugInApplication.Appdata.LinetypesPath, this.JednostkaAdministracyjna);
                     // Unknown types yield null, so OnDrawComplete would throw on them.
                     default: return null;
                 }
@@ -45,7 +45,7 @@ namespace RenneVio.BDOT500.PRG
             return Draw(multiSurface);
         }
         /// <summary>
-        /// Districts and delegations get no prefix, unlike the four main unit types.
+        /// Survey units and precincts get no prefix, unlike the four main unit types.
         /// </summary>
         public override string BlockNamePrefix
         {
@@ -53,10 +53,10 @@ namespace RenneVio.BDOT500.PRG
             {
                 switch (_typ)
                 {
-                    case PRG_TypJednostki.gmina: return "GRPL_";
-                    case PRG_TypJednostki.miasto: return "GRWW_";
-                    case PRG_TypJednostki.powiat: return "GRPP_";
-                    case PRG_TypJednostki.wojewodztwo: return "GRGG_";
+                    case PRG_TypJednostki.Państwo: return "GRPL_";
+                    case PRG_TypJednostki.Województwo: return "GRWW_";
+                    case PRG_TypJednostki.Powiat: return "GRPP_";
+                    case PRG_TypJednostki.Gmina: return "GRGG_";
                     default: return null;
                 }
             }

@@ -6,23 +6,15 @@ using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.DatabaseServices;
-using RenneVio.services.BlockDef;
 using ZWLibrary;
-using BDOT500.Services.FeatureId;
 using RenneVio.services.Cache;
 using BDOT500.DataModel;
 using ZwSoft.ZwCAD.Runtime;
 using RenneVio.services;
 using RenneVio.model;
-using GeoAPI.Geometries;
 using NetTopologySuite.Geometries;
-using BDOT500.GUI.Services;
 using CADApplication = ZwSoft.ZwCAD.ApplicationServices.Application;
-using RenneVio.model.blocks;
-using RenneVio.services.BlockDef.Common;
 using BDOT500.Services;
-using RenneVio.Services;
-using RenneVio.services.Reprojectors;
 
 namespace RenneVio.UI.Reactors
 {
@@ -152,5 +144,66 @@ namespace RenneVio.UI.Reactors
 		}
 
 		#endregion Commands for reactor
+
+		/// <summary>
+		/// Entities appended while a paste runs, waiting for the idle pass.
+		/// </summary>
+		static readonly System.Collections.Generic.List<ObjectId> _pasted = new System.Collections.Generic.List<ObjectId>();
+		static bool _idleHooked;
+
+		/// <summary>
+		/// An entity appended during a paste is a copy. Its data is copied only after the entity
+		/// itself is appended, so it is collected here and given new IDs on the first idle, once
+		/// the command has ended.
+		/// </summary>
+		static void OnObjectAdded(object sender, ObjectEventArgs e)
+		{
+			if (!_pasteInProgress || !(e.DBObject is Entity))
+				return;
+			_pasted.Add(e.DBObject.ObjectId);
+			if (_idleHooked)
+				return;
+			ZwSoft.ZwCAD.ApplicationServices.Core.Application.Idle += OnIdlePasted;
+			_idleHooked = true;
+		}
+
+		/// <summary>
+		/// Every pasted entity carrying map data gets new identifiers for its features, from the
+		/// generator of each data model (as ZW_FeatureCloner does), and the data is stored anew.
+		/// </summary>
+		static void OnIdlePasted(object sender, EventArgs e)
+		{
+			ZwSoft.ZwCAD.ApplicationServices.Core.Application.Idle -= OnIdlePasted;
+			_idleHooked = false;
+			var ids = _pasted.ToList();
+			_pasted.Clear();
+			Document doc = CADApplication.DocumentManager.MdiActiveDocument;
+			if (doc == null)
+				return;
+			using (doc.LockDocument())
+			using (Transaction tr = doc.TransactionManager.StartTransaction())
+			{
+				foreach (ObjectId id in ids.Where(i => i.IsValid && !i.IsErased))
+				{
+					var store = new Map_DataStoreByXRecord(id, tr);
+					var features = store.GetFeaturesPlytko();
+					if (features.Count == 0)
+						continue;
+					foreach (FeatureBase feature in features)
+					{
+						if (feature is OT_ObiektBDOT500 ot)
+							ot.LocalID = FeatureDataGenerator.createBDOTID();
+						else if (feature is global::BDOT500.DataModel.GESUT.GES_OgolnyObiekt ges)
+							ges.idIIP = FeatureDataGenerator.createGESUTID();
+						else if (feature is global::BDOT500.DataModel.EGIB.EGB_OgolnyObiekt egb)
+							egb.idIIP = EGB_FeatureDataGenerator.createID();
+					}
+					tr.GetObject(id, OpenMode.ForWrite);
+					store.RemoveFeatures();
+					store.Save(features);
+				}
+				tr.Commit();
+			}
+		}
 	}
 }

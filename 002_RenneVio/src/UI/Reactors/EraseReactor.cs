@@ -7,7 +7,6 @@ using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Runtime;
 using ZwSoft.ZwCAD.Geometry;
-using RenneVio.services.BlockDef;
 using ZWLibrary;
 using BDOT500.DataModel.Geometry;
 using NetTopologySuite.Geometries;
@@ -15,7 +14,6 @@ using BDOT500.DataModel;
 using RenneVio.services;
 using ZWLibrary.UserInput;
 using System.Windows.Forms;
-using BDOT500.Services.GUID;
 
 namespace RenneVio.UI.Reactors
 {
@@ -111,6 +109,60 @@ namespace RenneVio.UI.Reactors
 		/// command has finished.
 		/// </summary>
 		static readonly Queue<string> _toErase = new Queue<string>();
+
+		/// <summary>
+		/// While ERASE runs, the IDs of the features stored on each erased entity are queued (read
+		/// now, while the data is still there) and one idle pass is hooked to handle the objects
+		/// that refer to them.
+		/// </summary>
+		static void OnObjectErased(object sender, ObjectErasedEventArgs e)
+		{
+			if (!_erasingInProgress || !e.Erased || !(e.DBObject is Entity entity))
+				return;
+			Transaction tr = entity.Database.TransactionManager.TopTransaction;
+			if (tr == null)
+				return;
+			try
+			{
+				foreach (FeatureBase feature in new Map_DataStoreByXRecord(entity, tr).GetFeaturesPlytko())
+				{
+					string id = global::BDOT500.Services.ID_Reader.Get(feature);
+					if (!string.IsNullOrEmpty(id))
+						_toErase.Enqueue(id);
+				}
+			}
+			catch (System.Exception ex)
+			{
+				// The erase itself must go on whatever the stored data holds.
+				log.Print(ex.Message);
+			}
+			if (_toErase.Count == 0 || _idleHooked)
+				return;
+			ZwSoft.ZwCAD.ApplicationServices.Core.Application.Idle += OnIdleErase;
+			_idleHooked = true;
+		}
+
+		/// <summary>
+		/// Erases, after one confirmation for the whole pass, the features that refer to the queued
+		/// IDs (EraseReferencedFeatures). Without a set confirmator the user is asked.
+		/// </summary>
+		static void evaluate()
+		{
+			Document doc = ZwSoft.ZwCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+			if (doc == null)
+			{
+				_toErase.Clear();
+				return;
+			}
+			RenneVio.services.IEraseConfirmator conf = confirmator ?? new UserEraseConfirmator();
+			using (doc.LockDocument())
+			using (Transaction tr = doc.TransactionManager.StartTransaction())
+			{
+				while (_toErase.Count > 0)
+					new EraseReferencedFeatures(_toErase.Dequeue(), tr, conf).Run();
+				tr.Commit();
+			}
+		}
 
 		#endregion Erase command lifecycle
 

@@ -58,7 +58,7 @@ namespace RenneVio.UI.Reactors
 		/// Called when a new feature is created.
 		/// Stores the feature in the cache keyed by the entity handle.
 		/// </summary>
-		internal static void OnFeatureCreated(object sender, BDOT500.GUI.Views.FeatureEventArgs e)
+		internal static void OnFeatureCreated(object sender, global::BDOT500.GUI.Views.FeatureEventArgs e)
 		{
 			FeaturesCacheServices.Add(e.Handle, e.Feature);
 		}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using RenneVio.Projections.services;
-using GeoAPI.Geometries;
 using BDOT500.DataModel;
 using BDOT500.DataModel.Geometry;
 using RenneVio.Projections;
@@ -25,7 +24,7 @@ namespace RenneVio.services.CRC
         /// </summary>
         public static int EPSG = 0;
 
-        internal static Point3d Get(GeoAPI.Geometries.Coordinate coordinate)
+        internal static Point3d Get(NetTopologySuite.Geometries.Coordinate coordinate)
         {
             if (ProjectionExtender.IsReversedXY(EPSG))
                 return new Point3d(coordinate.Y, coordinate.X, 0);
@@ -33,7 +32,7 @@ namespace RenneVio.services.CRC
             return new Point3d(coordinate.X, coordinate.Y, 0);
         }
 
-        internal static Point2d Get2D(GeoAPI.Geometries.Coordinate coordinate)
+        internal static Point2d Get2D(NetTopologySuite.Geometries.Coordinate coordinate)
         {
             if (ProjectionExtender.IsReversedXY(EPSG))
                 return new Point2d(coordinate.Y, coordinate.X);
@@ -50,7 +49,7 @@ namespace RenneVio.services.CRC
             }
         }
 
-        internal static void Unify(ref GeoAPI.Geometries.Coordinate coord)
+        internal static void Unify(ref NetTopologySuite.Geometries.Coordinate coord)
         {
             if(ProjectionExtender.IsReversedXY(EPSG))
             {
@@ -67,12 +66,12 @@ namespace RenneVio.services.CRC
         {
             return Get2D(coordinate.Coordinate);
         }
-        internal static List<Point2d> Get2D(GeoAPI.Geometries.Coordinate[] coords)
+        internal static List<Point2d> Get2D(NetTopologySuite.Geometries.Coordinate[] coords)
         {
             List<Point2d> points = new List<Point2d>();
             for(int i = 0; i < coords.Count(); i++)
             {
-                GeoAPI.Geometries.Coordinate coord = coords[i];
+                NetTopologySuite.Geometries.Coordinate coord = coords[i];
                 points.Add(Get2D(coord));
             }
             return points;

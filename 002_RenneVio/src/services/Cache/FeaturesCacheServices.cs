@@ -1,5 +1,6 @@
 using BDOT500.DataModel;
 using System.Collections.Generic;
+using System.Linq;
 using ZWLibrary;
 using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.DatabaseServices;
@@ -36,9 +37,14 @@ namespace RenneVio.services.Cache
             _features.Add(new KeyValuePair<string, FeatureBase>(key, f));
         }
 
+        /// <summary>
+        /// Removes every feature of the entity: the key is its handle, and the cache holds its
+        /// features under "&lt;handle&gt;_&lt;index&gt;".
+        /// </summary>
         internal static void RemoveByKey(string key)
         {
-            _features.Remove(key);
+            foreach (string k in _features.Features.Keys.Where(x => x == key || x.StartsWith(key + "_")).ToList())
+                _features.Remove(k);
         }
 
         /// <summary>
@@ -70,8 +76,8 @@ namespace RenneVio.services.Cache
                 List<FeatureBase> features = store.GetAllFeatures();
 
                 // One entity can hold several features. For example, handle 2A with two features
-                // gives the keys "2A_1" and "2A_2".
-                int instance = 1;
+                // gives the keys "2A_0" and "2A_1", the same keys as Map_DataStoreByXRecord.GetFeatures.
+                int instance = 0;
                 foreach (FeatureBase f in features)
                 {
                     _features.Add(new KeyValuePair<string, FeatureBase>(ent.Handle.ToString() + "_" + instance, f));

@@ -18,6 +18,7 @@ using Surface = BDOT500.DataModel.Geometry.Surface;
 using Curve = BDOT500.DataModel.Geometry.Curve;
 using LineString = BDOT500.DataModel.Geometry.LineString;
 using MultiPoint = BDOT500.DataModel.Geometry.MultiPoint;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
 
 namespace RenneVio.services.Drawers
 {
@@ -290,7 +291,7 @@ namespace RenneVio.services.Drawers
             return ErrorStatus.OK;
         }
 
-        protected virtual List<Point2d> Coordinates(GeoAPI.Geometries.Coordinate[] coords)
+        protected virtual List<Point2d> Coordinates(NetTopologySuite.Geometries.Coordinate[] coords)
         {
             return CoordinatesUnificator.Get2D(coords);
         }
@@ -298,14 +299,14 @@ namespace RenneVio.services.Drawers
 
         protected virtual List<Point2d> Coordinates(CoordinateList line)
         {
-            GeoAPI.Geometries.Coordinate[] coords = line.ToArray();
+            NetTopologySuite.Geometries.Coordinate[] coords = line.ToArray();
             return Coordinates(coords);
         }
 
         protected virtual List<Point2d> Coordinates(NetTopologySuite.Geometries.LineString line)
         {
             NetTopologySuite.Geometries.Geometry g = line;
-            GeoAPI.Geometries.Coordinate[] coords = g.Coordinates.ToArray();
+            NetTopologySuite.Geometries.Coordinate[] coords = g.Coordinates.ToArray();
             return Coordinates(coords);
         }
 
@@ -352,7 +353,7 @@ namespace RenneVio.services.Drawers
         /// </summary>
         protected virtual ObjectId Definition(ref Transaction tr)
         {
-            Point p = (format as DePunkt).Punkt;
+            var p = (format as DePunkt).Punkt;
             return ZW_BDOT_Punkt.Definition(p, ref tr);
         }
     }

@@ -9,6 +9,7 @@ using RenneVio.Decorators;
 
 using RenneVio.BDOT500;
 using RenneVio.services.BDOT500;
+using BDOT500.Services;
 
 namespace RenneVio.services.Drawers
 {

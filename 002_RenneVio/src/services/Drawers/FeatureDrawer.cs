@@ -9,6 +9,7 @@ using BDOT500.Services;
 using BDOT500.DataModel.Geometry;
 using ZwSoft.ZwCAD.Geometry;
 using RenneVio.services.CRC;
+using IGeometrable = BDOT500.DataModel.IGeometrable;
 
 
 

@@ -9,7 +9,6 @@ using RenneVio.BDOT500;
 using BDOT500.Services.FeaturesProviders;
 using BDOT500.DataModel.EGIB;
 using RenneVio.Decorators;
-using RenneVio.RysowaczDXF;
 using RenneVio.services.CRC;
 
 namespace RenneVio.services.Drawers

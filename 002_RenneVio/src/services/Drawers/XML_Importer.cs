@@ -11,7 +11,6 @@ using BDOT500.DataModel.EGIB;
 
 using System.IO;
 using System.Xml;
-using NetTopologySuite.Features;
 using RenneVio.BDOT500;
 using RenneVio.EGIB2003;
 

@@ -47,6 +47,6 @@ namespace RenneVio.services.ElevationProvider
             }
 
         }
-        public string Message { get { return Elevation.DoubleToString(); } }
+        public string Message { get { return ToStringConverters.DoubleToString(Elevation); } }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using RenneVio.services.Slope;
 using ZWLibrary;
-using Outside = RenneVio.resources;
 
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.DatabaseServices;

@@ -35,7 +35,7 @@ namespace RenneVio.services.Slope
 
         public double Get()
         {
-            GeoAPI.Geometries.Coordinate cx = polygon.interior.Coordinates[0];
+            NetTopologySuite.Geometries.Coordinate cx = polygon.interior.Coordinates[0];
             // With first vertices 4 units apart the step is 2.
             return polygon.exterior.Coordinates[0].Distance(cx) * 0.5;
         }

@@ -4,7 +4,6 @@ using ZwSoft.ZwCAD.Geometry;
 using RenneVio.BDOT500;
 using RenneVio.Commands;
 using RenneVio.Decorators;
-using RenneVio.services.QueryFactory;
 using ZWTests;
 
 namespace RenneVio.tests.Deploy_tests
@@ -16,8 +15,8 @@ namespace RenneVio.tests.Deploy_tests
             // The fixed point provider supplies the insertion point (100, 50), so no user prompt
             // is needed.
             InsertSymbol_cmd cmd = new InsertSymbol_cmd(
-                point: PlugInApplication.pointsRepo.Get("OTRN") as BDOT_Punkt,
-                provider: new FixedPointProvider(new Point3d(100, 50, 0)));
+                symbol: PlugInApplication.pointsRepo.Get("OTRN") as BDOT_Punkt,
+                px: new FixedPointProvider(new Point3d(100, 50, 0)));
 
             ZWAssert.Error(cmd.Evaluate());
             // One call inserts exactly one symbol.

@@ -232,7 +232,7 @@ namespace RenneVio.tests.Drawers
             startTransaction();
             // The factory picks the drawer by feature type, so this covers the same drawers the
             // id-based tests use directly.
-            DrawersFactory factory = new DrawersFactory(PlugInApplication.Appdata.LinetypesPath, tr: tr);
+            DrawersFactory factory = new DrawersFactory(PlugInApplication.Appdata.LinetypesPath, new ReferencedFinderById(dataProvider.Features), tr: tr);
             foreach (FeatureBase feature in dataProvider.Features)
             {
                 if (feature is EGB_ObiektTrwaleZwiazanyZBudynkiem)

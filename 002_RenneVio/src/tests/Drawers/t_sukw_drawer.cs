@@ -7,15 +7,15 @@ using RenneVio.services.Drawers;
 namespace RenneVio.tests.Drawers
 {
     /// <summary>
-    /// Draws the sample returned by SUKW with the SUKW drawer.
+    /// Draws the point sample returned by SUKW_point with the SUKW point drawer.
     /// </summary>
     internal class t_sukw_drawer : t_ges_base_drawer
     {
-        protected override FeatureBase data => dataProvider.SUKW();
+        protected override FeatureBase data => dataProvider.SUKW_point();
 
         protected override FeatureDrawer createDrawer()
         {
-            return new SUKW_drawer(
+            return new SUKW_point_drawer(
                 data as GES_UrzadzeniaSiecKanalizacyjna, tr);
         }
     }

@@ -1,4 +1,3 @@
-using ModelSheetsLibrary.dataProvider;
 using BDOT500;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;

@@ -7,14 +7,11 @@ using ZwSoft.ZwCAD.ApplicationServices;
 using ZwSoft.ZwCAD.DatabaseServices;
 using BDOT500.DataModel;
 using StringBuilder = global::System.Text.StringBuilder;
-using RenneVio.services.ZwCAD;
 using ZwSoft.ZwCAD.Runtime;
 using BDOT500.Services;
 using BDOT500.Model;
 using BDOT500.GML;
 using BDOT500.Services.FeaturesProviders;
-using RoadValidator;
-using BDOT500.Model.Validator;
 
 
 
