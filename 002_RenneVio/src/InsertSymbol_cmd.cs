@@ -27,13 +27,13 @@ namespace RenneVio
             _position = px;
         }
         /// <summary>
-        /// AccessDenied from the base step is still treated as success here; any other non-OK
-        /// status stops the command.
+        /// BadDxfSequence from the base step (this command has no switches to run) is still
+        /// treated as success here; any other non-OK status stops the command.
         /// </summary>
         public override ErrorStatus Evaluate()
         {
             ErrorStatus r = base.Evaluate();
-            if (r == ErrorStatus.AccessDenied || r == ErrorStatus.OK)
+            if (r == ErrorStatus.BadDxfSequence || r == ErrorStatus.OK)
             {
             }
             else 

@@ -103,11 +103,14 @@ namespace RenneVio
         private class DocumentCollectionReactor
         {
             /// <summary>
-            /// Each newly activated document gets its own copy reactor and a fresh feature cache.
+            /// Each newly activated document gets its own copy, erase and cache reactors and a fresh
+            /// feature cache.
             /// </summary>
             public void OnDocumentActivated(object sender, ZwSoft.ZwCAD.ApplicationServices.DocumentCollectionEventArgs e)
             {
                 CopyReactor.Initialize(e.Document);
+                EraseReactor.Initialize(e.Document);
+                FeaturesCacheReactor.Initialize(e.Document);
                 services.Cache.FeaturesCacheServices.Initialize();
             }
         }

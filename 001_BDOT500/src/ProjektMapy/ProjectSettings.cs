@@ -206,6 +206,7 @@ MTextBackground = 1
 
                                         {
                                             Settings.SelectedProjection=ProjectionInfo.FromEpsgCode(code);
+                                            GeometryProvider.SetCRC(Settings.SelectedProjection);
                                         }
                                     }
 
@@ -215,7 +216,7 @@ MTextBackground = 1
                             break;
                         case "Report number":
                             if (key == "Number")
-                                Settings.Zgloszenie=value;
+                                Settings.Zgloszenie = DefaultGMLFileNameProvider.ZgloszeniePrac = value;
                             break;
                         case "Scale":
                             if (key == "Scale")
@@ -242,9 +243,8 @@ MTextBackground = 1
             sb.AppendLine();
 
             sb.AppendLine("[Coordinate system]");
-            // Writes the ProjectionInfo's ToString, which LoadSettings reads back only if it is in
-            // "EPSG:<number>" form.
-            sb.AppendLine($"System = {Settings.SelectedProjection}");
+            // Written in the "EPSG:<number>" form, the only one LoadSettings reads back.
+            sb.AppendLine($"System = EPSG:{Settings.SelectedProjection?.AuthorityCode}");
             sb.AppendLine();
 
             sb.AppendLine("[Report number]");

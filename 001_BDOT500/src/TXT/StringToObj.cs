@@ -150,11 +150,8 @@ namespace BDOT500.TXT
                 case "EGPG":
                     return new EGB_PunktGraniczny(geom);
 
-                // Here EGBO gives stairs (schody), while EGB_FeatureDataGenerator maps the same
-                // code to a support (podpora), so the result depends on which factory handles the
-                // code.
                 case "EGBO":
-                    return new EGB_ObiektTrwaleZwiazanyZBudynkiem(geom, EGB_RodzajObiektuZwiazanegoZBudynkiem.schody);
+                    return new EGB_ObiektTrwaleZwiazanyZBudynkiem(geom, EGB_RodzajObiektuZwiazanegoZBudynkiem.podpora);
             }
 
             // Reached for every code not listed above.

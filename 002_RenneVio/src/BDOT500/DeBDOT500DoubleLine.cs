@@ -21,6 +21,7 @@ namespace RenneVio.BDOT500 {
         public DeBDOT500DoubleLine(LineWeight lineWeight, double scaledDiameter, string kod, DeData data) : this(lineWeight,scaledDiameter,kod) { this.data = data; DecorationComplete += data.Save; }
 
         public DeBDOT500DoubleLine(string ltname, string linpath, LineWeight lineWeight, double scaledDiameter, string kod) : base(ltname,linpath,lineWeight,scaledDiameter, kod) {
+            this.Add(new Decorators.DeLayer("RenneVio_" + kod));
             this.Add(new DeBDOT500Color());
             this.Add(new DeBDOT500AxisMarker());
         }

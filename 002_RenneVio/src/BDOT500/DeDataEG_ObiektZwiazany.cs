@@ -37,8 +37,8 @@ namespace RenneVio.BDOT500
             get
             {
                 GeometryBase geom = geometry;
-                // The result is cast to EGB_BlokBudynku; any other feature type gives null.
-                return EGB_FeatureDataGenerator.Create(kod, geom) as global::BDOT500.DataModel.EGIB.EGB_BlokBudynku;
+                // The codes of this family make EGB_ObiektTrwaleZwiazanyZBudynkiem; any other feature type gives null.
+                return EGB_FeatureDataGenerator.Create(kod, geom) as global::BDOT500.DataModel.EGIB.EGB_ObiektTrwaleZwiazanyZBudynkiem;
             }
         }
 

@@ -10,7 +10,7 @@ namespace RenneVio.BDOT500
     class DeEgbw : Decorators.Decorators
     {
         private DeData data;
-        public DeEgbw(string linpath): this(linpath, new DeDataEGBT())
+        public DeEgbw(string linpath): this(linpath, new DeDataEGBW())
         {}
 
         public DeEgbw(string linpath, DeData data)

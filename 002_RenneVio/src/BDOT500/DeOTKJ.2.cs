@@ -112,7 +112,7 @@ namespace RenneVio.BDOT500
         string _ltPath;
 
         public DeOtkl(string linetypeItemsPath) :
-            this(linetypeItemsPath, new DeDataOTKom(OT_RodzajKomunikacja.przepust, "OTKL")) 
+            this(linetypeItemsPath, new DeDataOTKom(OT_RodzajKomunikacja.kolejLinowa, "OTKL")) 
         { }
 
         public DeOtkl(string linetypeItemsPath, DeData data)
@@ -208,7 +208,7 @@ namespace RenneVio.BDOT500
 
     class DeOtkm : DeBDOT500Poligon
     {
-        public DeOtkm() : this(new DeDataOTKom(OT_RodzajKomunikacja.peron, "OTKM")) { }
+        public DeOtkm() : this(new DeDataOTKom(OT_RodzajKomunikacja.most, "OTKM")) { }
 
         public DeOtkm(DeData data) : base(LineWeight.LineWeight035, "OTKM", data) { }
         public DeOtkm(OT_Komunikacja feature) : 
@@ -298,7 +298,7 @@ namespace RenneVio.BDOT500
 
     internal class DeOtkr : DeBDOT500Poligon
     {
-        public DeOtkr() : this(new DeDataOTKom(OT_RodzajKomunikacja.jezdnia, "OTKR")) { }
+        public DeOtkr() : this(new DeDataOTKom(OT_RodzajKomunikacja.rowPrzydrozny, "OTKR")) { }
 
         public DeOtkr(DeData data) : base(LineWeight.LineWeight018, "OTKR", data) { }
         public DeOtkr(OT_Komunikacja feature) :
@@ -309,7 +309,7 @@ namespace RenneVio.BDOT500
 
     internal class DeOtkrDouble : DeBDOT500DoubleLine
     {
-        public DeOtkrDouble() : base(LineWeight.LineWeight018, 1, "OTKR", new DeDataOTKom(OT_RodzajKomunikacja.jezdnia, "OTKR"))
+        public DeOtkrDouble() : base(LineWeight.LineWeight018, 1, "OTKR", new DeDataOTKom(OT_RodzajKomunikacja.rowPrzydrozny, "OTKR"))
         {
         }
     }

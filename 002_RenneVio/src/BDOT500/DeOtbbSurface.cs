@@ -50,8 +50,9 @@ namespace RenneVio.BDOT500
         {
             initDecorators();
             // The container is added after initDecorators, because the Clear inside it would
-            // otherwise remove the container.
-            base.Add(new DeContainer(entity.Id));
+            // otherwise remove the container; it goes first, so the outline is the block's first
+            // polyline, the one the data reads as the building boundary.
+            _decorators.Insert(0, new DeContainer(entity.Id));
             base.Decorate(entity, ref tr);
             return ErrorStatus.OK;
         }

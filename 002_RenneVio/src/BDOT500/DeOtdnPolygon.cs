@@ -53,7 +53,7 @@ namespace RenneVio.BDOT500
             Add(new DeOtdnHatchPattern());
 
             asBlock = new DeItemsJoinAsBlock(this, BlockName);
-            asBlock.Add(new DeLayer("RenneVio" + SymbolName));
+            asBlock.Add(new DeLayer("RenneVio_" + SymbolName));
             Add(asBlock);
             // Plain assignment replaces any handler already set on the block join's
             // DecorationComplete, so only data.Save is attached.
@@ -223,7 +223,7 @@ namespace RenneVio.BDOT500
             // Colour index 0 is ByBlock, so the ticks take the colour of the block they end up in.
             line.ColorIndex = 0;
 
-            _items.Add(line.ObjectId);
+            be.Add(line.ObjectId);
 
             var end = axis.GetDistanceAtParameter(axis.EndParam);
 
@@ -236,7 +236,7 @@ namespace RenneVio.BDOT500
 
                 line.ColorIndex = 0;
 
-                _items.Add(line.ObjectId);
+                be.Add(line.ObjectId);
             }
 
             return ErrorStatus.OK;

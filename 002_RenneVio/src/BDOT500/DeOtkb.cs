@@ -59,6 +59,7 @@ namespace RenneVio.BDOT500
             // The block decorator is added last so that it joins everything the earlier decorators
             // produced.
             asBlock = new DeItemsJoinAsBlock(this, "OTKB");
+            asBlock.Add(new DeLayer("RenneVio_OTKB"));
             this.Add(asBlock);
             // Data is saved only after the block exists, so it refers to the block rather than the
             // source entity.

@@ -31,7 +31,7 @@ namespace RenneVio.BDOT500
                     ISlope slope = ret as ISlope;
                     // The start and end points are taken from the top line alone, so it must be a
                     // Polyline.
-                    Polyline topLine = tr.GetObject(Top, OpenMode.ForRead) as Polyline;
+                    Polyline topLine = tr.GetObject(Top, OpenMode.ForRead, true) as Polyline;
                     Point3d pt1 = topLine.StartPoint;
                     Point3d pt2 = topLine.EndPoint;
                     slope.poczatekGorySkarpy = geometryProvider.Point(pt1) as Point;

@@ -103,7 +103,7 @@ namespace RenneVio.BDOT500
             hatch.Add(new DeLineWeight(LineWeight.LineWeight018));
             Add(hatch);
             asBlock = new DeItemsJoinAsBlock(this, BlockName);
-            asBlock.Add(new DeLayer("RenneVio" + SymbolName));
+            asBlock.Add(new DeLayer("RenneVio_" + SymbolName));
             Add(asBlock);
             // Plain assignment, not +=, so data.Save is the only handler on this block.
             asBlock.DecorationComplete = data.Save;

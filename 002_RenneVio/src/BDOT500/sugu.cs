@@ -123,7 +123,8 @@ namespace RenneVio.BDOT500
 
         protected override Decorator format
         {
-            get { return new DeSugu(this.urzadzenie); }
+            // A point is drawn as the symbol, which Definition reads the block from.
+            get { return this.urzadzenie.geometria is Point ? (Decorator)new DeSuguPunkt(this.urzadzenie) : new DeSugu(this.urzadzenie); }
         }
 
         /// <summary>

@@ -240,7 +240,7 @@ namespace RenneVio.Commands
             Editor ed = doc.Editor;
             PromptResult response = ed.GetKeywords(keywords);
             // Anything but a keyword, including Esc, is reported as a cancel and raises no event.
-            if (response.Status != ZwSoft.ZwCAD.EditorInput.PromptStatus.Keyword)
+            if (response.Status != ZwSoft.ZwCAD.EditorInput.PromptStatus.OK)
                 return ErrorStatus.UserRequestedCancel;
             nadziemPodziem = (response.StringResult == naziemny) ? NadPodZiemny.Naziemny : NadPodZiemny.Podziemny;
             NadziemPodziemSelected?.Invoke( this, new NadPodEvenArgs( nadziemPodziem ) );
@@ -273,7 +273,7 @@ namespace RenneVio.Commands
         {
             var doc = ZwSoft.ZwCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
             var response = doc.Editor.GetKeywords(budtypeOpts);
-            if (response.Status != PromptStatus.Keyword) {
+            if (response.Status != PromptStatus.OK) {
                 return ErrorStatus.UserRequestedCancel;
             }
             // A keyword outside the list gives -1, and indexing rodzaje with it would throw.

@@ -100,13 +100,14 @@ namespace RenneVio.Commands
         protected Decorator decorator()
         {
             // The choice is read when InitSwitches runs, so AskForType must finish first.
+            // Symbol B is the stabilised point (as EGPG_drawer draws it), A the unstabilised one.
             if (pointType == EGPGType.Stabled)
             {
-                return new DeEgpg_A(PlugInApplication.pointsRepo);
+                return new DeEgpg_B(PlugInApplication.pointsRepo);
             }
             else
             {
-                return new DeEgpg_B(PlugInApplication.pointsRepo);
+                return new DeEgpg_A(PlugInApplication.pointsRepo);
             }
         }
     }

@@ -47,7 +47,7 @@ namespace RenneVio.Commands
             
             // The selector has to exist before Evaluate, so a failed base Initialize stops the
             // command before Evaluate runs.
-            selector = new FeatureReferencedSelector(txts.get("Find_Map_Symbols_Connected_Prompt"));
+            selector = new FeatureReferencedSelector(txts.get("Find_Map_Symbols_Connected_Prompt"), txts);
             selector.ReferencedSelected += selectReferenced;
             
             return ErrorStatus.OK;

@@ -112,17 +112,20 @@ namespace RenneVio.Commands
     }
 
     /// <summary>
-    /// Each dataset gets its own id from IdGenerator.
+    /// Each dataset gets its own id from IdGenerator; a family with no features writes no file.
     /// </summary>
     void SaveBDOTS() {
+      if (BDOTs.Count == 0) return;
       Features_GML bdotOTs = new OT_Features_GML(IdGenerator.Create(), BDOTs);
       new BDOT_GML_Writer(BDOTPath).Save(bdotOTs);
     }
     void SaveEGIBS() {
+      if (EGIBs.Count == 0) return;
       Features_GML bdotOTs = new EGIB_Features_GML(IdGenerator.Create(), EGIBs);
       new EGIB_GML_Writer(EGIBlPath).Save(bdotOTs);
     }
     void SaveGESUTS() {
+      if (GESUTs.Count == 0) return;
       Features_GML bdotOTs = new GES_Features_GML(IdGenerator.Create(), GESUTs);
       new GESUT_GML_Writer(GESUTPath).Save(bdotOTs);
     }

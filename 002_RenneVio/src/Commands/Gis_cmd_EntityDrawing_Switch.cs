@@ -119,6 +119,10 @@ namespace RenneVio.Commands
 
         protected virtual Gis_cmd_InsertDescription createdesc()
         {
+            // A decorator that joins the line into a block (e.g. SUEP's symbols) keeps the data on
+            // that block, and the drawn line is gone; the label then describes the block.
+            if (decorator is IDataStore store)
+            { return new Gis_cmd_InsertDescriptionToAxis(new PreselectedEntity(store.DataStore), description, texts); }
             return new Gis_cmd_InsertDescriptionToAxis(new PreselectedEntity(_entity), description, texts);
         }
     }

@@ -1,4 +1,5 @@
 using BDOT500.DataModel.OG;
+using BDOT500.GML.OG;
 using BDOT500.Services;
 using Library;
 using System.Collections.Generic;

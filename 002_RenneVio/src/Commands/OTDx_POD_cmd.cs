@@ -31,12 +31,14 @@ namespace RenneVio.Commands
     }
 
     /// <summary>
-    /// The description switch is added only when a subclass has set _etykieta before Initialize
-    /// runs. With a null label the command offers only select and draw.
+    /// The description switch is added only when a subclass has set _etykieta, or supplies a label
+    /// through descriptionDecorator, before Initialize runs. With neither the command offers only
+    /// select and draw.
     /// </summary>
     protected virtual void InitSwitches() {
       _switches.Add(new Gis_cmd_SelectPolygon(decorator, txts));
       _switches.Add(new Gis_cmd_DrawPolygon(txts.get("IDS_DrawPolygon_KWORD"), decorator, txts));
+      if (_etykieta == null) _etykieta = descriptionDecorator as DeEtykieta;
       if (_etykieta != null) {
         _switches.Add(new Gis_cmd_InsertDescription(_etykieta, txts, new FeatureReferencedSelector(txts.get("IDS_SelectDescribedFeature_Prompt"), txts)));
       }

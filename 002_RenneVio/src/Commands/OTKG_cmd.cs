@@ -14,7 +14,8 @@ namespace RenneVio.Commands
          DeOtkg otkg;
         protected OTKG_cmd() : base()
         {
-            otkg = new DeOtkg(PlugInApplication.Appdata.LinetypesPath);
+            // The decorator holds no data of its own: the record is the command's, saved below once.
+            otkg = new DeOtkg(PlugInApplication.Appdata.LinetypesPath, new DeNullData());
             data = new DeDataOTKom(global::BDOT500.DataModel.OT_RodzajKomunikacja.drogaRowerow, cmdname());
             this.otkg.DecorationComplete += this.data.Save;
         }

@@ -15,9 +15,6 @@ namespace RenneVio.Commands
     {
         protected SUCP_cmd(double scale) : base(scale, new RenneVioTexts())
         {
-            // This runs before any prompt, so DiameterInCM is still zero here; the base value
-            // carried is not the entered diameter.
-            this.sucp = new DeSucp(null, new int?(this.DiameterInCM));
         }
 
         [ZwSoft.ZwCAD.Runtime.CommandMethod("SUCP")]
@@ -34,7 +31,10 @@ namespace RenneVio.Commands
 
         private DeSucp sucp;
 
-        protected override Decorators.Decorator lineFormat => sucp;
+        /// <summary>
+        /// Built on first use, after the diameter prompt, so it carries the entered diameter.
+        /// </summary>
+        protected override Decorators.Decorator lineFormat => sucp ?? (sucp = new DeSucp(null, new int?(this.DiameterInCM)));
 
         /// <summary>
         /// The double line is built after the prompt, so it carries the real width and diameter.

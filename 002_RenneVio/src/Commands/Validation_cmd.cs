@@ -156,13 +156,14 @@ namespace RenneVio.Commands
 
         /// <summary>
         /// Every feature stored on the selected entities, with the objects their presentations
-        /// point to (Map_DataStoreByXRecord.GetAllFeatures).
+        /// point to (Map_DataStoreByXRecord.GetAllFeatures); an empty selection (Enter at once)
+        /// comes as null and gives none.
         /// </summary>
         private List<FeatureBase> GetFeatures(SelectionSet selection)
         {
             using (Transaction tr = HostApplicationServices.WorkingDatabase.TransactionManager.StartTransaction())
             {
-                var features = Map_DataStoreByXRecord.GetFeatures(new ObjectIdCollection(selection.GetObjectIds()), tr);
+                var features = Map_DataStoreByXRecord.GetFeatures(new ObjectIdCollection(selection?.GetObjectIds() ?? new ObjectId[0]), tr);
                 tr.Commit();
                 return new List<FeatureBase>(features.Values);
             }

@@ -40,7 +40,7 @@ namespace RenneVio.Commands
 
         /// <summary>
         /// The axis replaces whatever was selected, so the label is drawn against it;
-        /// UserBreakError from repositioning becomes UserError instead of propagating.
+        /// UserBreakError from repositioning becomes UserBreak instead of propagating.
         /// </summary>
         public override ErrorStatus Draw()
         {
@@ -53,7 +53,7 @@ namespace RenneVio.Commands
             {
                 if (ex is UserBreakError)
                 {
-                    return ErrorStatus.UserError;
+                    return ErrorStatus.UserBreak;
                 }
                 ZWPrinter.Print(ex.Message);
                 return ErrorStatus.NotApplicable;

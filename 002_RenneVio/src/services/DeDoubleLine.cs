@@ -20,8 +20,8 @@ namespace RenneVio.services
         public double Diameter;
 
         /// <summary>
-        /// This form adds the layer decorator and the block decorator to the chain; the line type
-        /// form does neither, so there the block is only built explicitly in Decorate.
+        /// This form adds the layer decorator to the chain; the line type form does not. In both
+        /// the block is built once, explicitly in Decorate, and the chain then styles its reference.
         /// </summary>
         public DeDoubleLine(LineWeight lineWeight, double scaledDiameter, string kod)
         {
@@ -30,7 +30,6 @@ namespace RenneVio.services
             this.Add(new DeLinetypeGeneration());
             Add(new DeLayer("RenneVio_" + kod));
             asBlock = new DeItemsJoinAsBlock(this,kod);
-            this.Add(asBlock);
         }
 
         public DeDoubleLine(string ltname, string linpath, LineWeight lineWeight, double scaledDiameter,string kod)

@@ -535,9 +535,8 @@ namespace RenneVio.services
 					return new OTKS_drawer( komunikacja, _tr );
 				case OT_RodzajKomunikacja.obszarUtwardzony:
 					return new OTKU_drawer( komunikacja, _tr );
-				// OTKU and OTKW are built with the same drawer class.
 				case OT_RodzajKomunikacja.wiadukt:
-					return new OTKU_drawer( komunikacja, _tr );
+					return new OTKW_drawer( komunikacja, _tr );
 				case OT_RodzajKomunikacja.ekranAkustyczny:
 					return new OTKY_drawer( komunikacja, _tr );
 				case OT_RodzajKomunikacja.przepust:

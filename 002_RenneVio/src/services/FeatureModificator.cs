@@ -44,6 +44,10 @@ namespace RenneVio.services
                         geometry = FeatureModificator.geometryProvider.Slope(entity, tr);
                     else
                         geometry = FeatureModificator.geometryProvider.Boundary(entity, tr);
+                    // A feature held as a multi-surface (buildings) stays one: its serializer writes
+                    // nothing else.
+                    if ((feature as IGeometrable).geometria is global::BDOT500.DataModel.Geometry.MultiSurface && geometry is global::BDOT500.DataModel.Geometry.Surface surface)
+                        geometry = FeatureModificator.geometryProvider.MultiSurface(surface);
                     (feature as IGeometrable).geometria = geometry;
                     // Each feature is written back on its own, so features without geometry are
                     // left unchanged.

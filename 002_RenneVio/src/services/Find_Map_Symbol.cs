@@ -43,10 +43,8 @@ namespace RenneVio.services
                 if (transaction != null)
                     transaction.Dispose();
             }
-            // The event is raised only when something matched, and only after the transaction has
-            // been disposed.
-            if (this.Selected.Count <= 0)
-                return;
+            // The event is raised after the transaction has been disposed, also when nothing
+            // matched, so the handlers can say that nothing was found.
             this.MapsSymbolsFound?.Invoke((object)this, new ObjectIdsEventArgs(this.Selected));
         }
 

@@ -158,6 +158,19 @@ namespace RenneVio.services
             }
             return ErrorStatus.OK;
         }
+        /// <summary>
+        /// Draws each surface as its own polygon; the first failing one stops the rest.
+        /// </summary>
+        public virtual ErrorStatus Draw(MultiSurface multisurface)
+        {
+            ErrorStatus ret;
+            foreach (Polygon polygon in multisurface.Surfaces)
+            {
+                ret = Draw(polygon);
+                if (ret != ErrorStatus.OK) return ret;
+            }
+            return ErrorStatus.OK;
+        }
         public virtual ErrorStatus Draw(List<Point2d> coordinates)
         {
             Polyline entity;

@@ -382,8 +382,9 @@ namespace RenneVio.services
 
         public GeometryBase Slope(ObjectId Top, ObjectId Bottom, Transaction tr)
         {
-            var slopeTopLine = tr.GetObject(Top, OpenMode.ForRead) as Polyline;
-            var slopeBottomLine = tr.GetObject(Bottom, OpenMode.ForRead) as Polyline;
+            // The lines are read after the block join has erased them, so erased ones are opened too.
+            var slopeTopLine = tr.GetObject(Top, OpenMode.ForRead, true) as Polyline;
+            var slopeBottomLine = tr.GetObject(Bottom, OpenMode.ForRead, true) as Polyline;
 
             return Slope(slopeTopLine, slopeBottomLine, tr);
         }

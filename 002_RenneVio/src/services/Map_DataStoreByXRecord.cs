@@ -140,14 +140,15 @@ namespace RenneVio.services
         }
 
         /// <summary>
-        /// Read right after a save: the saved feature is the last one stored on the object, so the
-        /// key is "&lt;handle&gt;_&lt;index&gt;", the same form as GetFeatures and the feature cache.
+        /// Read right after a save: the saved feature is the last record stored on the object, so the
+        /// key is "&lt;handle&gt;_&lt;index&gt;", the same form as GetFeatures and the feature cache. The
+        /// records are counted, not parsed.
         /// </summary>
         protected virtual string ID
         {
             get
             {
-                return dbObj.Handle.ToString() + "_" + (GetFeaturesPlytko().Count - 1);
+                return dbObj.Handle.ToString() + "_" + (FeatureFromStringsBuilder.SplitFeatures(read()).Count - 1);
             }
         }
 

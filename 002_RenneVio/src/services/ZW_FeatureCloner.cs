@@ -79,7 +79,9 @@ namespace RenneVio.services
               egbOgolnyObiekt.idIIP = EGB_FeatureDataGenerator.createID();
           }
         }
-        new ZW_Feature(clonedEntity, this.tr).Update(feature);
+        // The clone holds no data yet (Update only replaces a feature already there), so each
+        // feature is saved onto it.
+        new Map_DataStoreByXRecord(clonedEntity, this.tr).Save(feature);
       }
     }
 

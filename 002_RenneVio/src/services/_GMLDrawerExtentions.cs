@@ -56,7 +56,7 @@ namespace RenneVio.services
     }
     /// <summary>
     /// Data for a gravimetric point taken from the drawn entity: its geometry is read from the
-    /// entity boundary and a feature is generated from the code.
+    /// symbol's insertion point and a feature is generated from the code.
     /// </summary>
     class DeDataOsnowaGrawimetryczna : DeData
     {
@@ -69,7 +69,7 @@ namespace RenneVio.services
 
         public override GeometryBase geometry
         {
-            get { return geometryProvider.Boundary(e, tr); }
+            get { return geometryProvider.Point(e as BlockReference); }
         }
 
         protected override FeatureBase FeatureData
@@ -178,7 +178,7 @@ namespace RenneVio.services
         }
     }
     /// <summary>
-    /// Magnetic counterpart of the gravimetric data class; same boundary-based geometry and
+    /// Magnetic counterpart of the gravimetric data class; same point geometry and
     /// generator.
     /// </summary>
     class DeDataOsnowaMagnetyczna : DeData
@@ -192,7 +192,7 @@ namespace RenneVio.services
 
         public override GeometryBase geometry
         {
-            get { return geometryProvider.Boundary(e, tr); }
+            get { return geometryProvider.Point(e as BlockReference); }
         }
 
         protected override FeatureBase FeatureData
@@ -274,7 +274,7 @@ namespace RenneVio.services
         }
     }
     /// <summary>
-    /// Horizontal control point data built from the entity boundary.
+    /// Horizontal control point data built from the symbol's insertion point.
     /// </summary>
     class DeDataOsnowaPozioma : DeData
     {
@@ -287,7 +287,7 @@ namespace RenneVio.services
 
         public override GeometryBase geometry
         {
-            get { return geometryProvider.Boundary(e, tr); }
+            get { return geometryProvider.Point(e as BlockReference); }
         }
 
         protected override FeatureBase FeatureData
@@ -371,7 +371,7 @@ namespace RenneVio.services
         }
     }
     /// <summary>
-    /// Height control point data built from the entity boundary.
+    /// Height control point data built from the symbol's insertion point.
     /// </summary>
     class DeDataOsnowaWysokosciowa : DeData
     {
@@ -384,7 +384,7 @@ namespace RenneVio.services
 
         public override GeometryBase geometry
         {
-            get { return geometryProvider.Boundary(e, tr); }
+            get { return geometryProvider.Point(e as BlockReference); }
         }
 
         protected override FeatureBase FeatureData

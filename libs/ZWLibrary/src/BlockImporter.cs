@@ -33,7 +33,8 @@ namespace ZWLibrary
 
         /// <summary>
         /// Copies the block definition blockName of the drawing at path into db; a block of that
-        /// name already in db is kept. KeyNotFound when the drawing has no such block.
+        /// name already in db is kept. Status 379 when the drawing has no such block (an empty name
+        /// included): ZW_BDOT_Punkt.Definition then takes the whole drawing as the block.
         /// </summary>
         public static ErrorStatus Import(string path, string blockName, Database db, Transaction tr, ref ObjectId id)
         {
@@ -46,7 +47,7 @@ namespace ZWLibrary
                     using (Transaction str = source.TransactionManager.StartTransaction())
                     {
                         BlockTable bt = str.GetObject(source.BlockTableId, OpenMode.ForRead) as BlockTable;
-                        if (!bt.Has(blockName)) return ErrorStatus.KeyNotFound;
+                        if (!bt.Has(blockName)) return (ErrorStatus)379;
                         ObjectId sourceId = bt[blockName];
                         var ids = new ObjectIdCollection();
                         ids.Add(sourceId);

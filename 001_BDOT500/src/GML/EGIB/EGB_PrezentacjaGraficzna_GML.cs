@@ -24,6 +24,8 @@ namespace BDOT500.GML.EGIB {
       foreach (var e in pg.etykiety) {
         this.etykiety.Add(new EGB_EtykietaWrapper(new EGB_Etykieta_GML(e)));
       }
+      foreach (var g in pg.geometrie)
+        geometrie.Add(new Geometry_Container_GML(g));
     }
 
     /// <summary>

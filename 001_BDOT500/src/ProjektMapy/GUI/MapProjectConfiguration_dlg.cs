@@ -168,7 +168,7 @@ namespace BDOT500.ProjektMapy.GUI
             // If the saved scale is one of the items, this selection raises ScaleSelected during
             // load. Otherwise nothing is selected and no event fires.
             scales_list.SelectedItem = RenneVio_project.Settings.Scale;
-            NumerZgloszenia_edit.Text = RenneVio_project.Settings.Zgloszenie;
+            NumerZgloszenia_edit.Text = ZgloszenieRobot;
             Namespaces_grid.SuspendLayout();
             Namespaces_grid.Rows.Add(3);
             Namespaces_grid[0, 0].Value = "BDOT500";

@@ -9,7 +9,7 @@ namespace BDOT500.ProjektMapy.GUI
 {
     /// <summary>
     /// Lists the databases of every county whose name matches the typed fragment and raises
-    /// DataBaseSelected with the main, EGIB and GESUT database names taken from the chosen rows.
+    /// DataBaseSelected with the main, GESUT and EGIB database names taken from the chosen rows.
     /// </summary>
     public class SelectDataBase_dlg : Form
     {
@@ -130,7 +130,7 @@ namespace BDOT500.ProjektMapy.GUI
             }
 
             // Wywo³anie zdarzenia i zamkniêcie okna
-            DataBaseSelected?.Invoke(this, new DataBaseEventArgs(baza, opisEGIB, opisGESUT));
+            DataBaseSelected?.Invoke(this, new DataBaseEventArgs(baza, opisGESUT, opisEGIB));
             Close();
         }
 
@@ -162,7 +162,7 @@ namespace BDOT500.ProjektMapy.GUI
             else
                 baza = nazwaBazaCell.Value.ToString();
 
-            DataBaseSelected?.Invoke(this, new DataBaseEventArgs(baza, opisEGIB, opisGESUT));
+            DataBaseSelected?.Invoke(this, new DataBaseEventArgs(baza, opisGESUT, opisEGIB));
 
             this.Close();
         }

@@ -27,7 +27,7 @@ namespace RenneVio.Commands.Cache
             {
                 ZWPrinter.NewLine();
                 ZWPrinter.Print(entry.Value.GetType().ToString());
-                ZWPrinter.Print(ID_Reader.Get(entry.Value));
+                ZWPrinter.Print(" " + ID_Reader.Get(entry.Value));
             }
             ZWPrinter.NewLine();
             ZWPrinter.Print(FeaturesCacheServices._features.Features.Count);

@@ -84,7 +84,8 @@ namespace RenneVio.UI.Reactors
 		static List<string> EraseCommandNames = new List<string> { "ERASE", "_ERASE" };
 
 		/// <summary>
-		/// Sets the flag only for ERASE and _ERASE; every other command leaves it unchanged.
+		/// Sets the flag only for ERASE and _ERASE; every other command leaves it unchanged. Each
+		/// ERASE gets its own user confirmator, so the user is asked at most once per ERASE.
 		/// </summary>
 		static void OnCommandWillExecute(object sender, CommandEventArgs e)
 		{
@@ -93,6 +94,7 @@ namespace RenneVio.UI.Reactors
 				return;
 
 			_erasingInProgress = true;
+			confirmator = new UserEraseConfirmator();
 		}
 
 		static void OnCommandEnded(object sender, CommandEventArgs e)
@@ -119,17 +121,19 @@ namespace RenneVio.UI.Reactors
 		{
 			if (!_erasingInProgress || !e.Erased || !(e.DBObject is Entity entity))
 				return;
+			// ZWCAD's own ERASE opens no transaction of this API: the data is then read in one of
+			// the reactor's own.
 			Transaction tr = entity.Database.TransactionManager.TopTransaction;
-			if (tr == null)
-				return;
+			using (Transaction own = tr == null ? entity.Database.TransactionManager.StartTransaction() : null)
 			try
 			{
-				foreach (FeatureBase feature in new Map_DataStoreByXRecord(entity, tr).GetFeaturesPlytko())
+				foreach (FeatureBase feature in new Map_DataStoreByXRecord(entity, tr ?? own).GetFeaturesPlytko())
 				{
 					string id = global::BDOT500.Services.ID_Reader.Get(feature);
 					if (!string.IsNullOrEmpty(id))
 						_toErase.Enqueue(id);
 				}
+				own?.Commit();
 			}
 			catch (System.Exception ex)
 			{
@@ -144,7 +148,7 @@ namespace RenneVio.UI.Reactors
 
 		/// <summary>
 		/// Erases, after one confirmation for the whole pass, the features that refer to the queued
-		/// IDs (EraseReferencedFeatures). Without a set confirmator the user is asked.
+		/// IDs (EraseReferencedFeatures), with the confirmator of the ERASE that queued them.
 		/// </summary>
 		static void evaluate()
 		{
@@ -154,12 +158,11 @@ namespace RenneVio.UI.Reactors
 				_toErase.Clear();
 				return;
 			}
-			RenneVio.services.IEraseConfirmator conf = confirmator ?? new UserEraseConfirmator();
 			using (doc.LockDocument())
 			using (Transaction tr = doc.TransactionManager.StartTransaction())
 			{
 				while (_toErase.Count > 0)
-					new EraseReferencedFeatures(_toErase.Dequeue(), tr, conf).Run();
+					new EraseReferencedFeatures(_toErase.Dequeue(), tr, confirmator).Run();
 				tr.Commit();
 			}
 		}

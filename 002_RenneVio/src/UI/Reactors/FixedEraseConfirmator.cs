@@ -46,7 +46,7 @@ namespace RenneVio.UI.Reactors
 			// Non-entity objects have no features cached under a handle, so they are ignored.
 			if (!(e.DBObject is Entity ent))
 				return;
-			// Cache keys are entity handle strings, the same form OnFeatureCreated stores under.
+			// The cache holds the entity's features under "<handle>_<index>"; all of them go.
 			FeaturesCacheServices.RemoveByKey(ent.Handle.ToString());
 		}
 		static void OnObjectUnappended(object sender, ObjectEventArgs e)
@@ -56,7 +56,7 @@ namespace RenneVio.UI.Reactors
 
 		/// <summary>
 		/// Called when a new feature is created.
-		/// Stores the feature in the cache keyed by the entity handle.
+		/// Stores the feature in the cache under the key it was saved with ("<handle>_<index>").
 		/// </summary>
 		internal static void OnFeatureCreated(object sender, global::BDOT500.GUI.Views.FeatureEventArgs e)
 		{

@@ -17,7 +17,7 @@ namespace RenneVio.services.Cache
     {
         /// <summary>
         /// One static cache shared by every caller, keyed by a string. In the drawing it is the
-        /// entity handle with a one-based index.
+        /// entity handle with a zero-based index, "&lt;handle&gt;_&lt;index&gt;".
         /// </summary>
         public static global::BDOT500.Services.Cache.FeaturesCache _features = new global::BDOT500.Services.Cache.FeaturesCache();
 

@@ -10,8 +10,9 @@ namespace RenneVio.EGIB2003
     /// <summary>
     /// Reads a WFS answer (wfs:FeatureCollection with one wfs:member per object). Members in the
     /// land-register (egb) namespace become features through the EGiB GML reader; every other
-    /// member is kept in UnhandledElements and also given as a flat record in OgRecords: the text
-    /// of each simple child under its name, and the element name under FEATURE_TYPE.
+    /// member is kept in UnhandledElements. A member with a point number (NR_PUNKTU), a control
+    /// point, is also given as a flat record in OgRecords: the text of each simple child under its
+    /// name, and the element name under FEATURE_TYPE.
     /// </summary>
     public class WfsEgibParser
     {
@@ -31,6 +32,8 @@ namespace RenneVio.EGIB2003
                     continue;
                 }
                 UnhandledElements.Add(obiekt);
+                if (!obiekt.Elements().Any(p => p.Name.LocalName == "NR_PUNKTU"))
+                    continue;
                 var rekord = new Dictionary<string, string>();
                 foreach (XElement pole in obiekt.Elements().Where(p => !p.HasElements))
                     rekord[pole.Name.LocalName] = pole.Value;

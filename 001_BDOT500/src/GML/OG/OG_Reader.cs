@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 
-namespace ZWLibrary
+namespace BDOT500.GML.OG
 {
     /// <summary>
     /// Reads geodetic control points (OG) from a WFS/GML feature collection: one record per
