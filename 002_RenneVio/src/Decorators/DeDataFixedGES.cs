@@ -112,19 +112,6 @@ namespace RenneVio.Decorators
 
     }
     /// <summary>
-    /// Graphic presentation data for utility features. It creates the GES-specific presentation
-    /// object in place of the general one.
-    /// </summary>
-    internal class DeDataFixed_GES_PrezentacjaGraficzna : DeDataFixed_PrezentacjaGraficzna
-    {
-        public DeDataFixed_GES_PrezentacjaGraficzna(BDOT500.DataModel.PrezentacjaGraficzna feature, string kod) : base(feature, kod)
-        { }
-        protected override BDOT500.DataModel.PrezentacjaGraficzna createPrezentacjaGraficzna(string id, BDOT500.DataModel.Etykieta e)
-        {
-            return new global::BDOT500.DataModel.GES_PrezentacjaGraficzna(id, e);
-        }
-    }
-    /// <summary>
     /// Pipe variants follow the same pattern as devices, with geometry read through the base pipe
     /// class.
     /// </summary>

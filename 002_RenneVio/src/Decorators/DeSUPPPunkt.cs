@@ -2,6 +2,7 @@ using BDOT500.DataModel;
 using BDOT500.DataModel.GESUT;
 using BDOT500.Model;
 using RenneVio.services;
+using RenneVio.BDOT500;
 
 namespace RenneVio.Decorators
 {
