@@ -68,6 +68,7 @@ namespace RenneVio.Tests.RenneVio
             var p = SuCommandsTests.Run("OSPB\n50,60\n12\n*cancel*\n").Single();
             Assert.Equal("12", p.Attributes["OSPB"]);
             var og = p.Feature<OG_OsnowaPozioma>();
+            Assert.Equal("12", og.NumerPunktu);
             Assert.Equal(KlasaOsnowy.Bazowa, og.KlasaOsnowy);
             // Stored the way the project keeps Polish coordinates: X northing, Y easting.
             Assert.Equal((60.0, 50.0), (og.Geometry.Geometry.X, og.Geometry.Geometry.Y));

@@ -62,7 +62,9 @@ namespace RenneVio.Tests.RenneVio
                     var surface = Label(new EGB_PrezentacjaGraficzna(), "EGDE", dzialka);
                     surface.geometrie.Add(dzialka.geometria);
                     var adresLabel = Label(new EGB_PrezentacjaGraficzna(), "EGAD", adres, new EGB_Etykieta(At(5505861, 6577174.55, "urn:ogc:def:crs:EPSG::2177")));
-                    return new List<FeatureBase> { dzialka, surface, adres, adresLabel };
+                    var punkt = Copy<EGB_PunktGraniczny>(EGIB_SampleDataToExport.PunktGraniczny);
+                    punkt.sposobPozyskania = null;   // as the EGPG command and the TXT import leave it
+                    return new List<FeatureBase> { dzialka, surface, adres, adresLabel, punkt };
                 default:
                     var slup = Copy<GES_InneUrzadzeniaTowarzyszace>(GESUT_SampleDataToExport.slupTrakcyjny);
                     slup.rodzajUrzadzenia = GES_RodzajInneUrzadzTow.slupPrzewNapowietrznych;
@@ -171,7 +173,7 @@ namespace RenneVio.Tests.RenneVio
 
         [Theory]
         [InlineData("OT", "RenneVio_OTBS RenneVio_OTKW RenneVio_OTRN RenneVio_OTRN RenneVio_OTZL")]
-        [InlineData("EGIB", "RenneVio_EGB_Adres RenneVio_EGDE")]
+        [InlineData("EGIB", "RenneVio_EGB_Adres RenneVio_EGDE RenneVio_EGPG")]
         [InlineData("GESUT", "RenneVio_SUKP RenneVio_SUPP RenneVio_SUWP RenneVio_SUWP")]
         public void GML_Import_draws_every_feature_of_a_file_on_its_layer_with_its_data(string family, string layers)
         {
@@ -188,6 +190,24 @@ namespace RenneVio.Tests.RenneVio
                 AssertSame(Read(family, path), stored);
                 if (family == "EGIB")   // the presentation of the parcel's outline is kept on the parcel itself
                     Assert.Contains(drawn, d => d.data.Count == 2 && d.data[0] is EGB_DzialkaEwidencyjna && d.data[1] is EGB_PrezentacjaGraficzna);
+            }
+            finally { File.Delete(path); }
+        }
+
+        [Fact]
+        public void GML_Import_draws_a_building_with_a_single_outline_and_keeps_its_data_readable()
+        {
+            var ring = new NetTopologySuite.Geometries.LinearRing(new[] { new NetTopologySuite.Geometries.Coordinate(5692060, 7479100),
+                new NetTopologySuite.Geometries.Coordinate(5692060, 7479110), new NetTopologySuite.Geometries.Coordinate(5692070, 7479110),
+                new NetTopologySuite.Geometries.Coordinate(5692060, 7479100) });
+            var budynek = new OT_BudynekNiewykazanyWEGIB(RodzajWgKST.Mieszkalny, new G.Surface("s-bud", Srs, ring)) { startObiekt = new DateTime(2026, 1, 2),
+                startWersjaObiekt = new DateTime(2026, 1, 2), LocalID = new idIIP(new OT_IdentyfikatorIIP("PL.PZGiK.0.BDOT500", "bud-1", new DateTime(2026, 1, 2))) };
+            string path = Write("OT", new List<FeatureBase> { budynek });
+            try
+            {
+                var stored = (OT_BudynekNiewykazanyWEGIB)Import(path).Single().data.Single();
+
+                Assert.Equal(ring.Coordinates, ((G.MultiSurface)stored.geometria).Surfaces.Single().Coordinates.Coordinates);
             }
             finally { File.Delete(path); }
         }

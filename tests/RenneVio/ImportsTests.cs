@@ -139,5 +139,15 @@ namespace RenneVio.Tests.RenneVio
             Assert.Equal(EGB_RodzajObiektuZwiazanegoZBudynkiem.podpora, ((EGB_ObiektTrwaleZwiazanyZBudynkiem)drawn[1].data.Single()).rodzaj);
             Assert.IsType<EGB_PunktGraniczny>(drawn[2].data.Single());
         }
+
+        [Fact]
+        public void TXT_reader_gives_a_spot_height_the_height_of_its_Z_column()
+        {
+            string file = Write("imports_rzedne.txt", "1;5000;6000;101.25;OTRN\n2;5010;6010;99.5;OTRS\n");
+
+            var rzedne = new Features_TXT_Reader(file, ';', "NXYZD").Load().Cast<OT_Rzedna>();
+
+            Assert.Equal(new[] { 101.25, 99.5 }, rzedne.Select(r => r.rzedna));
+        }
     }
 }

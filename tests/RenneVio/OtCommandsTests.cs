@@ -189,7 +189,7 @@ namespace RenneVio.Tests.RenneVio
         [Fact]
         public void A_polygon_of_two_points_is_refused_and_Esc_in_a_sketch_leaves_nothing()
         {
-            var d = Run("OTKM\nRysuj\n0,0\n10,0\n\nOTDD\nProstokątny\n50,50\n51,50\n*cancel*\nOTZG\n*cancel*\n", out string output);
+            var d = Run("OTKM\nRysuj\n0,0\n10,0\n\nOTKT\nPolilinia\n20,0\n30,0\n\nOTDD\nProstokątny\n50,50\n51,50\n*cancel*\nOTZG\n*cancel*\n", out string output);
             Assert.Contains("Wielokąt musi mieć co najmniej 3 wierzchołki.", output);
             Assert.Empty(d);
         }

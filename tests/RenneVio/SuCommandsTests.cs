@@ -66,6 +66,10 @@ namespace RenneVio.Tests.RenneVio
             var sewer = d.Single(x => x.Entity.Layer == "RenneVio_SUKP");
             Assert.StartsWith("SUKP_", sewer.Block);
             Assert.Equal(80, (int)sewer.Feature<GES_PrzewodKanalizacyjny>().srednica);
+            // The drawn axis goes hidden into the block, nothing is left beside it, and it is the stored
+            // geometry: it ends at (10,10), where the side lines end 0.8 off it.
+            Assert.Equal(3, d.Count);
+            Assert.Contains(global::BDOT500.Services.FeatureToStringsSerializer.ToStrings(sewer.Features[0]), l => l.StartsWith("Geometria:") && l.Contains(" 10.00 10.00<"));
         }
 
         [Fact]

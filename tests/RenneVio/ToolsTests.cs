@@ -133,6 +133,7 @@ namespace RenneVio.Tests.RenneVio
             Assert.StartsWith(ID_Reader.Get(stored[0]), listed);
             using (Transaction tr = Db.TransactionManager.StartTransaction())
                 Assert.Empty(new Map_DataStoreInModelSpace(tr).GetAllFeatures());
+            Assert.DoesNotContain(ID_Reader.Get(stored[0]), Run("Gis_Cache_Info\n"));
         }
 
         [Fact]
@@ -161,6 +162,17 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
+        public void Find_Map_Symbol_Connected_finds_what_refers_to_an_EGiB_building_by_its_ID()
+        {
+            string building = Draw("EGBU", 0, 10);
+            string block = Draw("EGBN", 0, 5, f => ((IReferencable)f).Referenced = StoredId(building));
+
+            Run("Find_Map_Symbol_Connected\n" + building + "\n");
+
+            Assert.Equal(new[] { block }, Implied());
+        }
+
+        [Fact]
         public void Map_RemoveSymbol_erases_the_object_and_its_features_leave_the_cache()
         {
             string building = Draw("OTBU", 0, 10);
@@ -172,6 +184,18 @@ namespace RenneVio.Tests.RenneVio
             string cache = Run("Gis_Cache_Info\n");
             Assert.DoesNotContain(id, cache);
             Assert.EndsWith("\n0", cache.TrimEnd());
+        }
+
+        [Fact]
+        public void Map_RemoveSymbol_and_Maps_control_refuse_without_a_licence()
+        {
+            string building = Draw("OTBU", 0, 10);
+            global::RenneVio.PlugInApplication.SetLicense(null);
+
+            string output = Run("Map_RemoveSymbol\n" + building + "\nMaps_control\n" + building + "\n\n");
+
+            Assert.False(Id(building).IsErased);
+            Assert.DoesNotContain("Kontrola zakończona.", output);
         }
 
         [Fact]
@@ -214,6 +238,9 @@ namespace RenneVio.Tests.RenneVio
         {
             string ramp = Draw("OTBD", 0, 10);
             string id = StoredId(ramp);
+
+            Run("Segmentacja\n" + ramp + "\n50,-5\n50,10\n");   // a cut that misses leaves it as it was
+            Assert.Equal(4, Vertices(Assert.Single(Entities())).Count);
 
             Run("Segmentacja\n" + ramp + "\n5,-5\n5,10\n");
 
@@ -291,6 +318,7 @@ namespace RenneVio.Tests.RenneVio
 
             var data = (OT_ObiektBDOT500)Data(building).Single();
             Assert.True(data.LocalID.id.wersjaId > new DateTime(2021, 1, 1));
+            Assert.Contains(ID_Reader.Get(data), Run("Gis_Cache_Info\n"));
             Assert.Empty(Data(plain));
             Assert.DoesNotContain("*Error*", output);
         }

@@ -46,11 +46,12 @@ namespace BDOT500.TXT
                 case "OTWI":
                     return new OT_Wody(OT_RodzajWody.innyObiekt, geom);
 
+                // A spot height takes its height from the Z column (0 in the modes without one).
                 case "OTRN":
-                    return new OT_Rzedna(OT_RodzajRzednej.rzednaNaturalna, geom);
+                    return new OT_Rzedna(OT_RodzajRzednej.rzednaNaturalna, geom) { rzedna = ((Point)geom).Geometry.Z };
 
                 case "OTRS":
-                    return new OT_Rzedna(OT_RodzajRzednej.rzednaSztuczna, geom);
+                    return new OT_Rzedna(OT_RodzajRzednej.rzednaSztuczna, geom) { rzedna = ((Point)geom).Geometry.Z };
 
                 case "SUWH":
                     return new GES_UrzadzeniaSiecWodociagowa(GES_RodzajUrzadzWod.hydrant, geom);

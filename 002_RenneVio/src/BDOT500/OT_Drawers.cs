@@ -51,11 +51,18 @@ namespace RenneVio.BDOT500
 
         public override ErrorStatus Draw()
         {
-            // A single polygon is tried first; anything that is neither Polygon nor MultiSurface,
-            // including null geometry, returns InvalidInput.
+            // A single polygon is tried first, drawn as a one-part multi-surface (the drawers have no
+            // outline format) that the building keeps, as its stored data is read back as one;
+            // anything that is neither Polygon nor MultiSurface, including null geometry, returns
+            // InvalidInput.
             Polygon single = budynek.geometria as Polygon;
             if (single != null)
-                return base.Draw(single);
+            {
+                MultiSurface one = new MultiSurface(new global::BDOT500.GML.services.GML_GeometryID_Generator().Create(), single.srs);
+                one.Add(single);
+                budynek.geometria = one;
+                return base.Draw(one);
+            }
             MultiSurface multi = budynek.geometria as MultiSurface;
             if (multi != null)
                 return base.Draw(multi);

@@ -17,12 +17,12 @@ namespace RenneVio.Commands
 		public Gis_cmd_DrawLineWithAtLeast3Vertices(string kword, Decorator decorator, ITextProvider ts) : base(kword, decorator, ts) { }
 
 		/// <summary>
-		/// Rejects polylines with fewer than three vertices and prints the message; InvalidInput
-		/// lets the caller reprompt.
+		/// Rejects polylines with fewer than three vertices, erasing the one just drawn, and prints
+		/// the message; InvalidInput lets the caller reprompt.
 		/// </summary>
 		protected override ErrorStatus ValidateDrawed()
 		{
-			if (!hasAtLeast3Vertices(false))
+			if (!hasAtLeast3Vertices(true))
 			{
 				ZWPrinter.Print("\n" + texts.get("IDS_PickPolygon_LessThan3Vertices"));
 				return ErrorStatus.InvalidInput;

@@ -46,7 +46,8 @@ namespace RenneVio.Commands
 
         protected override ZwSoft.ZwCAD.Runtime.ErrorStatus Initialize()
         {
-            base.Initialize();
+            ZwSoft.ZwCAD.Runtime.ErrorStatus ret = base.Initialize();
+            if (ret != ZwSoft.ZwCAD.Runtime.ErrorStatus.OK) return ret;
             controlList = ControlList.List;
             if (controlList == null)
             {

@@ -50,14 +50,15 @@ namespace RenneVio.services
             // diameter of 0.6 puts each line 0.3 from the centre line.
             DBObjectCollection extOut = cur.GetOffsetCurves(Diameter * 0.5);
             DBObjectCollection extIn = cur.GetOffsetCurves(-Diameter * 0.5);
+            // The axis itself goes hidden into the block, first, with the side lines, so the centre
+            // line can be found again later and gives the stored geometry; the block join erases
+            // the drawn one.
+            Entity hidden = cur;
+            hidden.Visible = false;            
+            _items.Add(hidden.ObjectId);
             Draw(extOut, tr);
             Draw(extIn, tr);
-            // A hidden copy of the axis goes into the block with the side lines, so the centre
-            // line can be found again later.
-            Entity hidden = (cur.Clone() as Entity);
-            hidden.Visible = false;            
             DeContainer con = new DeContainer(this.items);
-            con.Add(hidden);
             // A new container is added on each call and _items is never cleared here, so calling
             // this again adds to what was drawn before.
             Add(con);            

@@ -133,8 +133,8 @@ namespace RenneVio.services
                 }
                 
             });
-            // Subscribers get the key under which the feature was saved; the model space variant
-            // issues a new number on each call.
+            // Subscribers get the key under which the feature was saved, "<handle>_<index>" (for the
+            // model space variant too).
             FeatureSaved?.Invoke(this, new FeatureEventArgs(new KeyValuePair<string, FeatureBase>(ID, feature)));
             return ErrorStatus.OK;
         }
@@ -201,6 +201,8 @@ namespace RenneVio.services
                 if (dict != null && dict.Contains(APPNAME))
                 {
                     dict.Remove(APPNAME);
+                    // The cache drops them too, so the features saved next are not shadowed.
+                    Cache.FeaturesCacheServices.RemoveByKey(dbObj.Handle.ToString());
                 }
             }
         }

@@ -32,7 +32,9 @@ namespace RenneVio.services
             get
             {
                 idnr++;
-                return  idnr.ToString();
+                // Keyed like the entities' features, "<handle>_<index>", so RemoveFeatures finds
+                // them in the cache and no erased entity's handle does.
+                return base.ID;
             }
 
         }

@@ -16,11 +16,13 @@ namespace RenneVio.services
         public ReferencedEventArgs(ObjectId id, Transaction tr)
         {
             Id = id;
-            // Uses the stored LocalID of a map object when the entity has one, then falls back to
-            // the drawing handle, and finally to an empty string for an invalid id.
-            if (new Map_DataStoreByXRecord(id, tr).Get() is OT_ObiektBDOT500 pzg)
+            // Uses the stored ID of a map object when the entity has one (the form references
+            // hold), then falls back to the drawing handle, and finally to an empty string for an
+            // invalid id.
+            string stored = ID_Reader.Get(new Map_DataStoreByXRecord(id, tr).Get());
+            if (stored != "")
             {
-                this.Odniesienie = pzg.LocalID.ToString();
+                this.Odniesienie = stored;
             }
             else if (id.IsValid)
             {

@@ -87,12 +87,12 @@ namespace RenneVio.services
                 // has to draw it across the polyline roughly.
                 polyline.IntersectWith(l, Intersect.ExtendArgument, intersections, IntPtr.Zero, IntPtr.Zero);
             }
-            // Exactly two crossings are needed; on any other count projSp and projEp keep their
-            // previous values and the caller is only signalled through the event.
+            // Exactly two crossings are needed; on any other count the caller is signalled through
+            // the event and the split stops (Evaluate leaves the drawing unchanged).
             if (intersections.Count != 2)
             {
                 NoInterSectionFound?.Invoke(this, null);
-                return;
+                throw new InvalidOperationException("NoInterSectionFound");
             }
 
             // projSp is the crossing nearer the picked start point, which fixes which side each

@@ -78,7 +78,10 @@ namespace RenneVio.services
             {
                 GeometryBase geometry = this.geometry;
                 // The "as" cast gives null when the generator makes a feature of another type.
-                return global::BDOT500.GML.OG.OG_FeatureDataGenerator.Create(kod, geometry) as OG_OsnowaGrawimetryczna; 
+                OG_OsnowaGrawimetryczna f = global::BDOT500.GML.OG.OG_FeatureDataGenerator.Create(kod, geometry) as OG_OsnowaGrawimetryczna;
+                // The number typed into the symbol's attribute (tagged with the code) is the point's number.
+                f.NumerPunktu = (e as BlockReference).GetAttribute(kod, tr)?.TextString;
+                return f;
             }
         }
         protected override string kod { get { return _kod; } }
@@ -200,7 +203,9 @@ namespace RenneVio.services
             get 
             {
                 GeometryBase geometry = this.geometry;
-                return global::BDOT500.GML.OG.OG_FeatureDataGenerator.Create(kod, geometry) as OG_OsnowaMagnetyczna; 
+                OG_OsnowaMagnetyczna f = global::BDOT500.GML.OG.OG_FeatureDataGenerator.Create(kod, geometry) as OG_OsnowaMagnetyczna;
+                f.NumerPunktu = (e as BlockReference).GetAttribute(kod, tr)?.TextString;
+                return f;
             }
         }
         protected override string kod { get { return _kod; } }
@@ -295,7 +300,9 @@ namespace RenneVio.services
             get 
             {
                 GeometryBase geometry = this.geometry;
-                return global::BDOT500.GML.OG.OG_FeatureDataGenerator.Create(kod, geometry) as OG_OsnowaPozioma; 
+                OG_OsnowaPozioma f = global::BDOT500.GML.OG.OG_FeatureDataGenerator.Create(kod, geometry) as OG_OsnowaPozioma;
+                f.NumerPunktu = (e as BlockReference).GetAttribute(kod, tr)?.TextString;
+                return f;
             }
         }
         protected override string kod { get { return _kod; } }
@@ -392,7 +399,9 @@ namespace RenneVio.services
             get 
             {
                 GeometryBase geometry = this.geometry;
-                return global::BDOT500.GML.OG.OG_FeatureDataGenerator.Create(kod, geometry) as OG_OsnowaWysokosciowa; 
+                OG_OsnowaWysokosciowa f = global::BDOT500.GML.OG.OG_FeatureDataGenerator.Create(kod, geometry) as OG_OsnowaWysokosciowa;
+                f.NumerPunktu = (e as BlockReference).GetAttribute(kod, tr)?.TextString;
+                return f;
             }
         }
         protected override string kod { get { return _kod; } }

@@ -56,7 +56,7 @@ namespace BDOT500.GML.EGIB
         public string sposobPozyskania
         {
             // Written as the enum's numeric value, not its name; reading sposobPozyskania.Value
-            // throws when the nullable is empty.
+            // throws when the nullable is empty, so ShouldSerializesposobPozyskania leaves it out then.
             get { return ((int)Punkt.sposobPozyskania.Value).ToString(); }
             set
             {
@@ -68,6 +68,7 @@ namespace BDOT500.GML.EGIB
                     Punkt.sposobPozyskania = spPoz;
             }
         }
+        public bool ShouldSerializesposobPozyskania() { return Punkt.sposobPozyskania.HasValue; }
         [XmlElement("spelnienieWarunkowDokl", Namespace = EGIB_Namespaces.EGIB_NSPACE)]
         
         public string spelnienieWarunkowDokl
