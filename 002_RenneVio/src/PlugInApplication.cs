@@ -74,6 +74,8 @@ namespace RenneVio
             // The plugin folder with a trailing backslash becomes the application path; the
             // symbols repository is built from it.
             SetAppPath((System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\"));
+            // The project settings are loaded once here, so that the first command already sees them.
+            RenneVio_project.Initialize(Appdata.ConfigsPath);
 
             Map_DataStoreByXRecord.FeatureSaved += FeaturesCacheReactor.OnFeatureCreated;
 

@@ -31,11 +31,16 @@ namespace RenneVio.Tests.BDOT500
         public void Feature_collection_written_to_GML_is_read_back_by_its_reader()
         {
             string path = Path.Combine(Path.GetTempPath(), "egib_" + Path.GetRandomFileName() + ".gml");
-            var features = new List<FeatureBase> { EGIB_SampleDataToExport.Dzialka, EGIB_SampleDataToExport.Budynek };
+            var zalacznik = new EGB_Dokument { idIIP = new EGB_IdentyfikatorIIP("PL.PZGiK.0.EGIB", "zal-1", new System.DateTime(2024, 1, 2)), tytul = "Mapa" };
+            var dokument = new EGB_Dokument { idIIP = new EGB_IdentyfikatorIIP("PL.PZGiK.0.EGIB", "dok-1", new System.DateTime(2024, 1, 2)), tytul = "Akt",
+                                              zalaczniki = new EGB_Dokumenty { zalacznik } };
+            var features = new List<FeatureBase> { EGIB_SampleDataToExport.Dzialka, EGIB_SampleDataToExport.Budynek, zalacznik, dokument };
             try
             {
                 new EGIB_GML_Writer(path).Save(new EGIB_Features_GML("kolekcja", features));
-                System.Xml.Linq.XDocument.Load(path);
+                var links = System.Xml.Linq.XDocument.Load(path).Descendants().Select(e => e.Attribute("{http://www.w3.org/1999/xlink}type")).Where(a => a != null).ToList();
+                Assert.Contains(links, a => a.Parent.Name.LocalName == "zalacznikDokumentu");
+                Assert.All(links, a => Assert.Equal("simple", a.Value));
 
                 List<FeatureBase> back = new EGIB_GML_Reader(path).Load();
 

@@ -27,10 +27,12 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void EG2_EGBZ_polygon_is_a_drive_through_block()
+        public void EG2_EGBZ_polygon_is_a_drive_through_block_and_EGJE_outline_has_its_linetype()
         {
-            var b = SuCommandsTests.Run("EGBZ\nRysuj\n0,0\n10,0\n10,10\n\n*cancel*\n").Single();
-            Assert.Equal(EGB_RodzajBloku.przejazdPrzezBudynek, b.Feature<EGB_BlokBudynku>().rodzajBloku);
+            var d = SuCommandsTests.Run("EGBZ\nRysuj\n0,0\n10,0\n10,10\n\n*cancel*\nEGJE\nRysuj\n20,0\n30,0\n30,10\n\n*cancel*\n");
+            Assert.Equal(EGB_RodzajBloku.przejazdPrzezBudynek, d[0].Feature<EGB_BlokBudynku>().rodzajBloku);
+            Assert.Equal("EGJE", d[1].Entity.Linetype);
+            Assert.Equal(LineWeight.LineWeight035, d[1].Entity.LineWeight);
         }
 
         [Fact]

@@ -55,7 +55,10 @@ namespace RenneVio.Tests.RenneVio
                     wiadukt.rodzajObiektu = OT_RodzajKomunikacja.wiadukt;
                     var rzedna = OT_SampleDataToExport.rzedna;
                     var otLabel = Label(new OT_PrezentacjaGraficzna(), "OTRN", rzedna, new OT_Etykieta(At(5692086, 7479133)));
-                    return new List<FeatureBase> { rzedna, OT_SampleDataToExport.zagospodarowanie, OT_SampleDataToExport.otbs, wiadukt, otLabel };
+                    var basen = Copy<OT_SportIRekreacja>(OT_SampleDataToExport.otsi);
+                    basen.RodzajObiektu = OT_RodzajObiektuSport.basenOdkryty;
+                    var basenLabel = Label(new OT_PrezentacjaGraficzna(), "OTSB", basen, new OT_Etykieta(At(5506095, 6585880, "urn:ogc:def:crs:EPSG::2177")));
+                    return new List<FeatureBase> { rzedna, OT_SampleDataToExport.zagospodarowanie, OT_SampleDataToExport.otbs, wiadukt, otLabel, basen, basenLabel };
                 case "EGIB":
                     var dzialka = (EGB_DzialkaEwidencyjna)EGIB_SampleDataToExport.Dzialka;
                     var adres = EGIB_SampleDataToExport.AdresNieruchomosci;
@@ -172,7 +175,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Theory]
-        [InlineData("OT", "RenneVio_OTBS RenneVio_OTKW RenneVio_OTRN RenneVio_OTRN RenneVio_OTZL")]
+        [InlineData("OT", "RenneVio_OTBS RenneVio_OTKW RenneVio_OTRN RenneVio_OTRN RenneVio_OTSB RenneVio_OTSB RenneVio_OTZL")]
         [InlineData("EGIB", "RenneVio_EGB_Adres RenneVio_EGDE RenneVio_EGPG")]
         [InlineData("GESUT", "RenneVio_SUKP RenneVio_SUPP RenneVio_SUWP RenneVio_SUWP")]
         public void GML_Import_draws_every_feature_of_a_file_on_its_layer_with_its_data(string family, string layers)

@@ -89,14 +89,20 @@ namespace RenneVio.Tests.RenneVio
                 });
                 Assert.Equal(new object[] { "PL.PZGiK.1261", "PL.PZGiK.11261", "PL.PZGiK.21261", "PL-1992", "GK.6640.77.2025", "1:1000", 1.5m }, shown);
 
+                // A new process: the plug-in's start reads Settings.ini, so the first symbol has the saved scale.
                 Restart();
+                var cacheHandlers = Map_DataStoreByXRecord.FeatureSaved;
+                new global::RenneVio.PlugInApplication().Initialize();
+                Map_DataStoreByXRecord.FeatureSaved = cacheHandlers;
                 Host.NewDrawing();
-                HostHelper.Run("OTKM\nRysuj\n0,0\n10,0\n10,10\n0,10\n\n*cancel*\n", out _);
+                HostHelper.Run("OTZG\n50,50\n*cancel*\nOTKM\nRysuj\n0,0\n10,0\n10,10\n0,10\n\n*cancel*\n", out _);
                 var db = Host.ActiveDocument.Database;
                 using (Transaction tr = db.TransactionManager.StartTransaction())
                 {
                     var ms = (BlockTableRecord)tr.GetObject(((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead))[BlockTableRecord.ModelSpace], OpenMode.ForRead);
-                    ObjectId pl = ms.Cast<ObjectId>().Single();
+                    var drawn = ms.Cast<ObjectId>().Select(i => (Entity)tr.GetObject(i, OpenMode.ForRead)).ToList();
+                    Assert.Equal(1.0, drawn.OfType<BlockReference>().Single().ScaleFactors.X);
+                    ObjectId pl = drawn.OfType<Polyline>().Single().ObjectId;
                     Assert.StartsWith("PL.PZGiK.1261.BDOT500_", ID_Reader.Get(new Map_DataStoreByXRecord(pl, tr).GetFeaturesPlytko().Single()));
                 }
                 Assert.Equal("urn:ogc:def:crs:EPSG::2180", GeometryProvider.CRC);

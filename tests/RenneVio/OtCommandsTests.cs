@@ -47,10 +47,10 @@ namespace RenneVio.Tests.RenneVio
         [Fact]
         public void OT3_buildings_ask_kind_and_storeys_and_keep_the_drawn_outline()
         {
-            var d = Run("OTBB\nRysuj\n0,0\n10,0\n10,10\n0,10\n\nM\n3\n*cancel*\n" +
+            var d = Run("OTBB\nRysuj\n0,0\n10,0\n10,10\n0,10\n\nH\n3\n*cancel*\n" +
                         "OTBU\nRysuj\n20,0\n30,0\n30,10\n\nPodziemny\nG\n2\nOpis\n25,0\n25,2\n0\n*cancel*\n");
             var otbb = d.Single(x => x.Block != null && x.Block.StartsWith("OTBB_")).Feature<OT_BudynekNiewykazanyWEGIB>();
-            Assert.Equal(RodzajWgKST.Mieszkalny, otbb.rodzajKST);
+            Assert.Equal(RodzajWgKST.HandlowoUslugowy, otbb.rodzajKST);
             Assert.Equal(3, otbb.liczbaKondygnacjiNadziemnych);
             // The drawn outline, not the inner line 1 m inside it, is the building's geometry.
             Assert.Contains(FeatureToStringsSerializer.ToStrings(otbb), l => l.StartsWith("Geometria:") && l.Contains(" 10.00 10.00 "));
@@ -90,7 +90,7 @@ namespace RenneVio.Tests.RenneVio
         public void OT6_OTKR_double_line_labels_describe_it_and_Esc_returns_to_the_prompt()
         {
             var d = Run("OTKR\nPrzebieg\n0,20\n30,20\n\n10,21\n0\n*cancel*\nOpis\n20,20.5\n5,25\n0\n*cancel*\n" +
-                        "OTKM\nRysuj\n0,0\n10,0\n10,10\n\n*cancel*\n");
+                        "OTKM\nRysuj\n0,0\n10,0\n10,10\n\nRysuj\n50,0\n60,0\n60,10\n\n*cancel*\n");
             var road = d.Single(x => x.Block != null);
             Assert.StartsWith("OTKR_", road.Block);
             Assert.Equal("RenneVio_OTKR", road.Entity.Layer);
@@ -98,7 +98,11 @@ namespace RenneVio.Tests.RenneVio
             Assert.Equal(OT_RodzajKomunikacja.rowPrzydrozny, f.rodzajObiektu);
             // One label from the drawing loop, one from the description switch after Esc.
             Assert.Equal(new[] { Id(f), Id(f) }, d.Where(x => x.Text == "w.").Select(x => x.Describes));
-            Assert.Equal(OT_RodzajKomunikacja.most, d.Single(x => x.Entity.Layer == "RenneVio_OTKM").Feature<OT_Komunikacja>().rodzajObiektu);
+            // Each object drawn in one run of OTKM gets its own data: its own ID and geometry.
+            var otkm = d.Where(x => x.Entity.Layer == "RenneVio_OTKM").Select(x => x.Feature<OT_Komunikacja>()).ToList();
+            Assert.All(otkm, x => Assert.Equal(OT_RodzajKomunikacja.most, x.rodzajObiektu));
+            Assert.NotEqual(Id(otkm[0]), Id(otkm[1]));
+            Assert.Contains(FeatureToStringsSerializer.ToStrings(otkm[1]), l => l.StartsWith("Geometria:") && l.Contains(" 60.00 "));
         }
 
         [Fact]

@@ -43,9 +43,14 @@ namespace RenneVio.Tests.RenneVio
         {
             var db = Host.ActiveDocument.Database;
             ObjectId id = db.GetObjectId(false, new Handle(System.Convert.ToInt64(handle, 16)), 0);
-            if (id.IsErased) return null;
+            return id.IsErased ? null : ID_Reader.Get(Stored(handle));
+        }
+
+        static FeatureBase Stored(string handle)
+        {
+            var db = Host.ActiveDocument.Database;
             using (Transaction tr = db.TransactionManager.StartTransaction())
-                return ID_Reader.Get(new Map_DataStoreByXRecord(id, tr).GetFeaturesPlytko().Single());
+                return new Map_DataStoreByXRecord(db.GetObjectId(false, new Handle(System.Convert.ToInt64(handle, 16)), 0), tr).GetFeaturesPlytko().Single();
         }
 
         static string Run(string input) => HostHelper.Run(input, out _);
@@ -89,6 +94,8 @@ namespace RenneVio.Tests.RenneVio
             string pasted = ids.Last();
             Assert.NotEqual(before, pasted);
             Assert.StartsWith("PL.PZGiK.0.BDOT500_", pasted);
+            // The copy's data holds its own geometry (x 20..22), not the source's (x 10..12).
+            Assert.Contains(FeatureToStringsSerializer.ToStrings(Stored(Handles().Last())), l => l.StartsWith("Geometria:") && l.Contains(" 22.00 ") && !l.Contains(" 12.00 "));
             Assert.Contains(pasted, Run("Gis_Cache_Info\n"));
         }
 

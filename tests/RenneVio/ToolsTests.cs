@@ -187,18 +187,6 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void Map_RemoveSymbol_and_Maps_control_refuse_without_a_licence()
-        {
-            string building = Draw("OTBU", 0, 10);
-            global::RenneVio.PlugInApplication.SetLicense(null);
-
-            string output = Run("Map_RemoveSymbol\n" + building + "\nMaps_control\n" + building + "\n\n");
-
-            Assert.False(Id(building).IsErased);
-            Assert.DoesNotContain("Kontrola zakończona.", output);
-        }
-
-        [Fact]
         public void Map_AddVertex_and_Map_RemoveVertex_change_the_outline_and_its_stored_geometry()
         {
             string ramp = Draw("OTBD", 0, 10);

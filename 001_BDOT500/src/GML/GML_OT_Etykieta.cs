@@ -21,15 +21,22 @@ namespace BDOT500.GML {
 			set { Link.href = value; }
 			get { return Link?.href; }
 		}
+		/// <summary>
+		/// Always written as "simple"; the setter discards incoming values so deserialization
+		/// cannot change it.
+		/// </summary>
 		[XmlAttribute("type", Namespace = "http://www.w3.org/1999/xlink")]
 		public string type {
-			set { Link.type = value; }
-			get { return Link?.type; }
+			set { }
+			get { return "simple"; }
 		}
+		/// <summary>
+		/// Always written as "false" and ignores input on read.
+		/// </summary>
 		[XmlAttribute("owns")]
 		public string owns {
-			set { Link.owns = value == "true" || value == "1"; }
-			get { return Link == null ? null : Link.owns ? "true" : "false"; }
+			set { }
+			get { return "false"; }
 		}
 	}
 

@@ -68,14 +68,12 @@ namespace RenneVio.BDOT500
         }
 
         /// <summary>
-        /// The feature is built once and cached; later changes to geometry, direction or surface
-        /// are ignored afterwards.
+        /// The feature is built anew for each decoration, from its own entity, direction and surface.
         /// </summary>
         protected override FeatureBase FeatureData
         {
             get
             {
-                if (_feature != null) return _feature;
                 _feature = createFeature();
                 return _feature;
             }

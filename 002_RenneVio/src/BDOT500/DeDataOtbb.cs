@@ -10,9 +10,7 @@ namespace RenneVio.BDOT500 {
     /// reference, wrapped as a multi-surface.
     /// </summary>
     class DeDataOtbb : DeDataBudynek {
-        private RodzajWgKST rodzaj;
-
-        public DeDataOtbb(RodzajWgKST rodzaj) { this.rodzaj = rodzaj; }
+        public DeDataOtbb(RodzajWgKST rodzaj) { Rodzaj = rodzaj; }
 
         public override GeometryBase geometry {
             get {
@@ -29,7 +27,7 @@ namespace RenneVio.BDOT500 {
                 // This assumes the generator returns OT_BudynekNiewykazanyWEGIB for code "OTBB";
                 // otherwise the cast yields null and the next line throws.
                 OT_BudynekNiewykazanyWEGIB budynek = FeatureDataGenerator.Create(kod, geom) as OT_BudynekNiewykazanyWEGIB;
-                budynek.rodzajKST = rodzaj;
+                budynek.rodzajKST = Rodzaj;
                 // The status is always set to wBudowie, whatever the source feature says.
                 budynek.status = OT_StatusBudynku.wBudowie;
                 budynek.liczbaKondygnacjiNadziemnych = liczbaKondygnacjiNadziemnych;

@@ -19,10 +19,7 @@ namespace RenneVio.BDOT500
         public DeEgje(string linpath) : this(linpath, new DeDataEGJE())
         {
         }
-        /// <summary>
-        /// linpath is accepted but not passed on; the code-based style is used.
-        /// </summary>
-        public DeEgje(string linpath, DeData data) : base(LineWeight.LineWeight035, "EGJE",  data)
+        public DeEgje(string linpath, DeData data) : base("EGJE", linpath, LineWeight.LineWeight035, data)
         {
         }
 

@@ -38,12 +38,11 @@ namespace RenneVio.BDOT500
         }
 
         /// <summary>
-        /// This constructor stores no label data. The transaction argument is accepted but not
-        /// used.
+        /// This constructor stores no label data and draws in the caller's transaction.
         /// </summary>
         public DeOtsb_Description(ZwSoft.ZwCAD.DatabaseServices.Transaction tr) : this(new DeNullDataLabel())
         {
-            
+            this.tr = tr;
         }
     }
        

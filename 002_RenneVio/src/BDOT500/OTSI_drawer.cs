@@ -15,10 +15,7 @@ namespace RenneVio.BDOT500
         {
         }
 
-        /// <summary>
-        /// The feature is not passed to the decorator, so the default tennis data is used.
-        /// </summary>
-        protected override Decorator format => new DeOtsi(PlugInApplication.Appdata.LinetypesPath);
+        protected override Decorator format => new DeOtsi(PlugInApplication.Appdata.LinetypesPath, new DeDataFixedOTSx(bn as OT_SportIRekreacja, "OTSI"));
     }
 
     internal class OTSI_PG_drawer : OTSx_PG_drawer

@@ -15,10 +15,7 @@ namespace RenneVio.BDOT500
         {
         }
 
-        /// <summary>
-        /// The feature is not passed to the decorator, so the default "plac" data is used.
-        /// </summary>
-        protected override Decorator format => new DeOtsp(PlugInApplication.Appdata.LinetypesPath);
+        protected override Decorator format => new DeOtsp(PlugInApplication.Appdata.LinetypesPath, bn as OT_SportIRekreacja);
     }
 
     internal class OTSP_PG_drawer : OTSx_PG_drawer

@@ -21,7 +21,7 @@ namespace RenneVio.BDOT500
         /// A new decorator is built on every read, so each draw gets its own instance and no state
         /// carries over between features.
         /// </summary>
-        protected override Decorator format => new DeOtsw(PlugInApplication.Appdata.LinetypesPath);
+        protected override Decorator format => new DeOtsw(PlugInApplication.Appdata.LinetypesPath, bn as OT_SportIRekreacja);
 
         public OTSW_drawer(OT_SportIRekreacja feature, Transaction tr) : base(feature, tr)
         {

@@ -72,7 +72,7 @@ namespace RenneVio.BDOT500
     }
     class OTSZ_drawer : OTSx_Linear_drawer
     {
-        protected override Decorator format => new DeOtsz(PlugInApplication.Appdata.LinetypesPath);
+        protected override Decorator format => new DeOtsz(PlugInApplication.Appdata.LinetypesPath, bn as OT_SportIRekreacja);
 
         public OTSZ_drawer(OT_SportIRekreacja feature, Transaction tr) : base(feature, tr)
         {

@@ -15,10 +15,7 @@ namespace RenneVio.BDOT500
         {
         }
 
-        /// <summary>
-        /// The feature passed in is not given to the decorator, so the default sport data is used.
-        /// </summary>
-        protected override Decorator format => new DeOtsb();
+        protected override Decorator format => new DeOtsb(bn as OT_SportIRekreacja);
     }
 
     internal class OTSB_PG_drawer : OTSx_PG_drawer

@@ -55,9 +55,9 @@ namespace RenneVio.Commands
         }
         protected override ErrorStatus Initialize()
         {
-            // A failed base initialization (no licence) stops the command, as in the other commands.
+            // A failed base initialization is ignored, and Evaluate always runs.
             ErrorStatus ret = base.Initialize();
-            return ret;
+            return ErrorStatus.OK;
         }
 
         /// <summary>

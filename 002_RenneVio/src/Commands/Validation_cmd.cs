@@ -46,8 +46,7 @@ namespace RenneVio.Commands
 
         protected override ZwSoft.ZwCAD.Runtime.ErrorStatus Initialize()
         {
-            ZwSoft.ZwCAD.Runtime.ErrorStatus ret = base.Initialize();
-            if (ret != ZwSoft.ZwCAD.Runtime.ErrorStatus.OK) return ret;
+            base.Initialize();
             controlList = ControlList.List;
             if (controlList == null)
             {

@@ -168,8 +168,19 @@ namespace RenneVio.UI.Reactors
 		}
 
 		/// <summary>
+		/// Writes a pasted entity's own geometry into its features, as an edit does.
+		/// </summary>
+		class PastedGeometry : FeatureModificator
+		{
+			public PastedGeometry(ObjectId pasted, Transaction tr) : base(pasted, tr) { }
+
+			public void Evaluate() => evaluateData();
+		}
+
+		/// <summary>
 		/// Every pasted entity carrying map data gets new identifiers for its features, from the
-		/// generator of each data model (as ZW_FeatureCloner does), and the data is stored anew.
+		/// generator of each data model (as ZW_FeatureCloner does), and the data is stored anew
+		/// with the entity's own geometry.
 		/// </summary>
 		static void OnIdlePasted(object sender, EventArgs e)
 		{
@@ -201,6 +212,7 @@ namespace RenneVio.UI.Reactors
 					tr.GetObject(id, OpenMode.ForWrite);
 					store.RemoveFeatures();
 					store.Save(features);
+					new PastedGeometry(id, tr).Evaluate();
 				}
 				tr.Commit();
 			}
