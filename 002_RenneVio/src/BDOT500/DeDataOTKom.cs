@@ -14,7 +14,6 @@ namespace RenneVio.BDOT500
     {
         OT_RodzajKomunikacja rodzaj;
         string _kod;
-        OT_Komunikacja _feature;
 
         /// <summary>
         /// A null surface leaves the generator's default in place.
@@ -72,26 +71,22 @@ namespace RenneVio.BDOT500
         /// </summary>
         protected override FeatureBase FeatureData
         {
-            get
-            {
-                _feature = createFeature();
-                return _feature;
-            }
+            get { return createFeature(); }
         }
 
         OT_Komunikacja createFeature()
         {
             var g = geometry;
 
-            _feature = new global::BDOT500.Services.FeatureDataGenerator(kod, g).Get() as OT_Komunikacja;
-            _feature.rodzajObiektu = rodzaj;
-            if(Nawierzchnia != null) _feature.rodzajNawierzchni = Nawierzchnia;
+            var feature = new global::BDOT500.Services.FeatureDataGenerator(kod, g).Get() as OT_Komunikacja;
+            feature.rodzajObiektu = rodzaj;
+            if(Nawierzchnia != null) feature.rodzajNawierzchni = Nawierzchnia;
 
             // A direction line is stored only when both ends are set.
             if (sp != null)
                 if (ep != null)
-                    _feature.poliliniaKierunkowa = geometryProvider.Line(sp.Value, ep.Value);
-            return _feature;
+                    feature.poliliniaKierunkowa = geometryProvider.Line(sp.Value, ep.Value);
+            return feature;
         }
 
         public string Referenced { get; set; }
