@@ -10,7 +10,7 @@ namespace BDOT500.DataModel.EGIB
         /// </summary>
         public static EGB_SposobPozyskania FromString(string znak)
         {
-            if (Enum.TryParse(znak, true, out EGB_SposobPozyskania rodzaj))
+            if (Enum.TryParse(znak, true, out EGB_SposobPozyskania rodzaj) && Enum.IsDefined(typeof(EGB_SposobPozyskania), rodzaj))
             {
                 return rodzaj;
             }
