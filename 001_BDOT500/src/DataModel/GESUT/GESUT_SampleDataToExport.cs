@@ -149,7 +149,7 @@ namespace BDOT500.DataModel.GESUT
                 coordinates.Add(new Coordinate(5692060.94, 7479123.63));
                 coordinates.Add(new Coordinate(5692073.68, 7479122.22));
                 coordinates.Add(new Coordinate(5692073.32, 7479122.02));
-                return new LineString("ID-4483257250001", "urn:ogc:def:crs:EPSG::2178", coordinates);
+                return new LineString("ID-4483257250007", "urn:ogc:def:crs:EPSG::2178", coordinates);
             }
         }
         private static GeometryBase geometriaNiezidentyfikowany
