@@ -9,6 +9,9 @@ namespace BDOT500.DataModel.GESUT
         // Konwersja na znak XML przez atrybut XmlEnum(Name=...)
         public static string NaZnak(this GES_TypSUTP? ofu)
         {
+            if (!ofu.HasValue)
+                return null;
+
             var atrybut = ofu.GetType()
                 .GetField(ofu.ToString())?
                 .GetCustomAttribute<XmlEnumAttribute>();
