@@ -11,6 +11,8 @@ namespace BDOT500.DataModel
     {
         public static string NaZnak(this OT_RodzajNawierzchni? rodzaj)
         {
+            if (!rodzaj.HasValue)
+                return null;
             // Only a non-null value can be boxed to the enum type here, so the field lookup runs
             // against that enum's own fields.
             var member = rodzaj.GetType().GetField(rodzaj.ToString());
