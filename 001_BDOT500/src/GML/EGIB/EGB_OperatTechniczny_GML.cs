@@ -19,7 +19,7 @@ namespace BDOT500.GML.EGIB {
     public EGB_OperatTechniczny Operat { get; private set; }
 
     /// <summary>
-    /// Get-only, so XmlSerializer writes the attribute but never reads it back; the identifier is
+    /// The setter ignores its value, so XmlSerializer writes the attribute but never reads it back; the identifier is
     /// restored from idIIP.
     /// </summary>
     [XmlAttribute("id", Form = XmlSchemaForm.Qualified, Namespace = "http://www.opengis.net/gml/3.2")]
@@ -27,6 +27,7 @@ namespace BDOT500.GML.EGIB {
       get {
         return Operat.idIIP.ToString();
       }
+      set { }
     }
 
     [XmlElement("idIIP", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
