@@ -29,10 +29,11 @@ namespace BDOT500.GML.EGIB
         [XmlElement("powierzchniaPomieszczeniaPrzynaleznego", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
         public Area_GML powierzchniaPomieszczeniaPrzynaleznego { get { return new Area_GML(Pomieszczenie.powierzchniaPomieszczeniaPrzynaleznego); } set { Pomieszczenie.powierzchniaPomieszczeniaPrzynaleznego = value.area; } }
         /// <summary>
-        /// The method name does not match the property, so XmlSerializer never calls it and the
-        /// area element is always written.
+        /// The method name does not match the property, so XmlSerializer does not call it directly;
+        /// the matching method below uses it to omit the area element when the area is not set.
         /// </summary>
         public bool ShouldSerializepowPomieszczenPrzynaleznychDoLokalu() { return Pomieszczenie.powierzchniaPomieszczeniaPrzynaleznego != null; }
+        public bool ShouldSerializepowierzchniaPomieszczeniaPrzynaleznego() { return ShouldSerializepowPomieszczenPrzynaleznychDoLokalu(); }
 
         [XmlElement("dodatkoweInformacje", Namespace = "ewidencjaGruntowIBudynkow:1.0")]
         public string dodatkoweInformacje { get { return Pomieszczenie.dodatkoweInformacje; } set { Pomieszczenie.dodatkoweInformacje = value; } }
