@@ -38,6 +38,7 @@ namespace BDOT500.GML.EGIB
         public string id
         {
             get { return Zmiana.idIIP.ToString(); }
+            set { }
         }
         [XmlElement("idIIP", Namespace = EGIB_Namespaces.EGIB_NSPACE)]
         
