@@ -55,8 +55,31 @@ namespace BDOT500.GML.Geometry
             Curves = curves;
         }
 
+        private List<Curve> curveList;
+        private List<Curve_GML> readCurves;
+        private int readStart;
+
         [XmlIgnore]
-        public List<Curve> Curves { get; set; }
+        public List<Curve> Curves
+        {
+            get
+            {
+                if (readCurves != null)
+                {
+                    for (int i = readStart; i < readCurves.Count; i++)
+                    {
+                        curveList.Add(readCurves[i].curve);
+                    }
+                    readCurves = null;
+                }
+                return curveList;
+            }
+            set
+            {
+                curveList = value;
+                readCurves = null;
+            }
+        }
 
         [XmlElement("Curve", Namespace = GML_Document.NsGml)]
         public List<Curve_GML> curves
@@ -68,6 +91,8 @@ namespace BDOT500.GML.Geometry
                 {
                     curve_Gmls.Add(new Curve_GML(c));
                 }
+                readCurves = curve_Gmls;
+                readStart = curve_Gmls.Count;
                 return curve_Gmls;
             }
             // Appends to Curves rather than replacing it, so existing entries stay in front of the
