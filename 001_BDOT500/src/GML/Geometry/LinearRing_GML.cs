@@ -52,9 +52,9 @@ namespace BDOT500.GML.Geometry
             set
             {
                 value = value.Trim();
-                // Splits on single spaces only, so runs of spaces produce empty tokens and can
-                // change the count.
-                string[] s = value.Split(' ');
+                // Splits on any whitespace, so line breaks, tabs and runs of spaces act as one
+                // separator.
+                string[] s = value.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 
                 // Only 2D pairs are accepted. An odd token count, as with 3D data, leaves Ring
                 // unchanged.
