@@ -72,6 +72,7 @@ namespace BDOT500.GML.Geometry
                 NetTopologySuite.Geometries.Point p = new NetTopologySuite.Geometries.Point(0, 0);
                 if (ToStringConverters.PosToPoint(value, ref p))
                 {
+                    if (Px == null) Px = new BDOT500.DataModel.Geometry.Point();
                     Px.Geometry = p;
                 }
             }
