@@ -24,14 +24,19 @@ namespace BDOT500.GML.Geometry
         public Exterior_GML exterior { get; set; }
 
         /// <summary>
-        /// Null if the exterior, its ring, or a LinearRing cast is missing, instead of throwing.
+        /// Null if the exterior or its ring is missing, or the ring is not closed, instead of throwing.
         /// </summary>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public NetTopologySuite.Geometries.LinearRing GetExteriorRing
         {
             get
             {
-                return exterior?.LinearRing?.Ring as NetTopologySuite.Geometries.LinearRing;
+                var ring = exterior?.LinearRing?.Ring;
+                if (ring is NetTopologySuite.Geometries.LinearRing linearRing)
+                    return linearRing;
+                if (ring is NetTopologySuite.Geometries.LineString line && line.IsClosed)
+                    return line.Factory.CreateLinearRing(line.CoordinateSequence);
+                return null;
             }
         }
     }
