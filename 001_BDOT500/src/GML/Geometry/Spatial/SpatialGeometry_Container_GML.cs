@@ -2,6 +2,7 @@ using BDOT500.DataModel.Geometry;
 using NetTopologySuite.Geometries;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Serialization;
 
@@ -41,9 +42,12 @@ namespace BDOT500.GML.Geometry.Spatial
             }
             set
             {
-                // Assumes Original already exists. It is null after the parameterless constructor,
-                // so this setter then throws.
-                Original.Geometry = value.Geometry;
+                // Original is null after the parameterless constructor, so it is created here then.
+                var geometry = value is SpatialLineStringSegment_GML segment ? segment.Geometrix : value.Geometry;
+                if (Original == null)
+                    Original = new SpatialGeometry_Container(geometry);
+                else
+                    Original.Geometry = geometry;
             }
         }
     }
@@ -91,8 +95,8 @@ namespace BDOT500.GML.Geometry.Spatial
         public List<string> Positions { get; set; } = new List<string>();
 
         /// <summary>
-        /// Starts with an empty line string rather than null, so Geometrix never builds from
-        /// Positions unless Geometry is cleared first.
+        /// Starts with an empty line string rather than null; Geometrix builds from Positions
+        /// while the line is null or empty.
         /// </summary>
         public SpatialLineStringSegment_GML() : base(new NetTopologySuite.Geometries.LineString(new NetTopologySuite.Geometries.CoordinateList().ToArray()))
         {
@@ -100,24 +104,26 @@ namespace BDOT500.GML.Geometry.Spatial
 
         public SpatialLineStringSegment_GML(NetTopologySuite.Geometries.LineString lineString) : base(lineString)
         {
+            if (lineString != null)
+                Positions = lineString.Coordinates.Select(c => c.X.ToString("R", CultureInfo.InvariantCulture) + " " + c.Y.ToString("R", CultureInfo.InvariantCulture)).ToList();
         }
 
         [XmlIgnore]
         public NetTopologySuite.Geometries.LineString Geometrix
         {
-            // Builds the line lazily from Positions only when there is no line yet. A pos is kept
+            // Builds the line lazily from Positions only when the line is missing or empty. A pos is kept
             // only if it has exactly two numbers.
             get
             {
-                if (lineString == null && Positions != null && Positions.Count > 0)
+                if ((lineString == null || lineString.IsEmpty) && Positions != null && Positions.Count > 0)
                 {
                     var coordinates = new List<NetTopologySuite.Geometries.Coordinate>();
                     foreach (var pos in this.Positions)
                     {
                         var parts = pos.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                        // double.TryParse here uses the current culture, so decimal separators
-                        // depend on the machine running the code.
-                        if (parts.Length == 2 && double.TryParse(parts[0], out var x) && double.TryParse(parts[1], out var y))
+                        // double.TryParse here uses the invariant culture, so the decimal separator
+                        // is always a dot.
+                        if (parts.Length == 2 && double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var x) && double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var y))
                         {
                             coordinates.Add(new NetTopologySuite.Geometries.Coordinate(x, y));
                         }
