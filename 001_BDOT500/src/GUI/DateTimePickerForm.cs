@@ -28,7 +28,8 @@ namespace BDOT500.GUI
             if (initialDateTime.HasValue)
             {
                 DateTime dt = initialDateTime.Value;
-                datePicker.Value = dt.Date;
+                if (dt.Date >= datePicker.MinDate)
+                    datePicker.Value = dt.Date;
                 // The time picker shows only the time of day, so it is anchored to today to keep
                 // its date part a valid date.
                 timePicker.Value = DateTime.Today.Add(dt.TimeOfDay);
