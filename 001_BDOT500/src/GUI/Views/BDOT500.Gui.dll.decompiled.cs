@@ -225,11 +225,12 @@ namespace BDOT500.GUI.Views
 			{
 				return urzadzenie.geometria;
 			}
-			// Unlike every other setter in this class, this one does not call Update, so a
-			// geometry change is not propagated the same way the other edits are.
+			// Like every other setter in this class, this one calls Update, so a
+			// geometry change is propagated the same way the other edits are.
 			set
 			{
 				urzadzenie.geometria = value;
+				Update(urzadzenie);
 			}
 		}
 
