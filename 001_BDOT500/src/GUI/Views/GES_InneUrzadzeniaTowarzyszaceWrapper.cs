@@ -31,8 +31,12 @@ namespace BDOT500.GUI.Views
         public GES_RodzajInneUrzadzTow RodzajUrzadzenia
         {
             get => urzadzenieTowarzyszace.rodzajUrzadzenia;
-            // Written without Update, unlike the other setters in this class.
-            set => urzadzenieTowarzyszace.rodzajUrzadzenia = value;
+            // Written with Update, like the other setters in this class.
+            set
+            {
+                urzadzenieTowarzyszace.rodzajUrzadzenia = value;
+                Update(urzadzenieTowarzyszace);
+            }
         }
 
         [Category("Urządzenie towarzyszące")]
