@@ -29,8 +29,7 @@ namespace BDOT500.GUI.Views
         public GES_Funkcja? Funkcja
         {
             get => przewod.funkcja;
-            // Update is called after each change so the change is passed on from the wrapper; the
-            // Geometria setter never calls it.
+            // Update is called after each change so the change is passed on from the wrapper.
             set { przewod.funkcja = value; Update(przewod); }
         }
 
@@ -61,8 +60,8 @@ namespace BDOT500.GUI.Views
         public GeometryBase Geometria
         {
             get => przewod.geometria;
-            // Unlike the other setters, Update is not called here.
-            set { przewod.geometria = value; }
+            // Like the other setters, Update is called here.
+            set { przewod.geometria = value; Update(przewod); }
         }
     }
 
