@@ -48,9 +48,17 @@ namespace BDOT500.GUI.Views {
 						return rodzaj.ToString();
 					return descriptions[rodzaj];
 				}
-			// Conversion from strings is left to EnumConverter, which parses member names, not
-			// these descriptions.
+			// Conversion from strings is handled in ConvertFrom, which accepts these descriptions
+			// as well as member names.
 			return base.ConvertTo(context, culture, value, destinationType);
+		}
+
+		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value) {
+			if (value is string text)
+				foreach (KeyValuePair<OT_RodzajBudowli, string> pair in descriptions)
+					if (pair.Value == text)
+						return pair.Key;
+			return base.ConvertFrom(context, culture, value);
 		}
 	}
 }
