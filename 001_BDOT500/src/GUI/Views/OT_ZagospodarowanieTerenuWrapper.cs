@@ -111,7 +111,7 @@ namespace BDOT500.GUI.Views {
         // This is a reverse lookup by label; when no label matches, FirstOrDefault yields a pair
         // whose key is the enum's default value.
         var enumValue = descriptions.FirstOrDefault(kvp => kvp.Value == stringValue).Key;
-        if (enumValue != default || descriptions.ContainsKey(enumValue)) {
+        if (descriptions.ContainsValue(stringValue)) {
           return enumValue;
         }
         
