@@ -31,6 +31,7 @@ namespace BDOT500.GUI.Views
             var zrodlo = ObiektyHelper.ZrodloMagazynu();
 
             var model = new List<ElementListy>();
+            var oryginaly = new Dictionary<object, EGB_Podmiot>();
             foreach (var p in current)
             {
                 var l = p.Aktywny;
@@ -40,6 +41,7 @@ namespace BDOT500.GUI.Views
                     ? null
                     : ObiektyHelper.FindByIdIIP(l.href, zrodlo);
 
+                if (obj == null && l != null) oryginaly[l] = p;
                 model.Add(obj != null
                     ? new ElementListy { Obiekt = obj }
                     : new ElementListy { EmptyLink = l });
@@ -61,7 +63,13 @@ namespace BDOT500.GUI.Views
                     }
                     else if (m.EmptyLink != null)
                     {
-                        // A row with no resolved object is rebuilt around its raw link alone.
+                        // A row with no resolved object keeps its original owner; otherwise it is rebuilt around its raw link alone.
+                        EGB_Podmiot orig;
+                        if (oryginaly.TryGetValue(m.EmptyLink, out orig))
+                        {
+                            result.Add(orig);
+                            continue;
+                        }
                         var p = new EGB_Podmiot();
                         p.osobaFizyczna = m.EmptyLink;
                         result.Add(p);
