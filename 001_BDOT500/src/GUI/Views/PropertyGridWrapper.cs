@@ -455,10 +455,15 @@ namespace BDOT500.GUI.Views
         [Description("Adres zasobu sieciowego operatu")]
         public string ZasobSieciowy
         {
-            // Unlike the idIIP fields, zasobSieciowy is not null-checked or created here, so both
-            // get and set throw NullReferenceException when it is null.
-            get => _operat.zasobSieciowy.resource;
-            set => _operat.zasobSieciowy.resource = value;
+            // Like the idIIP fields, zasobSieciowy shows as null when missing and is created on
+            // the first write.
+            get => _operat.zasobSieciowy?.resource;
+            set
+            {
+                if (_operat.zasobSieciowy == null)
+                    _operat.zasobSieciowy = new BDOT500.DataModel.CI.OnlineResource();
+                _operat.zasobSieciowy.resource = value;
+            }
         }
 
         [Category("Identyfikator IIP")]
