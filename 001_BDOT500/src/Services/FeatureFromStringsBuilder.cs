@@ -237,9 +237,13 @@ namespace BDOT500.Services
             {
                 feature = EGB_AdresPodmiotuBuilder.FromStrings(DictData);
             }
-            else if (DictData["Type"] == "EGB_AdresZameldowania" || DictData["Type"] == "EGB_AdresStalegoPobytu")
+            else if (DictData["Type"] == "EGB_AdresZameldowania")
             {
-                feature = EGB_AdresPodmiotuBuilder.FromStrings(DictData);
+                feature = EGB_AdresZameldowaniaBuilder.FromStrings(DictData);
+            }
+            else if (DictData["Type"] == "EGB_AdresStalegoPobytu")
+            {
+                feature = EGB_AdresStalegoPobytuBuilder.FromStrings(DictData);
             }
             else if (DictData["Type"] == typeof(EGB_PodmiotGrupowy).Name)
             {
@@ -1101,8 +1105,7 @@ namespace BDOT500.Services
         public static class EGB_AdresPodmiotuBuilder
         {
             /// <summary>
-            /// Used for EGB_AdresPodmiotu and also for the registration and permanent-residence
-            /// type names. It reads only the fields shared by those three types.
+            /// Used for EGB_AdresPodmiotu. It reads the address fields of that type.
             /// </summary>
             public static EGB_AdresPodmiotu FromStrings(Dictionary<string, string> DictData)
             {
