@@ -41,7 +41,7 @@ namespace BDOT500.Services.FeaturesProviders
             {
                 _features.Add(ID_Reader.Get(ft), ft);
             }
-            _selKey = v;
+            _selKey = v?.Trim('#');
         }
 
         public string Referenced
