@@ -33,7 +33,7 @@ namespace BDOT500.Services
 
             };
 
-            GeometryBase geometryBase = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry;
+            GeometryBase geometryBase = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry;
             urzadzeniaTowarzyszaceLiniowe.geometria = geometryBase;
 
             // The generic ZZnaku<T> maps the stored code to GES_RodzUrzadzTowLiniowe.
