@@ -87,7 +87,9 @@ namespace BDOT500.Services
             for(int i=0;i<val.Length;i+=2)
             {
                 var x_txt = val[i];
-                // An odd token count makes this index run past the array and throw.
+                // An odd token count leaves the last X without a Y.
+                if (i + 1 >= val.Length)
+                    return false;
                 var y_txt = val[i+1];
                 Coordinate coordinate = new Coordinate(0,0);
                 if (!StringsToCoordinate(x_txt, y_txt, out coordinate))
