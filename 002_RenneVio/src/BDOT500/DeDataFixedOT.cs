@@ -390,14 +390,14 @@ namespace RenneVio.BDOT500
 
         /// <summary>
         /// Write-only: a negative level is stored as underground storeys, zero or positive as
-        /// above-ground; for example -2 sets underground to -2 and 0 sets above-ground to 0.
+        /// above-ground; for example -2 sets underground to 2 and 0 sets above-ground to 0.
         /// </summary>
         public virtual int Level
         {
             set
             {
                 if (value < 0)
-                    liczbaKondygnacjiPodziemnych = value;
+                    liczbaKondygnacjiPodziemnych = -value;
                 else
                     liczbaKondygnacjiNadziemnych = value;
             }
