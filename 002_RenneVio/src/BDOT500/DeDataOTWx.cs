@@ -50,7 +50,11 @@ namespace RenneVio.BDOT500
                         if (DeBDOT500AxisMarker.IsMarked(benum.Current, tr))
                         {
                             Polyline axis = tr.GetObject(benum.Current, OpenMode.ForRead) as Polyline;
-                            return geometryProvider.Surface(axis);
+                            using (Polyline placed = axis.Clone() as Polyline)
+                            {
+                                placed.TransformBy(block.BlockTransform);
+                                return geometryProvider.Surface(placed);
+                            }
                         }
                     }
                     return geometryProvider.BoundaryFromBlock(block, tr);
