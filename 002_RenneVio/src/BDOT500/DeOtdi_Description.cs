@@ -11,9 +11,9 @@ namespace RenneVio.BDOT500
     class DeOtdi_Description : DeBDOT500Description
     {
         /// <summary>
-        /// The default constructor reads label data under the OTDM code, not OTDI.
+        /// The default constructor reads label data under the OTDI code.
         /// </summary>
-        public DeOtdi_Description():this(new DeDataLabel_OT("OTDM"))
+        public DeOtdi_Description():this(new DeDataLabel_OT("OTDI"))
         {
 
         }
