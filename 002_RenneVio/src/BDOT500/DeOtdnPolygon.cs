@@ -101,6 +101,8 @@ namespace RenneVio.BDOT500
                 // pair scales with the map the same way the step does.
                 dist += minstep * new ProjectSettings().ScaleMultiplier;
 
+                if (dist > Enddist) break;
+
                 result = InsertSymbol(dist);
 
                 if (result != ErrorStatus.OK) return result;
