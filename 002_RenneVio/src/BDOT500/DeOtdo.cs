@@ -52,14 +52,13 @@ namespace RenneVio.BDOT500
         }
 
         /// <summary>
-        /// The result of base.Decorate is ignored, so this method always reports OK.
+        /// The result of base.Decorate is returned to the caller.
         /// </summary>
         public override ErrorStatus Decorate(Entity entity, ref Transaction tr)
         {
             initDecorators();
             _decorators.Add(new DeContainer(entity.ObjectId));
-            base.Decorate(entity, ref tr);
-            return ErrorStatus.OK;
+            return base.Decorate(entity, ref tr);
         }
     }
 
