@@ -26,7 +26,7 @@ namespace RenneVio.BDOT500
         /// The feature is generated anew on each read, from the code and the current geometry.
         /// </summary>
         protected override FeatureBase FeatureData => 
-            PRG_FeatureDataGenerator.Create(kod, geometry) as PRG_JednostkaAdministracyjna;
+            PRG_FeatureDataGenerator.Create(kod, geometry);
 
         protected override string kod { get; }
     }
@@ -46,7 +46,7 @@ namespace RenneVio.BDOT500
 
         protected override FeatureBase FeatureData { get; }
 
-        private PRG_JednostkaAdministracyjna JednostkaAdministracyjna => base.FeatureData as PRG_JednostkaAdministracyjna;
+        private PRG_JednostkaAdministracyjna JednostkaAdministracyjna => FeatureData as PRG_JednostkaAdministracyjna;
         
         /// <summary>
         /// Geometry is taken from the unit's own multi-surface, not from the drawn entity.
