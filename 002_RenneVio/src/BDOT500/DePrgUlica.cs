@@ -48,7 +48,7 @@ namespace RenneVio.BDOT500
         /// <summary>
         /// Reads the stored feature back as a street or square; any other type gives null.
         /// </summary>
-        private global::BDOT500.DataModel.PRG.PRG_UlicaPlac UlicaPlac => base.FeatureData as global::BDOT500.DataModel.PRG.PRG_UlicaPlac;
+        private global::BDOT500.DataModel.PRG.PRG_UlicaPlac UlicaPlac => this.FeatureData as global::BDOT500.DataModel.PRG.PRG_UlicaPlac;
 
         /// <summary>
         /// Geometry is the feature's line, or null if the feature holds another geometry type.
