@@ -132,7 +132,7 @@ namespace RenneVio.BDOT500
         {
         }
 
-        protected override Decorator format => new DeSueo(urządzenie);
+        protected override Decorator format => new DeSuem(urządzenie);
 
     }
 
