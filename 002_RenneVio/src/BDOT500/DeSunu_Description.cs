@@ -11,11 +11,10 @@ namespace RenneVio.BDOT500
 		}
 
 		/// <summary>
-		/// This overload builds its fixed data under the code "SUKU", while the other constructors
-		/// use "SUNU".
+		/// This overload builds its fixed data under the code "SUNU", like the other constructors.
 		/// </summary>
 		public DeSunu_Description(global::BDOT500.DataModel.PrezentacjaGraficzna feature, Transaction tr)
-			: this((DeDataLabel)new DeDataFixed_GES_PrezentacjaGraficzna(feature, "SUKU"),tr)
+			: this((DeDataLabel)new DeDataFixed_GES_PrezentacjaGraficzna(feature, "SUNU"),tr)
 		{
 		}
 
