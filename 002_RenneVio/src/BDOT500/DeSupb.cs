@@ -23,10 +23,10 @@ namespace RenneVio.BDOT500
 		}
 
 		/// <summary>
-		/// Presentation data is keyed with "SUKP" here, while the other SUPB paths use "SUPB".
+		/// Presentation data is keyed with "SUPB" here, as in the other SUPB paths.
 		/// </summary>
 		public DeSupb(global::BDOT500.DataModel.PrezentacjaGraficzna pg, String linpath)
-			: this((DeData)new DeDataFixed_GES_PrezentacjaGraficzna(pg, "SUKP"),linpath)
+			: this((DeData)new DeDataFixed_GES_PrezentacjaGraficzna(pg, "SUPB"),linpath)
 		{
 		}
 
