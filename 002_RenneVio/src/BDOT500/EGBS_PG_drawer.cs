@@ -18,7 +18,7 @@ namespace RenneVio.BDOT500
 		#region Constructors (1) 
 
 		public EGBS_PG_drawer(PrezentacjaGraficzna feature, Transaction tr, FeatureDataProvider refFinder)
-			: base(feature, tr, "EGBO",refFinder) {}
+			: base(feature, tr, "EGBS",refFinder) {}
 
 		#endregion Constructors 
 
