@@ -61,8 +61,8 @@ namespace RenneVio.BDOT500.GESUT
 
         protected override DeEtykieta createSubDrawer(Etykieta etykieta)
         {
-            // Uses the DeSugs label description, not a SUGN one, with null label data.
-            return new DeSugs_Description(new DeNullDataLabel())
+            // Uses the SUGN label text and code, with null label data as the other imported labels.
+            return new DeSug_Description(new FixedText("G"), "SUGN", new DeNullDataLabel())
             { Position = Position(etykieta), Rotation = new RotationProvider(etykieta.katObrotu), tr = Tr };
         }
     }
