@@ -77,9 +77,9 @@ namespace RenneVio.BDOT500
     class DeOtbo_Etykieta : DeBlockEtykieta
     {
         /// <summary>
-        /// The data is tagged "OTOB" while the template and decorator use "OTBO".
+        /// The data is tagged "OTBO", as are the template and decorator.
         /// </summary>
-        public DeOtbo_Etykieta(global::BDOT500.DataModel.PrezentacjaGraficzna pg,ZwSoft.ZwCAD.DatabaseServices.Transaction tr) : base(PlugInApplication.pointsRepo.TemplatePath("OTBO"), new DeDataFixed_OT_PrezentacjaGraficzna(pg, "OTOB"), "OTBO")
+        public DeOtbo_Etykieta(global::BDOT500.DataModel.PrezentacjaGraficzna pg,ZwSoft.ZwCAD.DatabaseServices.Transaction tr) : base(PlugInApplication.pointsRepo.TemplatePath("OTBO"), new DeDataFixed_OT_PrezentacjaGraficzna(pg, "OTBO"), "OTBO")
         {
             this.tr = tr;
             Add(new DeBDOT500Color());
