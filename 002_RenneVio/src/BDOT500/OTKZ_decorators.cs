@@ -37,10 +37,10 @@ namespace RenneVio.BDOT500
         {
         }
         /// <summary>
-        /// This overload tags the data "OTKM", while the polygon overload tags it "OTKZ".
+        /// This overload tags the data "OTKZ", as the polygon overload does.
         /// </summary>
         public DeOtkzLine(string linetypePath, string linetypeItemsPath, PrezentacjaGraficzna pg)
-            : this(linetypePath, linetypeItemsPath, new DeDataFixed_OT_PrezentacjaGraficzna(pg, "OTKM"))
+            : this(linetypePath, linetypeItemsPath, new DeDataFixed_OT_PrezentacjaGraficzna(pg, "OTKZ"))
         {
         }
         public override ErrorStatus Decorate(Entity entity, ref Transaction tr)
