@@ -33,7 +33,8 @@ namespace RenneVio.BDOT500
 
             // The slope decorator builds its own block from Top and Bottom, so it gets no entity;
             // the block reference it creates is what gets recorded.
-            f.Decorate(null, ref Tr);
+            es = f.Decorate(null, ref Tr);
+            if (es != ErrorStatus.OK) return es;
 
             Drawn.Add(f.asBlock.Reference.ObjectId);
             return ErrorStatus.OK;
