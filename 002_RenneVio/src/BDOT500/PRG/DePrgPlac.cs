@@ -46,7 +46,7 @@ namespace RenneVio.BDOT500.PRG
         {
             get
             {
-                return base.FeatureData as PRG_UlicaPlac;
+                return FeatureData as PRG_UlicaPlac;
             }
         }
 
