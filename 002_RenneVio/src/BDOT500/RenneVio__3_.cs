@@ -88,7 +88,10 @@ namespace RenneVio.BDOT500
         {
             get
             {
-                return dzialka.idDzialki.Split('.').ToList().Last();
+                var d = dzialka;
+                if (d == null)
+                    return "";
+                return d.idDzialki.Split('.').ToList().Last();
             }
         }
 
