@@ -124,6 +124,7 @@ namespace RenneVio.BDOT500
         protected override Decorator formatof(GeometryBase geom)
         {
             egbi = new DeEgbi(PlugInApplication.Appdata.LinetypesPath, prezentacja);
+            egbi.DecorationComplete += OnDrawComplete;
 
             return egbi;
         }
