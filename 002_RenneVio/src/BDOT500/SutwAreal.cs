@@ -104,13 +104,13 @@ namespace RenneVio.BDOT500
     }
 
     /// <summary>
-    /// Linear drawer registered for SUTW that formats with DeSutu.
+    /// Linear drawer registered for SUTW that formats with DeSutw.
     /// </summary>
     class SUTW_drawer : SUTx_Linear_drawer
     {
         public SUTW_drawer(GES_UrzadzeniaSiecTelekomunikacyjna feature, Transaction tr) : base(feature, tr) { }
 
-        override protected Decorator format => new DeSutu(bn as GES_UrzadzeniaSiecTelekomunikacyjna);
+        override protected Decorator format => new DeSutw(bn as GES_UrzadzeniaSiecTelekomunikacyjna);
     }
     class SUTW_PG_drawer : SUTx_PG_drawer
     {
