@@ -65,7 +65,7 @@ namespace RenneVio.Commands
 
         /// <summary>
         /// The kind prompt runs only after the base setup succeeds. A user break maps to UserBreak,
-        /// but any other exception is printed and still reported as OK.
+        /// and any other exception is printed and reported as a non-OK status.
         /// </summary>
         protected override ErrorStatus Initialize()
         {
@@ -87,6 +87,7 @@ namespace RenneVio.Commands
             catch (System.Exception e)
             {
                 ZWPrinter.Print(e);
+                return ErrorStatus.NotApplicable;
             }
             return ErrorStatus.OK;
         }
