@@ -137,6 +137,8 @@ namespace RenneVio.Commands
             {
                 if (ex is UserBreakError)
                     return ErrorStatus.OK;
+                ZWPrinter.Print(ex);
+                return ErrorStatus.NotApplicable;
             }
             return ErrorStatus.OK;
         }
