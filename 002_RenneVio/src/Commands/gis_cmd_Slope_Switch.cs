@@ -36,9 +36,10 @@ namespace RenneVio.Commands
             PromptStatus r = AskForTop();
             if (r != PromptStatus.OK)
                 return r;
-            // The bottom prompt's status is ignored; if it is cancelled, _entity keeps its
-            // previous value and Draw still runs.
-            AskForBottom();
+            // If the bottom prompt is cancelled, its status is returned and Draw does not run.
+            r = AskForBottom();
+            if (r != PromptStatus.OK)
+                return r;
             if (Draw() != ErrorStatus.OK)
                 return PromptStatus.Cancel;
             return PromptStatus.None;
