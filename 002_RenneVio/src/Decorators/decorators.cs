@@ -30,7 +30,6 @@ namespace RenneVio.Decorators
             DecorationWillStart?.Invoke(this, new EntityEventArgs(entity,ref tr));
             foreach (Decorator d in _decorators)
             {
-                if ((d.Drawn != null) && (Drawn != null)) Drawn.Add(d.Drawn);
                 ErrorStatus es = d.Decorate(entity, ref tr);
                 if (es != ErrorStatus.OK) return es;
                 
