@@ -64,9 +64,8 @@ namespace RenneVio.Projections
 			Projections newKeys = new Projections();
 			foreach(var item in projectionInfos)
 			{
-				// The key is looked up in this dictionary, not in the source, so an item missing
-				// here gets a null key and Add throws.
-				var key = Name(item.Value);
+				// The key is looked up in this dictionary; an item missing here keeps its source key.
+				var key = Name(item.Value) ?? item.Key;
 				if(!newKeys.Keys.Contains(key)){
 					newKeys.Add(key, item.Value);
 				}
