@@ -100,8 +100,7 @@ namespace RenneVio.model
 				}
 			}
 			);
-			DataStore.RemoveFeatures();
-			DataStore.Save(pg);
+			Update(pg);
 		}
 		public string ReferencedId
 		{
