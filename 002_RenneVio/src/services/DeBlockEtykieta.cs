@@ -45,9 +45,9 @@ namespace RenneVio.services
 
             e = entity;
             this.tr = tr;
-            // The entity is recorded as referenced before the block is drawn, so data must not be
-            // null here.
-            data.SetReferenced(entity, tr);
+            // The entity is recorded as referenced before the block is drawn, when a data record
+            // is present.
+            data?.SetReferenced(entity, tr);
             ErrorStatus status = Draw();
             if (status != ErrorStatus.Ok)
                 return status;
@@ -58,9 +58,12 @@ namespace RenneVio.services
 
         public override ErrorStatus Draw()
         {
-            // LabelDef may return ObjectId.Null when the template cannot be found or imported; the
-            // reference is still built from it.
-            Label = new BlockReference(Position.Position, LabelDef);
+            // LabelDef may return ObjectId.Null when the template cannot be found or imported; no
+            // reference is built then.
+            ObjectId labelDefId = LabelDef;
+            if (labelDefId.IsNull)
+                return ErrorStatus.NotApplicable;
+            Label = new BlockReference(Position.Position, labelDefId);
             // The reference must be in the active space before attributes are set and child
             // decorators run.
             ErrorStatus status = new BlockInserter(Label, Blocks.ActiveSpace(), tr).Insert();
