@@ -63,8 +63,8 @@ namespace RenneVio.services
             // The loop references the source polyline's id, so the source must already be in the
             // database.
             hatch.AppendLoop(HatchLoopTypes.Outermost, ids);
-            hatch.SetHatchPattern(patternType, pattern);
             hatch.PatternScale = PatternScale;
+            hatch.SetHatchPattern(patternType, pattern);
             Extents3d e = ent.GeometricExtents;
             // The origin is the centre of the outline's extents; for min (0,0) and max (10,4) it
             // is (5,2).
@@ -205,6 +205,8 @@ namespace RenneVio.services
                 return ErrorStatus.NotApplicable;
 
             h.PatternScale = scale;
+            h.SetHatchPattern(h.PatternType, h.PatternName);
+            h.EvaluateHatch(true);
             return ErrorStatus.Ok;
         }
 

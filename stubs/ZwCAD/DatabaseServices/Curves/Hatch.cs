@@ -54,6 +54,8 @@ namespace ZwSoft.ZwCAD.DatabaseServices
             evaluated = false;
         }
 
+        public HatchPatternType PatternType => patternType;
+        public string PatternName => patternName;
         public double PatternScale { get => patternScale; set { db?.NoteWrite(this); patternScale = value; evaluated = false; } }
         public double PatternAngle { get => patternAngle; set { db?.NoteWrite(this); patternAngle = value; evaluated = false; } }
         public Point2d Origin { get => origin; set { db?.NoteWrite(this); origin = value; evaluated = false; } }
