@@ -104,6 +104,9 @@ namespace RenneVio.services
             {
                 var result = new ObjectIdCollection();
                 _drawers.ForEach(d => result.Add(d.Drawn));
+                foreach (var item in _decorators)
+                    if (item.Drawn != null)
+                        result.Add(item.Drawn);
                 return result;
             }
         }
