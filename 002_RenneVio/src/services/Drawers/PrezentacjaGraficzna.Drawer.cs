@@ -66,7 +66,10 @@ namespace RenneVio.services.Drawers
         protected virtual IPositionProvider Position(Etykieta etykieta)
         {
             // Expects point geometry; a label of any other shape gives null here.
-            return new FixedPositionProvider(CoordinatesUnificator.Get((etykieta.geometria as Point).Geometry));
+            Point punkt = etykieta.geometria as Point;
+            if (punkt == null)
+                return null;
+            return new FixedPositionProvider(CoordinatesUnificator.Get(punkt.Geometry));
         }
         
     }
