@@ -43,7 +43,7 @@ namespace RenneVio.services
                 string[] tempid = kv.Key.Split("_".ToArray());
                 if (tempid.Length < 1)
                     continue;
-                Entity entity = tr.GetObject(new ZWObjectId(tempid[0]).Id, OpenMode.ForWrite) as Entity;
+                Entity entity = tr.GetObject(new ZWObjectId(tempid[0]).Id, OpenMode.ForWrite, true) as Entity;
                 // An entity erased earlier in the same run or transaction is skipped, so repeated
                 // handles do no harm.
                 if (!entity.IsErased)
