@@ -252,13 +252,14 @@ namespace RenneVio.services
             if (drawer is IStairs_drawer)
                 return PG;
 
-            foreach( GeometryBase g in PG.geometrie)
+            foreach (PrezentacjaGraficzna candidate in Overlapping_PGs_current_featue.Keys)
+            foreach( GeometryBase g in candidate.geometrie)
             {
                 // A presentation with labels never passes the geometry match.
-                if (PG.etykiety != null && PG.etykiety.Count > 0)
+                if (candidate.etykiety != null && candidate.etykiety.Count > 0)
                     continue;
                 if (isTheSame(drawer.Feature, g))
-                    return PG;
+                    return candidate;
             }
 
             return null;
