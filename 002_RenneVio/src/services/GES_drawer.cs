@@ -188,9 +188,9 @@ namespace RenneVio.services
         public virtual ErrorStatus Draw(MultiPoint mp)
         {
             if (_multipointsketch == null) return ErrorStatus.NotImplementedYet;
-            // The sketch status is overwritten by the decoration result, so a failed sketch draw
-            // is reported only if decoration also fails.
+            // A failed sketch draw is reported before any decoration is attempted.
             var ret = _multipointsketch.Draw();
+            if (ret != ErrorStatus.OK) return ret;
 
             ret = format.Decorate(_multipointsketch.entity, ref Tr);
             if (ret != ErrorStatus.OK) return ret;
