@@ -49,7 +49,7 @@ namespace RenneVio.services
                     FeatureDrawComplete?.Invoke(this, new DrawFeatureEventArgs(f, drawer, ErrorStatus.OK));
                 }
             }
-            catch (System.SystemException e)
+            catch (System.Exception e)
             {
                 ZWLibrary.ZWPrinter.Print(e);
             }
