@@ -35,7 +35,10 @@ namespace RenneVio.services
             {
                 // The label is "wo" followed by the pipe diameter, e.g. srednica 150 gives
                 // "wo150".
-                return new FixedText("wo" + referenced.srednica);
+                GES_PrzewodWodociagowy przewod = referenced;
+                if (przewod == null)
+                    return new FixedText("");
+                return new FixedText("wo" + przewod.srednica);
             }
         }
 
