@@ -45,7 +45,7 @@ namespace RenneVio.services.Slope
             bool fullLine = true;
             ErrorStatus res;
             BlockTableRecord space = Tr.GetObject(_top.BlockId, OpenMode.ForWrite) as BlockTableRecord;
-            // A step of zero or less never ends this loop.
+            // A step of zero or less stops the drawing with InvalidInput.
             while (dist < d2)
             {
                 Point3d p1 = _top.GetPointAtDist(dist);
@@ -55,7 +55,9 @@ namespace RenneVio.services.Slope
 
                 // The step is read on every pass, so the calculator must return a steady positive
                 // value.
-                dist += Step;
+                double step = Step;
+                if (step <= 0) return ErrorStatus.InvalidInput;
+                dist += step;
                 fullLine = !fullLine;
             }
 
