@@ -110,7 +110,8 @@ namespace RenneVio.services.Slope
             }
             // Vertices without a crossing add nothing but still count in the divisor, which lowers
             // the average; a curve that is neither a line nor a polyline gives no vertices and so
-            // 0/0.
+            // 0.
+            if (coordinats.Count == 0) return 0;
             return dist / coordinats.Count;
         }
 
