@@ -94,10 +94,15 @@ namespace RenneVio.services
 
         bool isPresentedByPG(FeatureBase f)
         {
+            if (ReferencedFinder == null) return false;
+
             foreach (var pgBase in pgi)
             {
                 if (pgBase is PrezentacjaGraficzna pg)
                 {
+                    ReferencedFinder.Referenced = pg.Referenced;
+                    if (!Equals(ReferencedFinder.Get(), f)) continue;
+
                     foreach (var geom in pg.geometrie)
                     {
                         if (isTheSame(f, geom)) return true;
