@@ -23,8 +23,7 @@ namespace RenneVio.services
                 // Removing before saving keeps the old-format records from surviving alongside the
                 // new ones.
                 dataStore.RemoveFeatures();
-                dataStore.Save(list_datas);
-                return ErrorStatus.OK;
+                return dataStore.Save(list_datas);
             }
             catch { return ErrorStatus.InvalidInput; }
             
