@@ -39,6 +39,9 @@ namespace RenneVio.services
         // The block definition is cloned as well, so editing the copy cannot change the original's
         // contents.
         BlockTableRecord blockTableRecord = (this.tr.GetObject(original.BlockTableRecord, OpenMode.ForRead) as BlockTableRecord).Clone() as BlockTableRecord;
+        BlockTable blockTable = this.tr.GetObject(original.Database.BlockTableId, OpenMode.ForWrite) as BlockTable;
+        blockTableRecord.Name = "*U";
+        blockTable.Add(blockTableRecord);
         this.tr.AddNewlyCreatedDBObject((DBObject)blockTableRecord, true);
         BlockReference blockReference = new BlockReference(Point3d.Origin, blockTableRecord.ObjectId);
         // Applying the original's transform copies its position, rotation and scale onto the new
