@@ -26,7 +26,7 @@ namespace RenneVio.services
         Polyline plineToModify = @object as Polyline;
         // The nearest vertex is found by rounding the parameter of the closest curve point. For
         // example, 2.6 removes vertex 3.
-        plineToModify.RemoveVertexAt((int) Math.Round(((Curve) plineToModify).GetParameterAtPoint(((Curve) plineToModify).GetClosestPointTo(point, false))));
+        plineToModify.RemoveVertexAt((int) Math.Round(((Curve) plineToModify).GetParameterAtPoint(((Curve) plineToModify).GetClosestPointTo(point, false))) % plineToModify.NumberOfVertices);
       }
       else if (@object is BlockReference)
         this.removeFromBlock(@object as BlockReference, point);
