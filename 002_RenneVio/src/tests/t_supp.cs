@@ -82,9 +82,14 @@ namespace RenneVio.tests
                     BlockReference br = new BlockReference(Point3d.Origin,
                                                                btr.ObjectId);
                     var jig = new InsertBlockJig(br);
-                    // The user drags the block to choose where it goes. The result of the drag is
-                    // not checked, so the block is appended even after a cancel.
-                    ed.Drag(jig);
+                    // The user drags the block to choose where it goes. If the drag does not
+                    // end with a point, nothing is appended.
+                    PromptResult dragResult = ed.Drag(jig);
+                    if (dragResult.Status != PromptStatus.OK)
+                    {
+                        br.Dispose();
+                        return;
+                    }
 
                     modelSpace.AppendEntity(br);
 
