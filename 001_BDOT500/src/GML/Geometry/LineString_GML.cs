@@ -46,7 +46,7 @@ namespace BDOT500.GML.Geometry
             set
             {
                 value = value.Trim();
-                string[] s = value.Split(' ');
+                string[] s = value.Split((char[])null, System.StringSplitOptions.RemoveEmptyEntries);
 
                 // An odd number of tokens rejects the whole posList and leaves the coordinates
                 // unchanged. A pair that fails to parse is only skipped.
