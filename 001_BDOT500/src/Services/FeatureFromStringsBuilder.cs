@@ -1774,7 +1774,7 @@ namespace BDOT500.Services
                 // The constructor needs a kind, so "schody" is only a placeholder that the
                 // required "rodzaj" key overwrites on the next line. "Geometria", "rodzaj" and
                 // "budynekZElementamiZwiazanymi" are all required and throw when missing.
-                var o = new EGB_ObiektTrwaleZwiazanyZBudynkiem(GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry, EGB_RodzajObiektuZwiazanegoZBudynkiem.schody);
+                var o = new EGB_ObiektTrwaleZwiazanyZBudynkiem(GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry, EGB_RodzajObiektuZwiazanegoZBudynkiem.schody);
                 o.rodzaj = EGB_RodzajObiektuZwiazanegoZBudynkiemExtensions.ZZnaku(DictData["rodzaj"]);
                 ILink budynekZElementamiZwiazanymi = new Link("", "simple", false);
                 // The link is assigned only when the parser reports success, so a failed parse
@@ -1803,7 +1803,7 @@ namespace BDOT500.Services
                 // "inny" is a placeholder overwritten from "rodzajBloku". Both floor-number keys
                 // and "budynekZBlokiemBud" are required, and an unparsable floor number is
                 // skipped.
-                var o = new EGB_BlokBudynku(GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry, EGB_RodzajBloku.inny);
+                var o = new EGB_BlokBudynku(GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry, EGB_RodzajBloku.inny);
                 o.oznaczenieBloku = DictData["oznaczenieBloku"];
                 o.rodzajBloku = EGB_RodzajBlokuExtensions.ZZnaku(DictData["rodzajBloku"]);
                 var _n = 0;
@@ -1837,7 +1837,7 @@ namespace BDOT500.Services
                 // "Geometria", "idBudynku", "rodzajWgKST", both storey counts, "powZabudowy",
                 // "dzialkaZabudowana" and "adresyBudynku" are required keys. A missing one throws
                 // KeyNotFoundException.
-                var o = new EGB_Budynek(GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry);
+                var o = new EGB_Budynek(GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry);
                 o.idBudynku = DictData["idBudynku"];
                 o.rodzajWgKST = RodzajWgKSTExtensions.ZZnaku(DictData["rodzajWgKST"]);
                 var _n = 0;
@@ -1905,7 +1905,7 @@ namespace BDOT500.Services
             public static EGB_KonturKlasyfikacyjny FromStrings(Dictionary<string, string> DictData)
             {
                 // Geometry that is not a Polygon reaches the constructor as null through the cast.
-                Polygon polygon = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry as Polygon;
+                Polygon polygon = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry as Polygon;
                 var o = new EGB_KonturKlasyfikacyjny(polygon);
                 o.idKonturu = DictData["idKonturu"];
                 ILink lokalizacjaKonturu = new Link("", "simple", false);
@@ -1934,7 +1934,7 @@ namespace BDOT500.Services
         {
             public static EGB_KonturUzytkuGruntowego FromStrings(Dictionary<string, string> DictData)
             {
-                var polygon = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry as Polygon;
+                var polygon = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry as Polygon;
                 var o = new EGB_KonturUzytkuGruntowego(polygon);
                 o.idUzytku = DictData["idUzytku"];
 
@@ -1957,7 +1957,7 @@ namespace BDOT500.Services
             public static EGB_ObrebEwidencyjny FromStrings(Dictionary<string, string> DictData)
             {
                 // A non-MultiSurface geometry is passed to the constructor as null.
-                MultiSurface multiSurface = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry as MultiSurface;
+                MultiSurface multiSurface = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry as MultiSurface;
                 var o = new EGB_ObrebEwidencyjny(multiSurface);
                 o.idObrebu = DictData["idObrebu"];
                 o.nazwaWlasna = DictData["nazwaWlasna"];
@@ -1977,7 +1977,7 @@ namespace BDOT500.Services
         {
             public static EGB_JednostkaEwidencyjna FromStrings(Dictionary<string, string> DictData)
             {
-                var o = new EGB_JednostkaEwidencyjna(GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry as MultiSurface);
+                var o = new EGB_JednostkaEwidencyjna(GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry as MultiSurface);
                 o.idJednostkiEwid = DictData["idJednostkiEwid"];
                 o.nazwaWlasna = DictData["nazwaWlasna"];
                 EGB_OgolnyObiektBuilder.FromStrings(o, DictData);
@@ -1991,7 +1991,7 @@ namespace BDOT500.Services
         {
             public static EGB_DzialkaEwidencyjna FromStrings(Dictionary<string, string> DictData)
             {
-                var o = new EGB_DzialkaEwidencyjna(GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry);
+                var o = new EGB_DzialkaEwidencyjna(GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry);
                 o.idDzialki = DictData["idDzialki"];
 
                 if (DictData.ContainsKey("numerKW") && DictData["numerKW"].Length > 0)
@@ -2057,7 +2057,7 @@ namespace BDOT500.Services
         {
             public static EGB_PunktGraniczny FromStrings(Dictionary<string, string> DictData)
             {
-                var o = new EGB_PunktGraniczny(GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry);
+                var o = new EGB_PunktGraniczny(GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry);
                 if (DictData.ContainsKey("idPunktu"))
                 {
                     o.idPunktu = DictData["idPunktu"];
@@ -2100,7 +2100,7 @@ namespace BDOT500.Services
         {
             public static OT_ZagospodarowanieTerenu FromStrings(Dictionary<string, string> DictData)
             {
-                var geometry = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry;
+                var geometry = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry;
                 // The kind passed to the constructor is a placeholder replaced at once from the
                 // required "Rodzaj" key.
                 var o = new OT_ZagospodarowanieTerenu(OT_RodzajZagospod.inneZagospodarowanie, geometry)

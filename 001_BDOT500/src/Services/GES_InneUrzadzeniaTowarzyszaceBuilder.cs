@@ -32,7 +32,7 @@ namespace BDOT500.Services
                 informacjaDodatkowa = obiekt.informacjaDodatkowa
             };
 
-            GeometryBase geometryBase = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry;
+            GeometryBase geometryBase = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry;
             inneUrzadzeniaTowarzyszace.geometria = geometryBase;
 
             if (DictData.ContainsKey("rodzajUrzadzenia"))

@@ -36,7 +36,7 @@ namespace BDOT500.Services
 
             // "Geometria" is required. A missing key throws, and the deserializer decides what
             // happens on malformed text.
-            GeometryBase geometryBase = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry;
+            GeometryBase geometryBase = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry;
             Przewod.geometria = geometryBase;
 
             // The route and function are optional and are left at their defaults when absent. They

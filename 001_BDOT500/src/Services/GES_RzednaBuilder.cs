@@ -13,7 +13,7 @@ namespace BDOT500.Services
         /// </summary>
         public static GES_Rzedna FromStrings(Dictionary<string, string> DictData)
         {
-            GeometryBase geometry = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry;
+            GeometryBase geometry = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry;
 
             var rzedna = new GES_Rzedna();
 

@@ -40,7 +40,7 @@ namespace BDOT500.Services
 
             // "Geometria" is required here too. A missing key throws KeyNotFoundException before
             // any type dispatch.
-            GeometryBase geometryBase = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"]).Geometry;
+            GeometryBase geometryBase = GeometryToXmlStringSerializer.Deserialize(DictData["Geometria"])?.Geometry;
             urz.geometria = geometryBase;
 
 
