@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using BDOT500.DataModel;
 using BDOT500.DataModel.EGIB;
 using BDOT500.GML.EGIB;
@@ -47,6 +48,10 @@ namespace RenneVio.Tests.BDOT500
                 Assert.Equal(features.Select(f => f.GetType()), back.Select(f => f.GetType()));
                 for (int i = 0; i < features.Count; i++)
                     Assert.Equal(FeatureToStringsSerializer.ToStrings(features[i]), FeatureToStringsSerializer.ToStrings(back[i]));
+
+                // A file laid out by another program breaks its coordinate lists over lines.
+                File.WriteAllText(path, Regex.Replace(File.ReadAllText(path), "(?<=<gml:posList>[^<]*) ", "\n\t"));
+                Assert.Equal(back.Select(FeatureToStringsSerializer.ToStrings), new EGIB_GML_Reader(path).Load().Select(FeatureToStringsSerializer.ToStrings));
             }
             finally
             {

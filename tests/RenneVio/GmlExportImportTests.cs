@@ -62,12 +62,14 @@ namespace RenneVio.Tests.RenneVio
                 case "EGIB":
                     var dzialka = (EGB_DzialkaEwidencyjna)EGIB_SampleDataToExport.Dzialka;
                     var adres = EGIB_SampleDataToExport.AdresNieruchomosci;
+                    var numer = Label(new EGB_PrezentacjaGraficzna(), "EGDE", dzialka, new EGB_Etykieta(At(5505861, 6577170, "urn:ogc:def:crs:EPSG::2177")));
+                    numer.id = "PG-EGDE-numer";   // the parcel's number, a presentation of its own read before the outline's
                     var surface = Label(new EGB_PrezentacjaGraficzna(), "EGDE", dzialka);
                     surface.geometrie.Add(dzialka.geometria);
                     var adresLabel = Label(new EGB_PrezentacjaGraficzna(), "EGAD", adres, new EGB_Etykieta(At(5505861, 6577174.55, "urn:ogc:def:crs:EPSG::2177")));
                     var punkt = Copy<EGB_PunktGraniczny>(EGIB_SampleDataToExport.PunktGraniczny);
                     punkt.sposobPozyskania = null;   // as the EGPG command and the TXT import leave it
-                    return new List<FeatureBase> { dzialka, surface, adres, adresLabel, punkt };
+                    return new List<FeatureBase> { dzialka, numer, surface, adres, adresLabel, punkt };
                 default:
                     var slup = Copy<GES_InneUrzadzeniaTowarzyszace>(GESUT_SampleDataToExport.slupTrakcyjny);
                     slup.rodzajUrzadzenia = GES_RodzajInneUrzadzTow.slupPrzewNapowietrznych;
@@ -176,7 +178,7 @@ namespace RenneVio.Tests.RenneVio
 
         [Theory]
         [InlineData("OT", "RenneVio_OTBS RenneVio_OTKW RenneVio_OTRN RenneVio_OTRN RenneVio_OTSB RenneVio_OTSB RenneVio_OTZL")]
-        [InlineData("EGIB", "RenneVio_EGB_Adres RenneVio_EGDE RenneVio_EGPG")]
+        [InlineData("EGIB", "RenneVio_EGB_Adres RenneVio_EGDE RenneVio_EGDE RenneVio_EGPG")]
         [InlineData("GESUT", "RenneVio_SUKP RenneVio_SUPP RenneVio_SUWP RenneVio_SUWP")]
         public void GML_Import_draws_every_feature_of_a_file_on_its_layer_with_its_data(string family, string layers)
         {

@@ -199,6 +199,9 @@ namespace RenneVio.Tests.RenneVio
             Run("Map_RemoveVertex\n" + ramp + "\n5,-1\n");
             Assert.Equal(4, Vertices(Id(ramp)).Count);
             Assert.Equal(5, StoredPoints(Data(ramp).Single()));
+
+            Run("Map_RemoveVertex\n" + ramp + "\n0,0.2\n");   // on the closing side, nearest the first vertex
+            Assert.Equal(new[] { new Point2d(10, 0), new Point2d(10, 3), new Point2d(0, 3) }, Vertices(Id(ramp)));
         }
 
         [Fact]
