@@ -28,11 +28,11 @@ namespace BDOT500.GML.EGIB
 		public EGB_Dokument Dokument {get;set;}
 		
 		/// <summary>
-		/// The gml:id attribute comes from idIIP and is read-only, so it is written but not read
-		/// back.
+		/// The gml:id attribute comes from idIIP and its setter ignores the value, so it is written
+		/// but not read back.
 		/// </summary>
 		[XmlAttribute("id", Form=System.Xml.Schema.XmlSchemaForm.Qualified, Namespace="http://www.opengis.net/gml/3.2")]
-		public string id {get { return this.Dokument.idIIP.ToString(); } }
+		public string id {get { return this.Dokument.idIIP.ToString(); } set { } }
 		
 	
 		
