@@ -42,6 +42,8 @@ namespace RenneVio.Tests.BDOT500
                 var links = System.Xml.Linq.XDocument.Load(path).Descendants().Select(e => e.Attribute("{http://www.w3.org/1999/xlink}type")).Where(a => a != null).ToList();
                 Assert.Contains(links, a => a.Parent.Name.LocalName == "zalacznikDokumentu");
                 Assert.All(links, a => Assert.Equal("simple", a.Value));
+                var dokumenty = System.Xml.Linq.XDocument.Load(path).Descendants().Where(e => e.Name.LocalName == "EGB_Dokument").ToList();
+                Assert.Equal(new[] { "PL.PZGiK.0.EGIB_zal-1_2024-01-02T00-00-00", "PL.PZGiK.0.EGIB_dok-1_2024-01-02T00-00-00" }, dokumenty.Select(e => (string)e.Attribute("{http://www.opengis.net/gml/3.2}id")));
 
                 List<FeatureBase> back = new EGIB_GML_Reader(path).Load();
 
