@@ -8,14 +8,14 @@ using ZwSoft.ZwCAD.DatabaseServices;
 
 namespace RenneVio.Tests.RenneVio
 {
-    /// <summary>The EGiB (EG-1..EG-4), PRG (GR) and geodetic control (OS) commands of issue 7, run in the host.</summary>
+    /// <summary>The EGiB, PRG (GR) and geodetic control (OS) commands, run in the host.</summary>
     [Collection("host")]
     public class EgGrOsCommandsTests
     {
         static string Id(FeatureBase f) => global::BDOT500.Services.ID_Reader.Get(f);
 
         [Fact]
-        public void EG1_a_parcel_and_a_soil_class_label_take_the_typed_text_and_the_class_keyword_must_be_in_the_list()
+        public void a_parcel_and_a_soil_class_label_take_the_typed_text_and_the_class_keyword_must_be_in_the_list()
         {
             var d = SuCommandsTests.Run("EGDE\nRysuj\n0,0\n10,0\n10,10\n\nOpis\n5,0\n123/4\n5,5\n0\n*cancel*\n" +
                                         "EGKK\nRysuj\n20,0\n30,0\n30,10\n\nOpis\n25,0\nX\nIIIa\n25,5\n0\n*cancel*\n", out string output);
@@ -27,7 +27,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void EG2_EGBZ_polygon_is_a_drive_through_block_and_EGJE_outline_has_its_linetype()
+        public void EGBZ_polygon_is_a_drive_through_block_and_EGJE_outline_has_its_linetype()
         {
             var d = SuCommandsTests.Run("EGBZ\nRysuj\n0,0\n10,0\n10,10\n\n*cancel*\nEGJE\nRysuj\n20,0\n30,0\n30,10\n\n*cancel*\n");
             Assert.Equal(EGB_RodzajBloku.przejazdPrzezBudynek, d[0].Feature<EGB_BlokBudynku>().rodzajBloku);
@@ -36,7 +36,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void EG3_EGBU_asks_position_kind_and_storeys_and_labels_them()
+        public void EGBU_asks_position_kind_and_storeys_and_labels_them()
         {
             var d = SuCommandsTests.Run("EGBU\nRysuj\n20,0\n30,0\n30,10\n20,10\n\nNadziemny\nM\n3\nOpis\n25,0\n25,5\n0\n*cancel*\n");
             var b = d.Single(x => x.Entity is Polyline).Feature<EGB_Budynek>();
@@ -46,7 +46,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void EG4_EGPG_stabilised_is_symbol_B_and_EGBW_is_a_veranda()
+        public void EGPG_stabilised_is_symbol_B_and_EGBW_is_a_veranda()
         {
             var d = SuCommandsTests.Run("EGPG\nStabilizowany\n0,0\n*cancel*\nEGPG\nNiestabilizowany\n5,0\n*cancel*\n" +
                                         "EGBW\nRysuj\n30,0\n34,0\n34,2\n\n*cancel*\n");

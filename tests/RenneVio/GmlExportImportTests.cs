@@ -22,7 +22,7 @@ using G = BDOT500.DataModel.Geometry;
 
 namespace RenneVio.Tests.RenneVio
 {
-    /// <summary>BDOT500_GML_Export, the export of non-graphic objects (issue 8) and BDOT500_GML_Import (issue 9):
+    /// <summary>BDOT500_GML_Export, the export of non-graphic objects and BDOT500_GML_Import:
     /// GML files of each family written and read, drawn into the host and exported from it.</summary>
     [Collection("host")]
     public class GmlExportImportTests

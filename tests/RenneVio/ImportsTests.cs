@@ -16,7 +16,7 @@ using ZwSoft.ZwCAD.Hosting;
 
 namespace RenneVio.Tests.RenneVio
 {
-    /// <summary>XML_Import, OG_Import and BDOT500_TXT_Import (issue 10): a file of several records and one bad
+    /// <summary>XML_Import, OG_Import and BDOT500_TXT_Import: a file of several records and one bad
     /// one is chosen in the dialogs; the objects are drawn with their data and the printed counts match.</summary>
     [Collection("host")]
     public class ImportsTests

@@ -8,7 +8,7 @@ using ZwSoft.ZwCAD.Hosting;
 
 namespace RenneVio.Tests.RenneVio
 {
-    /// <summary>The in-drawing suites (issue 14): btt, gtest and TestMaps run their cases in the host on ZWTests,
+    /// <summary>The in-drawing suites: btt, gtest and TestMaps run their cases in the host on ZWTests,
     /// each case printed with OK or FAILED and the reason, the suite's totals last.</summary>
     [Collection("host")]
     public class InDrawingSuitesTests

@@ -16,7 +16,7 @@ using ZwSoft.ZwCAD.Hosting;
 
 namespace RenneVio.Tests.RenneVio
 {
-    /// <summary>MapsProject (issue 11): the project dialog, Configuration\Settings.ini, and the settings the
+    /// <summary>MapsProject: the project dialog, Configuration\Settings.ini, and the settings the
     /// drawing commands read at their start.</summary>
     [Collection("host")]
     public class MapsProjectTests

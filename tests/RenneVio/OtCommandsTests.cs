@@ -7,7 +7,7 @@ using static RenneVio.Tests.RenneVio.SuCommandsTests;
 
 namespace RenneVio.Tests.RenneVio
 {
-    /// <summary>The 80 OT commands (issue 5), one run in the host per group OT-1..OT-13, then the switch machinery's rules.</summary>
+    /// <summary>The 80 OT commands, each group run in the host, then the switch machinery's rules.</summary>
     [Collection("host")]
     public class OtCommandsTests
     {
@@ -16,7 +16,7 @@ namespace RenneVio.Tests.RenneVio
         static string Id(FeatureBase f) => ID_Reader.Get(f);
 
         [Fact]
-        public void OT1_OTBD_and_OTBS_are_tied_to_the_building_picked_or_drawn_in()
+        public void OTBD_and_OTBS_are_tied_to_the_building_picked_or_drawn_in()
         {
             var d = Run(Building + "OTBD\nRysuj\n20,0\n30,0\n30,10\n\n5,0\nOpis\n25,0\n25,2\n0\n*cancel*\n" +
                         "OTBS\nRysuj\n2,2\n8,2\n8,8\n2,8\n\n3,5\n7,5\n*cancel*\n");
@@ -34,7 +34,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void OT2_OTBA_block_keeps_its_storeys_building_and_label()
+        public void OTBA_block_keeps_its_storeys_building_and_label()
         {
             var d = Run(Building + "OTBA\nRysuj\n20,0\n30,0\n30,10\n\n5,0\n-1\n2\nOpis\n25,0\n25,2\n0\n*cancel*\n");
             var blok = d.Single(x => x.Entity.Layer == "RenneVio_OTBA" && x.Entity is Polyline).Feature<OT_BlokBudynku>();
@@ -45,7 +45,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void OT3_buildings_ask_kind_and_storeys_and_keep_the_drawn_outline()
+        public void buildings_ask_kind_and_storeys_and_keep_the_drawn_outline()
         {
             var d = Run("OTBB\nRysuj\n0,0\n10,0\n10,10\n0,10\n\nH\n3\n*cancel*\n" +
                         "OTBU\nRysuj\n20,0\n30,0\n30,10\n\nPodziemny\nG\n2\nOpis\n25,0\n25,2\n0\n*cancel*\n");
@@ -63,7 +63,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void OT4_OTDD_rectangle_circle_symbol_and_OTDN_wall_joined_whole()
+        public void OTDD_rectangle_circle_symbol_and_OTDN_wall_joined_whole()
         {
             var d = Run("OTDD\nProstokątny\n20,20\n24,20\n20,22\nOkrągły\n40,40\n43,40\nSymbol\n60,60\n*cancel*\n" +
                         "OTDN\nLinia\n0,0\n10,0\n10,10\n\n*cancel*\n");
@@ -78,7 +78,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void OT5_OTDS_offers_the_description_its_command_supplies()
+        public void OTDS_offers_the_description_its_command_supplies()
         {
             var d = Run("OTDS\nRysuj\n0,0\n10,0\n10,10\n\nOpis\n10,5\n12,5\n0\n*cancel*\n");
             var otds = d.Single(x => x.Entity is Polyline).Feature<OT_Budowle>();
@@ -87,7 +87,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void OT6_OTKR_double_line_labels_describe_it_and_Esc_returns_to_the_prompt()
+        public void OTKR_double_line_labels_describe_it_and_Esc_returns_to_the_prompt()
         {
             var d = Run("OTKR\nPrzebieg\n0,20\n30,20\n\n10,21\n0\n*cancel*\nOpis\n20,20.5\n5,25\n0\n*cancel*\n" +
                         "OTKM\nRysuj\n0,0\n10,0\n10,10\n\nRysuj\n50,0\n60,0\n60,10\n\n*cancel*\n");
@@ -106,7 +106,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void OT7_OTKC_surface_goes_to_data_and_label_and_OTKG_is_stored_once()
+        public void OTKC_surface_goes_to_data_and_label_and_OTKG_is_stored_once()
         {
             var d = Run("OTKC\nRysuj\n0,0\n10,0\n10,10\n\nBT\nOpis\n10,5\n12,5\n0\n*cancel*\n" +
                         "OTKG\nRysuj\n20,0\n30,0\n30,10\n\n*cancel*\n");
@@ -117,7 +117,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void OT8_OTKB_barrier_block_and_OTZG_tree_symbol()
+        public void OTKB_barrier_block_and_OTZG_tree_symbol()
         {
             var d = Run("OTKB\nRysuj\n0,0\n10,0\n10,10\n\n*cancel*\nOTZG\n5,5\n*cancel*\n");
             var barrier = d.Single(x => x.Block != null && x.Block.StartsWith("OTKB_"));
@@ -130,7 +130,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void OT9_OTRK_slope_between_two_picked_lines()
+        public void OTRK_slope_between_two_picked_lines()
         {
             var d = Run("OTKK\nPolilinia\n0,0\n20,0\n\nPolilinia\n0,5\n20,5\n\n*cancel*\nOTRK\n10,5\n10,0\n*cancel*\n");
             var slope = d.Single();
@@ -142,7 +142,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void OT10_OTRN_elevation_goes_to_data_and_label()
+        public void OTRN_elevation_goes_to_data_and_label()
         {
             var d = Run("OTRN\n123.45\n5,5\n*cancel*\n");
             var point = d.Single(x => x.Block == "OTRN").Feature<OT_Rzedna>();
@@ -154,7 +154,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void OT11_OTSB_pool_and_its_label()
+        public void OTSB_pool_and_its_label()
         {
             var d = Run("OTSB\nRysuj\n0,0\n10,0\n10,10\n\nOpis\n10,5\n12,5\n0\n*cancel*\n");
             var pool = d.Single(x => x.Entity is Polyline).Feature<OT_SportIRekreacja>();
@@ -163,7 +163,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void OT12_OTWP_own_name_goes_to_data_and_label()
+        public void OTWP_own_name_goes_to_data_and_label()
         {
             var d = Run("OTWP\nRysuj\n0,0\n10,0\n10,10\n\nWisła\nOpis\n10,5\n12,5\n0\n*cancel*\n");
             var water = d.Single(x => x.Entity is Polyline).Feature<OT_Wody>();
@@ -173,7 +173,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void OT13_OTZC_hatched_cemetery_block()
+        public void OTZC_hatched_cemetery_block()
         {
             var c = Run("OTZC\nRysuj\n0,0\n10,0\n10,10\n\n*cancel*\n").Single();
             Assert.StartsWith("OTZC_", c.Block);

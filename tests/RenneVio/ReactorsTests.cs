@@ -10,7 +10,7 @@ using ZwSoft.ZwCAD.Hosting;
 
 namespace RenneVio.Tests.RenneVio
 {
-    /// <summary>The reactors PlugInApplication hooks at start (issue 13), driven by the host's own
+    /// <summary>The reactors PlugInApplication hooks at start, driven by the host's own
     /// COPYCLIP/PASTECLIP and ERASE: a building (OTBU) and a ramp (OTBD) that refers to it.</summary>
     [Collection("host")]
     public class ReactorsTests

@@ -21,7 +21,7 @@ namespace RenneVio.Tests.RenneVio
         public string Describes => Feature<PrezentacjaGraficzna>().obiektPrzedstawiany.href;
     }
 
-    /// <summary>The 53 GESUT commands (issue 6), one run in the host per group SU-1..SU-13.</summary>
+    /// <summary>The 53 GESUT commands, each group run in the host.</summary>
     [Collection("host")]
     public class SuCommandsTests
     {
@@ -53,7 +53,7 @@ namespace RenneVio.Tests.RenneVio
         static string Id(FeatureBase f) => global::BDOT500.Services.ID_Reader.Get(f);
 
         [Fact]
-        public void SU1_the_diameter_comes_first_and_decides_single_or_double_line_and_label()
+        public void the_diameter_comes_first_and_decides_single_or_double_line_and_label()
         {
             var d = Run("SUCP\n0\n5\nPrzewód\n0,0\n10,0\n\n5,1\n0\n*cancel*\n*cancel*\n" +
                         "SUKP\n80\nks\nPrzewód\n0,10\n10,10\n\n*cancel*\n*cancel*\n", out string output);
@@ -73,7 +73,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void SU2_SUCU_point_symbol_with_its_letter_and_heating_device_data()
+        public void SUCU_point_symbol_with_its_letter_and_heating_device_data()
         {
             var p = Run("SUCU\nPunkt\n5,5\n*cancel*\n").Single();
             Assert.Equal("SUCU", p.Block);
@@ -82,7 +82,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void SU3_SUEA_rectangle_and_its_description()
+        public void SUEA_rectangle_and_its_description()
         {
             var d = Run("SUEA\nRysuj\n0,0\n3,0\n3,3\nOpis\n1,0\n1,1\n0\n*cancel*\n");
             var device = d.Single(x => x.Entity is Polyline);
@@ -92,7 +92,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void SU4_the_lamp_count_must_be_positive_and_more_lamps_make_a_sketch()
+        public void the_lamp_count_must_be_positive_and_more_lamps_make_a_sketch()
         {
             var d = Run("SUEM\n0\n3\n20,20\n25,25\n*cancel*\nSUEO\n1\n0,0\n*cancel*\n", out string output);
             Assert.Equal(3, output.Split(new[] { "Podaj liczbę opraw oświetleniowych:" }, System.StringSplitOptions.None).Length - 1);
@@ -103,7 +103,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void SU5_SUEP_voltage_keyword_gives_the_symbol_line_and_its_label_describes_it()
+        public void SUEP_voltage_keyword_gives_the_symbol_line_and_its_label_describes_it()
         {
             var d = Run("SUEP\nŚrednie\nRysuj\n0,0\n30,0\n\n5,1\n0\n*cancel*\n*cancel*\n");
             var line = d.Single(x => x.Block != null);
@@ -112,7 +112,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void SU6_SUTP_overhead_line_takes_the_SUTP_linetype()
+        public void SUTP_overhead_line_takes_the_SUTP_linetype()
         {
             var d = Run("SUTP\nNapowietrzny\nRysuj\n0,0\n10,0\n\n*cancel*\n*cancel*\n");
             var line = d.Single(x => x.Entity is Polyline);
@@ -121,7 +121,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void SU7_SUGS_rotated_symbol_keeps_its_letter_and_data()
+        public void SUGS_rotated_symbol_keeps_its_letter_and_data()
         {
             var p = Run("SUGS\nPunkt\n5,5\n90\n*cancel*\n").Single();
             Assert.Equal(System.Math.PI / 2, ((BlockReference)p.Entity).Rotation, 6);
@@ -130,7 +130,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void SU8_SUKS_manhole_circle_is_at_least_1_in_radius()
+        public void SUKS_manhole_circle_is_at_least_1_in_radius()
         {
             var c = Run("SUKS\nRysuj\n40,40\n40.5,40\n*cancel*\n").Single();
             var pl = (Polyline)c.Entity;
@@ -139,7 +139,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void SU9_SUKL_two_points_become_a_symbol_line_block_with_data()
+        public void SUKL_two_points_become_a_symbol_line_block_with_data()
         {
             var b = Run("SUKL\nRysuj\n0,0\n10,0\n*cancel*\n").Single();
             Assert.StartsWith("SUKL_", b.Block);
@@ -147,7 +147,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void SU10_SUNU_polygon_and_description()
+        public void SUNU_polygon_and_description()
         {
             var d = Run("SUNU\nWielokąt\n20,0\n25,0\n25,5\n\nOpis\n22,0\n22,2\n0\n*cancel*\n");
             var device = d.Single(x => x.Entity is Polyline);
@@ -156,7 +156,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void SU11_SUPW_three_shapes_of_manhole_symbols()
+        public void SUPW_three_shapes_of_manhole_symbols()
         {
             var d = Run("SUPW\nOkrągły\n0,0\nKwadratowy\n5,0\nProstokątny\n10,0\n*cancel*\n");
             Assert.Equal(new[] { "SUPW_o", "SUPW_k", "SUPW_p" }, d.Select(x => x.Block));
@@ -165,7 +165,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void SU12_SUTS_rotated_symbol_and_rectangle()
+        public void SUTS_rotated_symbol_and_rectangle()
         {
             var d = Run("SUTS\nPunkt\n5,5\n0\nRysuj\n10,0\n12,0\n12,1\n*cancel*\n");
             Assert.Equal("t", d[0].Attributes["SUTS"]);
@@ -174,7 +174,7 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
-        public void SU13_SUWD_is_the_street_well_and_SUWR_gets_its_H_label()
+        public void SUWD_is_the_street_well_and_SUWR_gets_its_H_label()
         {
             var d = Run("SUWD\n5,5\n*cancel*\nSUWR\nWielokąt\n30,0\n35,0\n35,5\n\nOpis\n32,0\n32,2\n0\n*cancel*\n");
             Assert.Equal(GES_RodzajUrzadzWod.zdrojUliczny, d[0].Feature<GES_UrzadzeniaSiecWodociagowa>().rodzajUrzadzenia);

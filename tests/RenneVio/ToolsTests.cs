@@ -17,7 +17,7 @@ using ZwSoft.ZwCAD.Hosting;
 
 namespace RenneVio.Tests.RenneVio
 {
-    /// <summary>The editing, search, check and copy commands (issue 12), each run in the host on a
+    /// <summary>The editing, search, check and copy commands, each run in the host on a
     /// drawing made for it: rectangles whose data is stored with Map_DataStoreByXRecord.Save.</summary>
     [Collection("host")]
     public class ToolsTests : IDisposable
