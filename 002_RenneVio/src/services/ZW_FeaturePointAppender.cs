@@ -38,7 +38,7 @@ namespace RenneVio.services
         Polyline plineToModify = @object as Polyline;
         // The point is projected onto the curve; rounding the parameter up puts the new vertex
         // just after the segment containing it. For example, parameter 2.4 inserts at index 3.
-        double parameterAt = ((Curve) plineToModify).GetParameterAtPoint(((Curve) plineToModify).GetClosestPointTo(point, false));
+        double parameterAt = plineToModify.GetParameterAtPoint(plineToModify.GetClosestPointTo(point, false));
         plineToModify.AddVertexAt((int) Math.Ceiling(parameterAt), point.As2D(), 0.0, 0.0, 0.0);
       }
       else if (@object is BlockReference)
@@ -54,8 +54,8 @@ namespace RenneVio.services
       {
         Polyline top = sloper.Top;
         Polyline bottom = sloper.Bottom;
-        Point3d closestPointTo1 = ((Curve) top).GetClosestPointTo(point, false);
-        Point3d closestPointTo2 = ((Curve) bottom).GetClosestPointTo(point, false);
+        Point3d closestPointTo1 = top.GetClosestPointTo(point, false);
+        Point3d closestPointTo2 = bottom.GetClosestPointTo(point, false);
         // For slopes, the vertex goes into whichever of the top and bottom lines lies nearer; a
         // tie chooses bottom.
         new ZW_FeaturePointAppender(point.DistanceTo(closestPointTo1) < point.DistanceTo(closestPointTo2) ? top.ObjectId : bottom.ObjectId, this.tr).Append(point);
@@ -80,7 +80,7 @@ namespace RenneVio.services
       if (@object is Polyline)
       {
         Polyline plineToModify = @object as Polyline;
-        double parameterAt = ((Curve) plineToModify).GetParameterAtPoint(p);
+        double parameterAt = plineToModify.GetParameterAtPoint(p);
         plineToModify.AddVertexAt((int) Math.Ceiling(parameterAt), p.As2D(), 0.0, 0.0, 0.0);
       }
       return ErrorStatus.OK;

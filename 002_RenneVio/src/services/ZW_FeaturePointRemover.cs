@@ -26,7 +26,7 @@ namespace RenneVio.services
         Polyline plineToModify = @object as Polyline;
         // The nearest vertex is found by rounding the parameter of the closest curve point. For
         // example, 2.6 removes vertex 3.
-        plineToModify.RemoveVertexAt((int) Math.Round(((Curve) plineToModify).GetParameterAtPoint(((Curve) plineToModify).GetClosestPointTo(point, false))) % plineToModify.NumberOfVertices);
+        plineToModify.RemoveVertexAt((int) Math.Round(plineToModify.GetParameterAtPoint(plineToModify.GetClosestPointTo(point, false))) % plineToModify.NumberOfVertices);
       }
       else if (@object is BlockReference)
         this.removeFromBlock(@object as BlockReference, point);
@@ -41,8 +41,8 @@ namespace RenneVio.services
       {
         Polyline top = sloper.Top;
         Polyline bottom = sloper.Bottom;
-        Point3d closestPointTo1 = ((Curve) top).GetClosestPointTo(point, false);
-        Point3d closestPointTo2 = ((Curve) bottom).GetClosestPointTo(point, false);
+        Point3d closestPointTo1 = top.GetClosestPointTo(point, false);
+        Point3d closestPointTo2 = bottom.GetClosestPointTo(point, false);
         // For slopes, the vertex is removed from whichever of the top and bottom lines lies
         // nearer, and the slope is then rebuilt.
         new ZW_FeaturePointRemover(point.DistanceTo(closestPointTo1) < point.DistanceTo(closestPointTo2) ? top.ObjectId : bottom.ObjectId, this.tr).Remove(point);
