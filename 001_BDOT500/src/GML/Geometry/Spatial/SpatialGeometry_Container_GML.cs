@@ -121,11 +121,10 @@ namespace BDOT500.GML.Geometry.Spatial
                     foreach (var pos in this.Positions)
                     {
                         var parts = pos.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                        // double.TryParse here uses the invariant culture, so the decimal separator
-                        // is always a dot.
-                        if (parts.Length == 2 && double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var x) && double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var y))
+                        // StringsToCoordinate reads a dot as the decimal separator, whatever the culture.
+                        if (parts.Length == 2 && BDOT500.Services.ToStringConverters.StringsToCoordinate(parts[0], parts[1], out var c))
                         {
-                            coordinates.Add(new NetTopologySuite.Geometries.Coordinate(x, y));
+                            coordinates.Add(c);
                         }
                     }
                     if (coordinates.Count > 0)
