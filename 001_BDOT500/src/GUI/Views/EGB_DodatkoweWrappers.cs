@@ -114,12 +114,15 @@ namespace BDOT500.GUI.Views
 		[Description("Adres zasobu sieciowego dokumentu")]
 		public string ZasobSieciowy
 		{
-			// Returns null when zasobSieciowy is null; the setter below does not create the object
-			// the way EnsureIdIIP does for idIIP.
+			// Returns null when zasobSieciowy is null; the setter creates the object on the first
+			// write, the way EnsureIdIIP does for idIIP.
 			get { return _dokument.zasobSieciowy?.resource; }
-			// Assigns into the existing zasobSieciowy object, so that object has to exist before
-			// the grid writes here.
-			set { _dokument.zasobSieciowy.resource = value; }
+			set
+			{
+				if (_dokument.zasobSieciowy == null)
+					_dokument.zasobSieciowy = new BDOT500.DataModel.CI.OnlineResource();
+				_dokument.zasobSieciowy.resource = value;
+			}
 		}
 
 		[Category("Powiązania")]
