@@ -153,14 +153,18 @@ namespace BDOT500.ProjektMapy.GUI
             var opisBazaCell = BazyDanych_grid[2, cell.RowIndex];
             var nazwaBazaCell = BazyDanych_grid[1, cell.RowIndex];
 
-            string opisBazaText = opisBazaCell.Value.ToString();
+            // A row with a null description is skipped, as in OK_Click.
+            if (opisBazaCell.Value != null)
+            {
+                string opisBazaText = opisBazaCell.Value.ToString();
 
-            if (opisBazaText.Contains("EGIB"))
-                opisEGIB = nazwaBazaCell.Value.ToString();
-            else if (opisBazaText.Contains("GESUT"))
-                opisGESUT = nazwaBazaCell.Value.ToString();
-            else
-                baza = nazwaBazaCell.Value.ToString();
+                if (opisBazaText.Contains("EGIB"))
+                    opisEGIB = nazwaBazaCell.Value.ToString();
+                else if (opisBazaText.Contains("GESUT"))
+                    opisGESUT = nazwaBazaCell.Value.ToString();
+                else
+                    baza = nazwaBazaCell.Value.ToString();
+            }
 
             DataBaseSelected?.Invoke(this, new DataBaseEventArgs(baza, opisGESUT, opisEGIB));
 
