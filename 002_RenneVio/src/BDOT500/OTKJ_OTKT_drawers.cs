@@ -371,9 +371,9 @@ namespace RenneVio.BDOT500
     }
 
     /// <summary>
-    /// Stairs (OTKS) decorator. The hatch pattern is ANSI31, and the stair direction comes from the
-    /// first segment of the direction polyline, or of the feature's own geometry when there is no
-    /// such polyline.
+    /// Stairs (OTKS) decorator. The hatch comes from the creator given (by default the ANSI31
+    /// pattern), and the stair direction comes from the first segment of the direction polyline,
+    /// or of the feature's own geometry when there is no such polyline.
     /// </summary>
     class DeOtks : DeStairs
     {
@@ -381,10 +381,7 @@ namespace RenneVio.BDOT500
             new DeDataOTKom(OT_RodzajKomunikacja.schodyWCiaguKomunikacyjnym,"OTKS"),
             new HatchByPattern("ANSI31"))
         { }
-        /// <summary>
-        /// The hc argument is not used here; the base always gets "ANSI31".
-        /// </summary>
-        public DeOtks(DeData data, IHatchCreator hc) : base(data, new DeBDOT500Color(), "ANSI31")
+        public DeOtks(DeData data, IHatchCreator hc) : base(data, new DeBDOT500Color(), hc)
         {
             SymbolName = "OTKS";
         }
