@@ -83,8 +83,8 @@ namespace RenneVio.BDOT500
         protected override ErrorStatus StartDrawingSymbols()
         {
             double dist = StartDist;
-            // The loop condition reads Enddist on every pass, and InsertSymbol can shorten it when
-            // a stroke crosses the axis. That crossing therefore stops the hatch early.
+            // The loop condition reads Enddist on every pass, and InsertSymbol shortens it when a
+            // stroke reaches the outline further on, so the hatch stops where the strokes land.
             Enddist = axis.GetDistanceAtParameter(axis.EndParam);
 
             // Each pass draws a pair of strokes, one at dist and one a minimum step further on,
@@ -157,9 +157,10 @@ namespace RenneVio.BDOT500
                     {
                         double dist = axis.GetDistAtPoint(p);
 
-                        // A crossing earlier along the axis lowers the end distance that
-                        // StartDrawingSymbols uses.
-                        if (dist < Enddist)
+                        // A crossing further along the axis lowers the end distance that
+                        // StartDrawingSymbols uses; one behind the stroke (the extended line runs
+                        // both ways) lies in the part already passed.
+                        if (dist > curentDist && dist < Enddist)
                             Enddist = dist;
 
                         double distToPoint = point.DistanceTo(p);
