@@ -21,16 +21,17 @@ namespace RenneVio.BDOT500 {
 
         /// <summary>
         /// The point fallback runs only when the linear draw reports InvalidInput. Any other status
-        /// from base, including OK, ends in InvalidInput here.
+        /// from base is returned unchanged.
         /// </summary>
         public override ErrorStatus Draw() {
-            if (base.Draw() == ErrorStatus.InvalidInput) {
+            ErrorStatus result = base.Draw();
+            if (result == ErrorStatus.InvalidInput) {
                 GeometryBase geometria = this.geometria;
                 if (geometria is Point) {
                     return Draw(geometria as Point);
                 }
             }
-            return ErrorStatus.InvalidInput;
+            return result;
         }
 
         /// <summary>
