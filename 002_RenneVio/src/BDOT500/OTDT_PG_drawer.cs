@@ -14,7 +14,11 @@ namespace RenneVio.BDOT500 {
         public OTDT_PG_drawer(PrezentacjaGraficzna feature, Transaction tr, FeatureDataProvider refFinder = null) : base(feature, tr, "OTDT",refFinder) { }
 
         protected override DeEtykieta createSubDrawer(Etykieta etykieta) {
-            DeOtdt_B_Etykieta det = new DeOtdt_B_Etykieta(PlugInApplication.pointsRepo.TemplatePath("OTDT_B"), Tr);
+            DeOtdt_B_Etykieta det = new DeOtdt_B_Etykieta(PlugInApplication.pointsRepo.TemplatePath("OTDT_B"), Tr) {
+                Position = Position(etykieta),
+                Justification = new JustificationProvider(etykieta.justyfikacja),
+                Rotation = new RotationProvider(etykieta.katObrotu)
+            };
             return det;
         }
 
