@@ -38,6 +38,15 @@ namespace RenneVio.BDOT500
             initDecorators();
         }
 
+        /// <summary>
+        /// For a stored pipe: its diameter in cm, as millimetres times the map scale (as the
+        /// command computes it), with the feature kept as fixed data.
+        /// </summary>
+        public DeSucpDouble(GES_PrzewodCieplowniczy feature) : base(lineWeight: LineWeight.LineWeight018, kod: "SUCP", scaledDiameter: (feature.srednica ?? 0) * 10 * global::BDOT500.ProjektMapy.RenneVio_project.Settings.ScaleDigit, data: new DeDataFixedGESSUCP(feature, "SUCP"))
+        {
+            initDecorators();
+        }
+
         protected override void initDecorators()
         {
             base.initDecorators();
@@ -75,11 +84,7 @@ namespace RenneVio.BDOT500
     class SUCP_DoubleLine_drawer : SUCP_Linear_drawer
     {
         public SUCP_DoubleLine_drawer(GES_PrzewodCieplowniczy feature, Transaction tr) : base(feature, tr) { }
-        /// <summary>
-        /// This drawer uses the sewer double-line decorator and casts the feature as a sewer pipe;
-        /// for a heating-pipe feature that cast gives null.
-        /// </summary>
-        protected override Decorator format { get { return new DeSukpDouble(bn as GES_PrzewodKanalizacyjny); } }
+        protected override Decorator format { get { return new DeSucpDouble(bn as GES_PrzewodCieplowniczy); } }
     }
 
     class SUCP_PG_drawer : Complex_PG_drawer
