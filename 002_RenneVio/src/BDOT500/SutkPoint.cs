@@ -106,12 +106,12 @@ namespace RenneVio.BDOT500
         protected override Decorator formatof(GeometryBase geom) => new DeSutkPunkt(prezentacja);
 
         /// <summary>
-        /// Labels use height 1.5 with "ts" text in orange; justification is left to the default,
-        /// and the transaction is passed through tr.
+        /// Labels use height 1.5 with "ts" text in orange, and the transaction is passed through tr.
         /// </summary>
-        protected override DeEtykieta createSubDrawer(Etykieta etykieta) => new DeSutk_Description
+        protected override DeEtykieta createSubDrawer(Etykieta etykieta) => new DeSutk_Description(new DeNullDataLabel())
         {
             Position = Position(etykieta),
+            Justification = new JustificationProvider(etykieta.justyfikacja),
 
             Rotation = new RotationProvider(etykieta.katObrotu),
 
