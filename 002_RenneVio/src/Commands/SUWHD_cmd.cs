@@ -27,7 +27,7 @@ namespace RenneVio.Commands
         /// Static entry point registered with the CAD command line; the private constructor is
         /// reachable only through it.
         /// </summary>
-        [CommandMethod("SUWD")]
+        [CommandMethod("SUWHD")]
         public static void SUWD()
         {
             SUWHD_cmd cmd = new SUWHD_cmd();
