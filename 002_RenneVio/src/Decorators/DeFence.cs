@@ -29,9 +29,9 @@ namespace RenneVio.Decorators
             Point3d insertion = axis.GetPointAtDist(curentDist);
             BlockReference block;
             ErrorStatus s = Insert(insertion, out block);
+            if (s != ErrorStatus.OK) return s;
             // The symbol size follows the project scale multiplier.
             block.ScaleFactors = block.ScaleFactors * RenneVio_project.Settings.ScaleMultiplier;
-            if (s != ErrorStatus.OK) return s;
             be.Add(block.ObjectId);
 
             return ErrorStatus.OK;
