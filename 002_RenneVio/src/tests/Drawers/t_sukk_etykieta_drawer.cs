@@ -30,10 +30,7 @@ namespace RenneVio.tests.Drawers
             return ErrorStatus.OK;
         }
 
-        /// <summary>
-        /// Takes its sample from SUKU_Etykieta, the same label used by the SUKU label test.
-        /// </summary>
-        protected override FeatureBase data => dataProvider.SUKU_Etykieta();
+        protected override FeatureBase data => dataProvider.SUKK_Etykieta();
 
         protected override FeatureDrawer createDrawer()
         {
