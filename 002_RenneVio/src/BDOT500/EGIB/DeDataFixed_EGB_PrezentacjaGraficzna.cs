@@ -5,7 +5,7 @@ using BDOT500.DataModel.EGIB;
 namespace RenneVio.BDOT500.EGIB
 {
     /// <summary>
-    /// Fixed EGIB presentation data; the created presentation is of the OT kind, not EGB.
+    /// Fixed EGIB presentation data.
     /// </summary>
     class DeDataFixed_EGB_PrezentacjaGraficzna : DeDataFixed_PrezentacjaGraficzna
     {
@@ -17,7 +17,7 @@ namespace RenneVio.BDOT500.EGIB
         protected override PrezentacjaGraficzna
             createPrezentacjaGraficzna(string id, Etykieta e)
         {
-            return new OT_PrezentacjaGraficzna(id, e);
+            return new EGB_PrezentacjaGraficzna(id, e);
         }
     }
 }
