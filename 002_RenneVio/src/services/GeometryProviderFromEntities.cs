@@ -368,6 +368,11 @@ namespace RenneVio.services
                 bottomCoords.RemoveAt(bottomCoords.Count - 1);
             }
 
+            // Lines that do not touch are joined at their nearer ends, so a bottom line drawn the
+            // same way as the top is walked back.
+            bool touching = new[] { distTopStartToBottomStart, distTopStartToBottomEnd, distTopEndToBottomStart, distTopEndToBottomEnd }.Min() < 0.00001;
+            if (!touching && distTopEndToBottomEnd < distTopEndToBottomStart) { needReverse = true; }
+
             // Reversing after the removals keeps indices 0 and Count-1 pointing at the original
             // ends while those removals run.
             if (needReverse) { bottomCoords.Reverse(); }
