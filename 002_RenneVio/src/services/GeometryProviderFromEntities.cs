@@ -179,6 +179,9 @@ namespace RenneVio.services
         {
             Polyline boundary = GetBoundaryFromBlock(reference, tr);
             if (boundary is null) { return null; }
+            // The definition holds the outline in block space; the reference's transform places it.
+            boundary = (Polyline)boundary.Clone();
+            boundary.TransformBy(reference.BlockTransform);
 
             return Surface(boundary);
         }
@@ -206,6 +209,9 @@ namespace RenneVio.services
 
                 Polyline boundary = tr.GetObject(ids[0], OpenMode.ForRead) as Polyline;
                 if (boundary is null) { return null; }
+                // The definition holds the outline in block space; the reference's transform places it.
+                boundary = (Polyline)boundary.Clone();
+                boundary.TransformBy(reference.BlockTransform);
 
                 // The circle test has to run before the closed test, because a two-vertex bulge
                 // circle would otherwise be built as a two-point ring.
@@ -314,6 +320,9 @@ namespace RenneVio.services
             // Polyline, Transaction) does not check for that.
             Polyline Top = new RenneVio.BDOT500.DeSlopeTopMarker().FindIn(bTR, tr);
             Polyline Bottom = new RenneVio.BDOT500.DeSlopeBottomMarker().FindIn(bTR, tr);
+            // Both lines are in block space; the reference's transform places them.
+            Top = (Polyline)Top?.Clone(); Top?.TransformBy(reference.BlockTransform);
+            Bottom = (Polyline)Bottom?.Clone(); Bottom?.TransformBy(reference.BlockTransform);
 
             return Slope(Top, Bottom, tr);
         }
