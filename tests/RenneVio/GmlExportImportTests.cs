@@ -218,6 +218,49 @@ namespace RenneVio.Tests.RenneVio
         }
 
         [Fact]
+        public void GML_Import_draws_features_and_presentations_as_stored()
+        {
+            NetTopologySuite.Geometries.Coordinate c(double x, double y) => new NetTopologySuite.Geometries.Coordinate(x, y);
+            G.Surface square(double x, string id) => new G.Surface(id, Srs, new NetTopologySuite.Geometries.LinearRing(new[] { c(x, 7479110), c(x + 4, 7479110), c(x + 4, 7479114), c(x, 7479114), c(x, 7479110) }));
+            var otdt = new FeatureDataGenerator("OTDT", square(5692050, "s-otdt")).Get();
+            var otdtLabel = Label(new OT_PrezentacjaGraficzna(), "OTDT", otdt, new OT_Etykieta(At(5692051, 7479111)));
+            var otks = new FeatureDataGenerator("OTKS", square(5692060, "s-otks")).Get();
+            var otksHatch = Label(new OT_PrezentacjaGraficzna(), "OTKS", otks);
+            otksHatch.geometrie.Add(new G.LineString("l-otks", Srs, new NetTopologySuite.Geometries.CoordinateList { c(5692061, 7479110), c(5692061, 7479114) }));
+            var sutk = new FeatureDataGenerator("SUTK", At(5692070, 7479112)).Get();
+            var sutkLabel = Label(new GES_PrezentacjaGraficzna(), "SUTK", sutk, new GES_Etykieta(At(5692071, 7479113)));
+            // A retaining wall given clockwise: its strokes run the whole wall.
+            var otdn = new FeatureDataGenerator("OTDN", new G.Surface("s-otdn", Srs, new NetTopologySuite.Geometries.LinearRing(new[] {
+                c(5692080, 7479112), c(5692080, 7479110), c(5692100, 7479110), c(5692100, 7479112), c(5692080, 7479112) }))).Get();
+            string ot = Write("OT", new List<FeatureBase> { otdt, otdtLabel, otks, otksHatch, otdn }), gesut = Write("GESUT", new List<FeatureBase> { sutk, sutkLabel });
+            try
+            {
+                PlugInStartTests.Load();
+                Host.NewDrawing();
+                string output = Run("BDOT500_GML_Import\n", null, ot);
+                Run("BDOT500_GML_Import\n", null, gesut);
+
+                Assert.DoesNotContain("Nie zaimportowany", output);
+                var db = Host.ActiveDocument.Database;
+                using (Transaction tr = db.TransactionManager.StartTransaction())
+                {
+                    var drawn = ((BlockTableRecord)tr.GetObject(db.CurrentSpaceId, OpenMode.ForRead)).Cast<ObjectId>().Select(id => (Entity)tr.GetObject(id, OpenMode.ForRead)).ToList();
+                    var labelAt = drawn.OfType<BlockReference>().Single(b => b.Name.StartsWith("OTDT_B")).Position;
+                    Assert.Equal(new[] { 5692051.0, 7479111 }, new[] { labelAt.X, labelAt.Y }.OrderBy(v => v));
+                    Assert.Equal(AttachmentPoint.TopLeft, drawn.OfType<MText>().Single(t => t.Contents == "ts").Attachment);
+                    var stairs = drawn.OfType<BlockReference>().Single(b => b.Layer == "RenneVio_OTKS");
+                    var inStairs = ((BlockTableRecord)tr.GetObject(stairs.BlockTableRecord, OpenMode.ForRead)).Cast<ObjectId>().Select(id => tr.GetObject(id, OpenMode.ForRead)).ToList();
+                    Assert.DoesNotContain(inStairs, e => e is Hatch);
+                    Assert.Contains(inStairs, e => e is Curve l && new[] { l.StartPoint.X, l.StartPoint.Y, l.EndPoint.X, l.EndPoint.Y }.Count(v => v == 5692061) == 2);
+                    var wall = drawn.OfType<BlockReference>().Single(b => b.Layer == "RenneVio_OTDN");
+                    var strokes = ((BlockTableRecord)tr.GetObject(wall.BlockTableRecord, OpenMode.ForRead)).Cast<ObjectId>().Select(id => tr.GetObject(id, OpenMode.ForRead)).OfType<Line>().ToList();
+                    Assert.Contains(strokes, l => l.StartPoint.Y > 5692095);   // the far end, 20 m on
+                }
+            }
+            finally { File.Delete(ot); File.Delete(gesut); }
+        }
+
+        [Fact]
         public void GML_Import_refuses_a_file_that_is_not_GML()
         {
             string path = Path.Combine(Path.GetTempPath(), "gml_not_" + Path.GetRandomFileName() + ".gml");

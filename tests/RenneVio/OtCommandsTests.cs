@@ -132,13 +132,19 @@ namespace RenneVio.Tests.RenneVio
         [Fact]
         public void OTRK_slope_between_two_picked_lines()
         {
-            var d = Run("OTKK\nPolilinia\n0,0\n20,0\n\nPolilinia\n0,5\n20,5\n\n*cancel*\nOTRK\n10,5\n10,0\n*cancel*\n");
-            var slope = d.Single();
+            var d = Run("OTKK\nPolilinia\n0,0\n20,0\n\nPolilinia\n0,5\n20,5\n\n*cancel*\nOTRK\n10,5\n10,0\n*cancel*\n" +
+                        "COPYCLIP\n10,5\nPASTECLIP\n0,30\n");
+            var slope = d.First();
             Assert.StartsWith("OTRK_", slope.Block);
             Assert.Equal("RenneVio_OTRK", slope.Entity.Layer);
             var f = slope.Feature<OT_Skarpa>();
             Assert.Equal(OT_RodzajSkarpy.skarpaNieumocniona, f.rodzajSkarpy);
             Assert.NotNull(f.poczatekGorySkarpy);
+            // Lines drawn the same way: the outline walks the top, then the bottom back.
+            Assert.True(((global::BDOT500.DataModel.Geometry.Polygon)f.geometria).exterior.IsSimple);
+            // A pasted copy stores the outline where it stands (y 30..35), not the source's.
+            var copy = ((global::BDOT500.DataModel.Geometry.Polygon)d.Last().Feature<OT_Skarpa>().geometria).exterior.Coordinates;
+            Assert.Equal(new[] { 0.0, 20, 30, 35 }, copy.SelectMany(c => new[] { c.X, c.Y }).Distinct().OrderBy(v => v));
         }
 
         [Fact]

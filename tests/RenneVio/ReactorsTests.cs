@@ -15,8 +15,9 @@ namespace RenneVio.Tests.RenneVio
     [Collection("host")]
     public class ReactorsTests
     {
-        /// <summary>Draws a closed rectangle and stores the feature on it with Map_DataStoreByXRecord.Save.</summary>
-        static string Draw(string kod, double x, double w, string referenced = null)
+        /// <summary>Draws a closed rectangle and stores the feature on it with Map_DataStoreByXRecord.Save; with
+        /// <paramref name="inBlock"/> the rectangle goes into a block referenced at the origin, as joined features are.</summary>
+        static string Draw(string kod, double x, double w, string referenced = null, bool inBlock = false)
         {
             var db = Host.ActiveDocument.Database;
             using (Transaction tr = db.TransactionManager.StartTransaction())
@@ -26,15 +27,25 @@ namespace RenneVio.Tests.RenneVio
                 for (int i = 0; i < 4; i++) pl.AddVertexAt(i, corners[i], 0, 0, 0);
                 pl.Closed = true;
                 var ms = (BlockTableRecord)tr.GetObject(((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead))[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
-                ms.AppendEntity(pl);
-                tr.AddNewlyCreatedDBObject(pl, true);
+                Entity e = pl;
+                if (inBlock)
+                {
+                    var def = new BlockTableRecord { Name = kod + "_" + x };
+                    ((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForWrite)).Add(def);
+                    tr.AddNewlyCreatedDBObject(def, true);
+                    def.AppendEntity(pl);
+                    tr.AddNewlyCreatedDBObject(pl, true);
+                    e = new BlockReference(Point3d.Origin, def.ObjectId);
+                }
+                ms.AppendEntity(e);
+                tr.AddNewlyCreatedDBObject(e, true);
                 var g = new GeometryProviderFromEntities();
                 FeatureBase f = new FeatureDataGenerator(kod, kod == "OTBU" ? g.MultiSurface(pl) : g.Surface(pl)).Get();
                 if (referenced != null) ((IReferencable)f).Referenced = referenced;
                 typeof(Map_DataStoreByXRecord).GetMethod("Save", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(FeatureBase) }, null)
-                    .Invoke(new Map_DataStoreByXRecord(pl, tr), new object[] { f });
+                    .Invoke(new Map_DataStoreByXRecord(e, tr), new object[] { f });
                 tr.Commit();
-                return pl.Handle.ToString();
+                return e.Handle.ToString();
             }
         }
 
@@ -81,12 +92,14 @@ namespace RenneVio.Tests.RenneVio
             Assert.EndsWith("\n1", erased.TrimEnd());
         }
 
-        [Fact]
-        public void CopyReactor_a_pasted_copy_gets_a_new_id_and_the_cache_holds_it()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void CopyReactor_a_pasted_copy_gets_a_new_id_and_the_cache_holds_it(bool inBlock)
         {
             PlugInStartTests.Load();
             Host.NewDrawing();
-            string building = Draw("OTBU", 0, 10), ramp = Draw("OTBD", 10, 2, StoredId(building));
+            string building = Draw("OTBU", 0, 10), ramp = Draw("OTBD", 10, 2, StoredId(building), inBlock);
             string before = StoredId(ramp);
             Run("COPYCLIP\n#" + ramp + "\nPASTECLIP\n20,0\n");
             var ids = Handles().Select(StoredId).ToList();

@@ -176,10 +176,13 @@ namespace RenneVio.Tests.RenneVio
         [Fact]
         public void SUWD_is_the_street_well_and_SUWR_gets_its_H_label()
         {
-            var d = Run("SUWD\n5,5\n*cancel*\nSUWR\nWielokąt\n30,0\n35,0\n35,5\n\nOpis\n32,0\n32,2\n0\n*cancel*\n");
+            var d = Run("SUWD\n5,5\n*cancel*\nSUWR\nWielokąt\n30,0\n35,0\n35,5\n\nOpis\n32,0\n32,2\n0\n*cancel*\nSUWHD\n50,5\n*cancel*\n");
             Assert.Equal(GES_RodzajUrzadzWod.zdrojUliczny, d[0].Feature<GES_UrzadzeniaSiecWodociagowa>().rodzajUrzadzenia);
             Assert.Equal(GES_RodzajUrzadzWod.hydrofonia, d[1].Feature<GES_UrzadzeniaSiecWodociagowa>().rodzajUrzadzenia);
             Assert.Equal(Id(d[1].Features[0]), d.Single(x => x.Text == "H").Describes);
+            // SUWHD, registered apart from SUWD, inserts the same street well.
+            Assert.Equal(GES_RodzajUrzadzWod.zdrojUliczny, d.Last().Feature<GES_UrzadzeniaSiecWodociagowa>().rodzajUrzadzenia);
+            Assert.Equal("SUWD", d.Last().Block);
         }
     }
 }
