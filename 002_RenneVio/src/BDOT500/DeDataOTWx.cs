@@ -50,11 +50,8 @@ namespace RenneVio.BDOT500
                         if (DeBDOT500AxisMarker.IsMarked(benum.Current, tr))
                         {
                             Polyline axis = tr.GetObject(benum.Current, OpenMode.ForRead) as Polyline;
-                            using (Polyline placed = axis.Clone() as Polyline)
-                            {
-                                placed.TransformBy(block.BlockTransform);
+                            using (Polyline placed = geometryProvider.Placed(axis, block))
                                 return geometryProvider.Surface(placed);
-                            }
                         }
                     }
                     return geometryProvider.BoundaryFromBlock(block, tr);

@@ -179,11 +179,22 @@ namespace RenneVio.services
         {
             Polyline boundary = GetBoundaryFromBlock(reference, tr);
             if (boundary is null) { return null; }
-            // The definition holds the outline in block space; the reference's transform places it.
-            boundary = (Polyline)boundary.Clone();
-            boundary.TransformBy(reference.BlockTransform);
 
-            return Surface(boundary);
+            using (Polyline placed = Placed(boundary, reference))
+                return Surface(placed);
+        }
+
+        /// <summary>
+        /// A copy of a polyline of a block's definition, where the block stands: the definition
+        /// holds it in block space, and the reference's transform places it. Null gives null; the
+        /// caller disposes the copy.
+        /// </summary>
+        internal Polyline Placed(Polyline inBlock, BlockReference reference)
+        {
+            if (inBlock is null) { return null; }
+            Polyline placed = (Polyline)inBlock.Clone();
+            placed.TransformBy(reference.BlockTransform);
+            return placed;
         }
 
         internal Polyline GetBoundaryFromBlock(BlockReference reference, Transaction tr)
@@ -209,16 +220,16 @@ namespace RenneVio.services
 
                 Polyline boundary = tr.GetObject(ids[0], OpenMode.ForRead) as Polyline;
                 if (boundary is null) { return null; }
-                // The definition holds the outline in block space; the reference's transform places it.
-                boundary = (Polyline)boundary.Clone();
-                boundary.TransformBy(reference.BlockTransform);
 
-                // The circle test has to run before the closed test, because a two-vertex bulge
-                // circle would otherwise be built as a two-point ring.
-                if (IsCircle(boundary)) { return Circle(boundary); }
-                if (!IsClosedPolyline(boundary)) { return Curve(boundary); }
+                using (boundary = Placed(boundary, reference))
+                {
+                    // The circle test has to run before the closed test, because a two-vertex bulge
+                    // circle would otherwise be built as a two-point ring.
+                    if (IsCircle(boundary)) { return Circle(boundary); }
+                    if (!IsClosedPolyline(boundary)) { return Curve(boundary); }
 
-                return Surface(boundary);
+                    return Surface(boundary);
+                }
             }
             else if (e is Polyline)
             {
@@ -320,11 +331,10 @@ namespace RenneVio.services
             // Polyline, Transaction) does not check for that.
             Polyline Top = new RenneVio.BDOT500.DeSlopeTopMarker().FindIn(bTR, tr);
             Polyline Bottom = new RenneVio.BDOT500.DeSlopeBottomMarker().FindIn(bTR, tr);
-            // Both lines are in block space; the reference's transform places them.
-            Top = (Polyline)Top?.Clone(); Top?.TransformBy(reference.BlockTransform);
-            Bottom = (Polyline)Bottom?.Clone(); Bottom?.TransformBy(reference.BlockTransform);
 
-            return Slope(Top, Bottom, tr);
+            using (Polyline top = Placed(Top, reference))
+            using (Polyline bottom = Placed(Bottom, reference))
+                return Slope(top, bottom, tr);
         }
 
         public GeometryBase Slope(Polyline Top, Polyline Bottom, Transaction tr)
