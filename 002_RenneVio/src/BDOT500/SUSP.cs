@@ -112,10 +112,6 @@ namespace RenneVio.BDOT500
         {
         }
 
-        /// <summary>
-        /// No DeSuspDouble constructor that takes only a feature appears here. The only one shown
-        /// needs a scaled diameter, a type and a diameter.
-        /// </summary>
         protected override Decorator format => new DeSuspDouble(bn as GES_PrzewodSpecjalny);
     }
 
