@@ -49,11 +49,11 @@ namespace RenneVio.services
             // is present.
             data?.SetReferenced(entity, tr);
             ErrorStatus status = Draw();
-            if (status != ErrorStatus.Ok)
+            if (status != ErrorStatus.OK)
                 return status;
 
 
-            return ErrorStatus.Ok;
+            return ErrorStatus.OK;
         }
 
         public override ErrorStatus Draw()
@@ -67,7 +67,7 @@ namespace RenneVio.services
             // The reference must be in the active space before attributes are set and child
             // decorators run.
             ErrorStatus status = new BlockInserter(Label, Blocks.ActiveSpace(), tr).Insert();
-            if (status != ErrorStatus.Ok)
+            if (status != ErrorStatus.OK)
                 return status;
             attribute = new DeAttribute(AttributeName, Content);
             attribute.Decorate(Label, ref tr);
@@ -76,9 +76,9 @@ namespace RenneVio.services
             Add(new DeContainer(Label.Id));//dodajemy nowy kontener do struktury etykiety
             // Child decorators act on the inserted block, not on the source entity.
             status = base.Decorate(Label, ref tr);
-            if (status != ErrorStatus.Ok)
+            if (status != ErrorStatus.OK)
                 return status;
-            return ErrorStatus.Ok;
+            return ErrorStatus.OK;
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace RenneVio.services
                         return  Blocks.ByName(blockname, tr).ObjectId;
 
                     var db = Core.Application.DocumentManager.MdiActiveDocument.Editor.Document.Database;
-                    if (new BlockImporter().Import(path, db, tr, out ObjectId id) != ErrorStatus.Ok)
+                    if (new BlockImporter().Import(path, db, tr, out ObjectId id) != ErrorStatus.OK)
                     {
                         // LabelName is null or empty on this branch, so listeners get only the
                         // path to identify the template.
@@ -113,7 +113,7 @@ namespace RenneVio.services
                 {
                     if (Blocks.Has(LabelName, doc.Database, tr))
                         return Blocks.ByName(LabelName, tr).ObjectId;
-                    else if (BlockImporter.ImportFrom(LabelName, path, out ObjectId id) != ErrorStatus.Ok)
+                    else if (BlockImporter.ImportFrom(LabelName, path, out ObjectId id) != ErrorStatus.OK)
                     {
                         TemplateNotFound?.Invoke(this, new TemplateNotFoundEventArgs(LabelName,path));
                         return ObjectId.Null;

@@ -46,7 +46,7 @@ namespace RenneVio.services
             // Input that is not a polyline, or is an open one, is skipped with Ok, so callers
             // cannot tell a skip from a fill.
             if (!validateInput(ent))
-                return ErrorStatus.Ok;
+                return ErrorStatus.OK;
 
 
 
@@ -57,7 +57,7 @@ namespace RenneVio.services
             // The hatch is added to the database before the loop is appended, because an
             // associative loop needs a database-resident hatch.
             ErrorStatus es = ZWDrawer.Add(hatch, tr);
-            if (es != ErrorStatus.Ok)
+            if (es != ErrorStatus.OK)
                 return es;
             
             // The loop references the source polyline's id, so the source must already be in the
@@ -78,10 +78,10 @@ namespace RenneVio.services
             // Child decorators such as scale and angle run after evaluation and override
             // PatternScale and PatternAngle.
             es = base.Decorate(hatch, ref tr);
-            if (es != ErrorStatus.Ok)
+            if (es != ErrorStatus.OK)
                 return es;
 
-            return ErrorStatus.Ok;
+            return ErrorStatus.OK;
         }
 
         private bool validateInput(Entity entity)
@@ -136,7 +136,7 @@ namespace RenneVio.services
 
         public override ErrorStatus OnDrawComplete()
         {
-            return ErrorStatus.Ok;
+            return ErrorStatus.OK;
         }
 
         protected virtual Point2d CalOrigin()
@@ -207,7 +207,7 @@ namespace RenneVio.services
             h.PatternScale = scale;
             h.SetHatchPattern(h.PatternType, h.PatternName);
             h.EvaluateHatch(true);
-            return ErrorStatus.Ok;
+            return ErrorStatus.OK;
         }
 
 
@@ -236,7 +236,7 @@ namespace RenneVio.services
                 return ErrorStatus.NotApplicable;
 
             h.PatternAngle = Rotation;
-            return ErrorStatus.Ok;
+            return ErrorStatus.OK;
         }
 
         internal void SetRotationInRadians(double angle)
@@ -266,7 +266,7 @@ namespace RenneVio.services
             Extents3d e = hatch.GeometricExtents;
             Point3d p= e.MinPoint + (e.MaxPoint - e.MinPoint) * 0.5;
 
-            return ErrorStatus.Ok;
+            return ErrorStatus.OK;
         }
     }
 

@@ -53,12 +53,12 @@ namespace RenneVio.services
            foreach (var item in pg.geometrie)
             {
                 var es = Draw(item);
-                if (es != ErrorStatus.Ok)
+                if (es != ErrorStatus.OK)
                     return es;
 
             }
             DecorationComplete?.Invoke(this, new EntityEventArgs(entity, ref tr));
-            return ErrorStatus.Ok;
+            return ErrorStatus.OK;
 
         }
 
@@ -80,7 +80,7 @@ namespace RenneVio.services
                 DecorateLine(e, ref Tr);
             }
             _drawers.Add(line);
-            return ErrorStatus.Ok;
+            return ErrorStatus.OK;
         }
 
         private ErrorStatus DecorateLine(Entity entity, ref Transaction tr)
@@ -92,10 +92,10 @@ namespace RenneVio.services
                 if (item.Drawn != null && this.Drawn != null)
                     this.Drawn.Add(item.Drawn);
                 var e = item.Decorate(entity, ref tr);
-                if (e != ErrorStatus.Ok)
+                if (e != ErrorStatus.OK)
                     return e;
             }
-            return ErrorStatus.Ok;
+            return ErrorStatus.OK;
         }
 
         public override ObjectIdCollection Drawn

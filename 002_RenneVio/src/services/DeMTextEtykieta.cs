@@ -41,9 +41,9 @@ namespace RenneVio.services
             e = entity;
             this.tr = tr;
             data.SetReferenced(entity, tr);
-            // The Draw status is ignored; Decorate reports Ok even when child decorators fail.
+            // The Draw status is ignored; Decorate reports OK even when child decorators fail.
             Draw();
-            return ErrorStatus.Ok;
+            return ErrorStatus.OK;
 
 
         }
@@ -59,9 +59,9 @@ namespace RenneVio.services
             // change it.
             tr.AddNewlyCreatedDBObject(Label, true);
             ErrorStatus status = base.Decorate(Label, ref tr);
-            if (status != ErrorStatus.Ok)
+            if (status != ErrorStatus.OK)
                 return status;
-            return ErrorStatus.Ok;
+            return ErrorStatus.OK;
         }
 
         public virtual string Contents => Content.Message;

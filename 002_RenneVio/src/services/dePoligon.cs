@@ -39,12 +39,12 @@ namespace RenneVio.services
         public override ErrorStatus Decorate(Entity entity, ref Transaction tr)
         {
             var s = base.Decorate(entity, ref tr);
-            if (s != ErrorStatus.Ok)
+            if (s != ErrorStatus.OK)
                 return s;
             // The id is saved only after all decorators succeed, so a failed styling leaves it out
             // of Drawn.
             _item = entity.ObjectId;
-            return ErrorStatus.Ok;
+            return ErrorStatus.OK;
         }
 
         public override ObjectIdCollection Drawn

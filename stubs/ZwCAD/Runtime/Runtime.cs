@@ -3,11 +3,10 @@ using System;
 
 namespace ZwSoft.ZwCAD.Runtime
 {
-    /// <summary>Result codes. Both spellings the plug-ins use (OK and Ok) stand for success.</summary>
+    /// <summary>Result codes; OK stands for success.</summary>
     public enum ErrorStatus
     {
         OK = 0,
-        Ok = 0,
         NotImplementedYet = 1,
         NotApplicable,
         InvalidInput,
